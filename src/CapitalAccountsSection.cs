@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using Dalrilia.Common;
+using Dalrilia.DataAccessLayer;
+using System.Data.SqlClient;
+
+namespace Dalrilia.Model
+{
+	/// <summary>
+	/// Fixed section that cannot be deleted and accepts capital drawing and capital investment
+	/// records.
+	/// </summary>
+	public class CapitalAccountsSection : CustomizableSection
+	{
+		public override bool CanDelete { get { return false; } }
+
+		public override IEnumerable<NodeType> ValidRecordTypes
+		{
+			get
+			{
+                yield return NodeType.Record_LoanCapitalDrawings;
+                yield return NodeType.Record_LoanCapitalInvestment;
+            }
+		}
+
+		public CapitalAccountsSection(Forecast parent) : base(parent) { }
+		public CapitalAccountsSection(Node node) : base(node) { }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Dalrilia.Model.Model.Integration.MYOBAdvanced
+{
+	/// <summary>
+	/// Empty class with default internal access.
+	/// </summary>
+	class MyobSegmentValuesViewModel
+	{
+	}
+}

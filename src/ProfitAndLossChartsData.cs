@@ -1,0 +1,15 @@
+using Dalrilia.Common;
+using Dalrilia.DataAccess;
+using Dalrilia.Reference;
+
+namespace Dalrilia.Model
+{
+	/// <summary>
+	/// Abstract base; both constructors only pass their argument to ChartReport.
+	/// </summary>
+	public abstract class ProfitAndLossChartsData : ChartReport
+	{
+        public ProfitAndLossChartsData(ForecastEntity parent) : base(parent) { }
+        public ProfitAndLossChartsData(Node node) : base(node) { }
+	}
+}

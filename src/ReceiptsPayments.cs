@@ -1,0 +1,35 @@
+using Dalrilia.Common;
+using System.Collections.Generic;
+
+namespace Dalrilia.Model
+{
+	/// <summary>
+	/// Cash-only line that allows direct value entry.
+	/// </summary>
+	public class ReceiptsPayments : BudgetData
+    {
+        public override ActualsMode ActualsMode => ActualsMode.Cash;
+
+        public override bool AllowValueEntry => true;
+
+        /// <summary>
+        /// Lazy sequence; the order here is the order offered to the user.
+        /// </summary>
+        public override IEnumerable<NodeType> ValidDerivationTypes
+        {
+            get
+            {
+                yield return NodeType.RepeatingReceipt;
+                yield return NodeType.NoneRepeatingReceipt;
+                yield return NodeType.UserDefinedFormula;
+            }
+        }
+
+        public ReceiptsPayments(ForecastEntity parent) : base(parent)
+        {
+        }
+        public ReceiptsPayments(Node node) : base(node)
+        {
+        }
+    }
+}

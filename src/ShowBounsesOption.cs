@@ -1,0 +1,26 @@
+namespace Dalrilia.Model
+{
+  /// <summary>
+  /// Shows the parent's Bonuses as its details.
+  /// </summary>
+  public class ShowBounsesOption : ShowDetailsOption
+  {
+    public override ForecastEntity Details
+    {
+      get
+      {
+        return (ForecastEntity) this.ParentEntity.GetChild<Bonuses>();
+      }
+    }
+
+    public ShowBounsesOption(ForecastEntity parent)
+      : base(parent)
+    {
+    }
+
+    public ShowBounsesOption(Node node)
+      : base(node)
+    {
+    }
+  }
+}

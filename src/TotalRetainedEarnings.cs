@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+
+namespace Dalrilia.Model
+{
+    /// <summary>
+    /// Retained earnings balance, summing trading, gain or loss on sale, tax and transfer lines,
+    /// with an opening entered by the user.
+    /// </summary>
+    [Serializable]
+    public class TotalRetainedEarnings : ForecastQueryBudgetDataEnterOpening
+    {
+        public override Common.ActualsMode ActualsMode { get { return Common.ActualsMode.Split; } }
+        public override bool IsBalance { get { return true; } }
+
+        /// <summary>
+        /// Covers both the cash and the transfer lines, plus gain or loss on sale, so this total
+        /// spans both sub totals.
+        /// </summary>
+        public static readonly Common.NodeType[] NodeTypes = new Common.NodeType[]
+        {
+            Common.NodeType.OtherRevenue,
+            Common.NodeType.ProjectSales,
+            Common.NodeType.DirectCosts,
+            Common.NodeType.DividendsReceived,
+            Common.NodeType.AccelerometerIncome,
+            Common.NodeType.OperatingCosts,
+            Common.NodeType.BadDebtsWrittenOff,
+            Common.NodeType.GainLossOnSale,
+            Common.NodeType.TaxPaid,
+            Common.NodeType.Dividends,
+            Common.NodeType.Other,
+            Common.NodeType.CumulativeCashFlow,
+            Common.NodeType.OtherTransfers,
+            Common.NodeType.NetCashFlowFromOperations
+        };
+
+        public override IEnumerable<Common.NodeType> BudgetDataToSum => NodeTypes;
+
+        public TotalRetainedEarnings(ForecastEntity parent) : base(parent) { }
+        public TotalRetainedEarnings(Node node) : base(node) { }
+
+        public override void SetActualFromDialog(Currency currency, int index, decimal value, bool calculate = false)
+        {
+            base.SetActualFromDialog(currency, index, value, calculate);
+
+            // The actual total keeps its own copy of the opening.
+            BudgetData totalData = ((RetainedEarningsRecord)ParentEntity).TotalActualRetainedEarnings;
+
+            // Only the opening (-1) is copied to the budget, the rolling budget and every what-if
+            // budget, so all start from the same opening; later periods are not copied.
+            if (index == -1)
+            {
+                totalData[currency, Forecast.Budget][index] = value;
+                totalData[currency, Forecast.RollingBudget][index] = value;
+
+                foreach (WhatIfBudget whatIf in Forecast.WhatIfBudgets)
+                {
+                    totalData[currency, whatIf][index] = value;
+                }
+            }
+        }
+    }
+}
