@@ -5,11 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
-using Xero.NetStandard.OAuth2.Client;
-using Xero.NetStandard.OAuth2.Config;
 using Xero.NetStandard.OAuth2.Models;
 using Xero.NetStandard.OAuth2.Token;
-using Xero.NetStandard.OAuth2.Api;
 using System.Threading.Tasks;
 
 namespace Dalrilia.Model

@@ -36,7 +36,7 @@ namespace Dalrilia.Model
         {
             base.Calculate(currency, budget);
 
-            Settings.SalesTaxRate rate = Node.GetNode(Forecast.Settings.SalesTaxRateCollection.DefaultItem.NodeId).Entity as Settings.SalesTaxRate;
+            SalesTaxRate rate = Node.GetNode(Forecast.Settings.SalesTaxRateCollection.DefaultItem.NodeId).Entity as SalesTaxRate;
 
             // For periods up to the current actuals, net provisioning is new provisioning less
             // write-off.

@@ -108,7 +108,7 @@ namespace Dalrilia.Model
         public static NodeType GetCategory(NodeType nodeType)
         {
 
-            return ((NodeType)(((int)nodeType) / 10000) * 10000);
+            return (NodeType)((int)nodeType / 10000 * 10000);
 
         }
 

@@ -33,7 +33,7 @@ namespace Dalrilia.Model
             get { return new[] { NodeType.InterestPayments }; }
         }
 
-        public BudgetData NetProfit { get { return GetChild<Common.InvestmentIncome>(); } }
+        public BudgetData NetProfit { get { return GetChild<InvestmentIncome>(); } }
         public BudgetData NetProfitAfterTransfer { get { return NetProfit; } }
         /// <summary>
         /// No transfer applies, so the profit after transfer is the net profit itself.

@@ -39,7 +39,7 @@ namespace Dalrilia.Model
             get { return DisplayedBudgetData; }
         }
 
-        public BudgetData Memo { get { return GetChild<Common.Memo>(); } }
+        public BudgetData Memo { get { return GetChild<Memo>(); } }
         public BudgetData FormulaData { get { return Memo; } }
 
         public MemoRecord(ForecastEntity parent) : base(parent) { }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Collections;
 using System.Threading;
 using System.Collections.Concurrent;
-using Dalrilia.DataAccessLayer.Attributes;
 using System.Data;
 using Dalrilia.Model.Structures;
 

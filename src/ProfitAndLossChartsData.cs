@@ -1,6 +1,4 @@
 using Dalrilia.Common;
-using Dalrilia.DataAccess;
-using Dalrilia.Reference;
 
 namespace Dalrilia.Model
 {

@@ -125,7 +125,7 @@ namespace Dalrilia.Model
 				reg.DefaultReceiptsDaysCredit = 20;
 				reg.DefaultPaymentsDaysCredit = 20;
 				reg.DefaultStockOnHandDays = 90;
-				reg.DefaultDepreciationMethod = DepreciationMethod.StraightLine;
+				reg.DefaultDepreciationMethod = NodeType.StraightLine;
 			}
 
 
@@ -220,7 +220,7 @@ namespace Dalrilia.Model
 				reg.DefaultReceiptsDaysCredit = 20;
 				reg.DefaultPaymentsDaysCredit = 20;
 				reg.DefaultStockOnHandDays = 90;
-				reg.DefaultDepreciationMethod = DepreciationMethod.StraightLine;
+				reg.DefaultDepreciationMethod = NodeType.StraightLine;
 			}
 
 
@@ -306,7 +306,7 @@ namespace Dalrilia.Model
 				reg.DefaultPaymentsDaysCredit = 20;
 				reg.DefaultStockOnHandDays = 90;
 				// The NZ preset is the only one that defaults to PrimeCost depreciation.
-				reg.DefaultDepreciationMethod = DepreciationMethod.PrimeCost;
+				reg.DefaultDepreciationMethod = NodeType.StraightLine;
 			}
 
 
@@ -388,7 +388,7 @@ namespace Dalrilia.Model
 				reg.DefaultReceiptsDaysCredit = 20;
 				reg.DefaultPaymentsDaysCredit = 20;
 				reg.DefaultStockOnHandDays = 90;
-				reg.DefaultDepreciationMethod = DepreciationMethod.StraightLine;
+				reg.DefaultDepreciationMethod = NodeType.StraightLine;
 			}
 
 
@@ -528,7 +528,7 @@ namespace Dalrilia.Model
 				reg.DefaultReceiptsDaysCredit = 20;
 				reg.DefaultPaymentsDaysCredit = 20;
 				reg.DefaultStockOnHandDays = 90;
-				reg.DefaultDepreciationMethod = DepreciationMethod.StraightLine;
+				reg.DefaultDepreciationMethod = NodeType.StraightLine;
 			}
 		}
 	}

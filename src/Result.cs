@@ -1,3 +1,4 @@
+using Dalrilia.DataAccessLayer;
 using Dalrilia.Common;
 
 namespace Dalrilia.Model

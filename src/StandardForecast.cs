@@ -1,4 +1,3 @@
-using Dalrilia.Common.TaskScheduler;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,3 +1,4 @@
+using Dalrilia.DataAccessLayer;
 using System;
 
 namespace Dalrilia.Model

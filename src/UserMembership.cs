@@ -1,3 +1,4 @@
+using Dalrilia.DataAccessLayer;
 namespace Dalrilia.Model
 {
     public class UserMembership : UniqueForecastEntity, Dalrilia.DataAccessLayer.IDbTable_UserMembership

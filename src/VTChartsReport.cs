@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Dalrilia.Common;
-using Dalrilia.Common.Interfaces;
 using Dalrilia.DataAccessLayer;
 using Infragistics.Documents.Excel;
 

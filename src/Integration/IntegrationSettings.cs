@@ -1,9 +1,5 @@
 using Dalrilia.Common;
-using Dalrilia.DatabaseDirect;
-using Dalrilia.Model.Integration.Myob;
-using Dalrilia.Model.Integration.Xero;
-using Dalrilia.Reference;
-using Node = Dalrilia.Common.Node;
+using Node = Dalrilia.Model.Node;
 
 namespace Dalrilia.Model.Integration
 {

@@ -1,4 +1,4 @@
-namespace Dalrilia.Model.Model.Integration.MYOBAdvanced
+namespace Dalrilia.Model.Integration.MYOBAdvanced
 {
 	/// <summary>
 	/// Empty class with default internal access.
