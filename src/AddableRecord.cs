@@ -9,6 +9,11 @@ public abstract class AddableRecord : Record, ICanAddFolder, ICanAddRecord
     /// <summary>
     /// The new folder or record is inserted straight after this record in the same parent.
     /// </summary>
-    public virtual Folder AddFolder(string name = null) => (Folder)AddEntityAt(ParentNode, OrderIndex + 1, CustomFolder, null);
+    public virtual Folder AddFolder(string name = null) => AddFolder(name, OrderIndex + 1);
+    public virtual Folder AddFolder(string newName, int positionIndex) => (Folder)AddEntityAt(ParentNode, positionIndex, Dalrilia.Common.NodeType.Folder, newName);
     public virtual Record AddRecord(string name = null) => (Record)AddEntityAt(ParentNode, OrderIndex + 1, NodeType, name);
+    public virtual Record AddRecord(string newName, Dalrilia.Common.NodeType newRecordType) => AddRecord(newName, newRecordType, OrderIndex + 1);
+    /// <summary>UNKNOWN adds a record of this record's own type.</summary>
+    public virtual Record AddRecord(string newName, Dalrilia.Common.NodeType newRecordType, int positionIndex) =>
+        (Record)AddEntityAt(ParentNode, positionIndex, newRecordType == UNKNOWN ? NodeType : newRecordType, newName);
 }

@@ -91,7 +91,7 @@ namespace Dalrilia.Model
                 Derivable odComponent = new TempValueList(this.BudgetData[currency, budget]);
                 this.BudgetData[currency, budget].Copy(odComponent);
 
-                (((FinancingRecord)this.BudgetData.ParentEntity).FinanceCharges as Interest).Derivation.Calculate(currency, budget);
+                ((FinancingRecord)this.BudgetData.ParentEntity).FinanceCharges.Derivation.Calculate(currency, budget);
                 // These flags are set only around this one bank calculation and cleared straight
                 // after; leaving either set would change every later bank calculation.
                 this.BudgetData.Forecast.MainBankAccount.NeedsToCalculate = true;

@@ -3479,7 +3479,7 @@ namespace Dalrilia.Model
             }
         }
 
-        public static void CalculateDailyCashFlow(ValueList dailyCashFlow, ValueList grossCashFlow, int dcFrequencyId, int? dayIndex, Dalrilia.Common.Display display)
+        public static void CalculateDailyCashFlow(ValueList dailyCashFlow, ValueList grossCashFlow, int dcFrequencyId, int? dayIndex, Dalrilia.Common.Display display = Dalrilia.Common.Display.None)
         {
             // The difference in month numbers within a year. It selects which monthly gross figure
             // feeds the first day.

@@ -71,6 +71,8 @@ namespace Dalrilia.Model
             return (Record)AddEntityAt(Node, 0, Section.DefaultRecordType, name);
         }
 
+        public virtual Record AddRecord(string newName, NodeType newRecordType) => AddRecord(newName, newRecordType, 0);
+
         public virtual Record AddRecord(string newName,
                                        NodeType newRecordType = NodeType.UNKNOWN,
                                        int positionIndex = 0)

@@ -8,7 +8,7 @@ using Dalrilia.DataAccessLayer;
 
 namespace Dalrilia.Model
 {
-	public abstract class Forecast : UniqueForecastEntity, IBonus
+	public abstract class Forecast : UniqueForecastEntity, IBonus, IDbTable_Forecast
 	{
         public readonly List<Exception> ExceptionsOnLoading = new List<Exception>();
 		bool _isRecalcNeeded;

@@ -28,7 +28,7 @@ namespace Dalrilia.Model
                 {
                     // The SelectedIndex must be a valid position in RegionCollection, or the
                     // indexer fails.
-                    _region = this.ForecastTreeRoot.RegionCollection[this.ForecastTreeRoot.RegionCollection.SelectedIndex];
+                    _region = ForecastTreeRoot.RegionCollection[ForecastTreeRoot.RegionCollection.SelectedIndex];
                 }
                 return _region;
             }
@@ -52,7 +52,7 @@ namespace Dalrilia.Model
                 {
                     // The first language of the tree root is the default. This requires the
                     // collection to have at least one item.
-                    _language = this.ForecastTreeRoot.LanguageCollection[0];
+                    _language = ForecastTreeRoot.LanguageCollection[0];
                 }
                 return _language;
             }

@@ -289,7 +289,7 @@ namespace Dalrilia.Model
                             var currentdt = entry.Value;
                             WritetoExcel(currentdt, nodeId.ToString());
                            
-                            using (Forecast forecast = (Forecast)Node.GetNode(nodeId: nodeId).ForecastEntity)
+                            using (Forecast forecast = (Forecast)Node.GetNode(nodeId).ForecastEntity)
                             {
                                 // Only forecasts whose Tag is one of the semicolon-separated
                                 // import tags are written; others keep their collected rows
@@ -434,7 +434,7 @@ namespace Dalrilia.Model
 
                                                     }
                                                 }
-                                                ((Record)record.ForecastEntity).Calculate(isImport: true);
+                                                ((Record)record.ForecastEntity).Calculate(calculateParent: true);
                                             }
                                         }
                                     }
@@ -523,7 +523,7 @@ namespace Dalrilia.Model
                             {
                                 int ForecastNodeId = int.Parse(record["ForecastNodeId"].ToString());
                                 int RecordNodeId = int.Parse(record["RecordNodeID"].ToString());
-                                using (Forecast forecast = (Forecast)Node.GetNode(nodeId: ForecastNodeId).ForecastEntity)
+                                using (Forecast forecast = (Forecast)Node.GetNode(ForecastNodeId).ForecastEntity)
                                 {
                                     if (forecast.NodeId > 0)
                                     {
@@ -559,7 +559,7 @@ namespace Dalrilia.Model
                                                                         k++;
                                                                     }
                                                                 }
-                                                                budgetData[forecast.LocalCurrency, budget].Calculate(isImport: true);
+                                                                budgetData[forecast.LocalCurrency, budget].Calculate(calculateParent: true);
                                                             }
                                                         }
 
@@ -628,7 +628,7 @@ namespace Dalrilia.Model
 
                         if (filteredrecord != null)
                         {
-                            EmployeeDetailImporter.ImportEmployeeDetailNew((Forecast)Node.GetNode(nodeId: filteredrecord.Field<int>("NodeId")).ForecastEntity, EmployeeName, EmployeeJobtitle, recordExternalCode, RecordCost, FrequencyCategory, LoadingPerc, DateValue, increment);
+                            EmployeeDetailImporter.ImportEmployeeDetailNew((Forecast)Node.GetNode(filteredrecord.Field<int>("NodeId")).ForecastEntity, EmployeeName, EmployeeJobtitle, recordExternalCode, RecordCost, FrequencyCategory, LoadingPerc, DateValue, increment);
                         }
                         increment++;
                     }
@@ -667,7 +667,7 @@ namespace Dalrilia.Model
                         {
                             int ForecastNodeId = int.Parse(record["ForecastNodeId"].ToString());
                             int RecordNodeId = int.Parse(record["RecordNodeID"].ToString());
-                            using (var forecast = (Forecast)Node.GetNode(nodeId: ForecastNodeId).ForecastEntity)
+                            using (var forecast = (Forecast)Node.GetNode(ForecastNodeId).ForecastEntity)
                             {
                                 if (forecast.NodeId > 0)
                                 {
@@ -694,7 +694,7 @@ namespace Dalrilia.Model
                                                                     ((ValueList)((SalesUnits)budgetData.Derivation).Children.Where(x => x.NodeType == NodeType.ValueList).FirstOrDefault().ForecastEntity)[startIndex + i] = decimal.Parse(row[i + 1].ToString());
                                                                 }
                                                             }
-                                                            budgetData[forecast.LocalCurrency, budget].Calculate(isImport: true);
+                                                            budgetData[forecast.LocalCurrency, budget].Calculate(calculateParent: true);
                                                         }
                                                     }
 
@@ -928,7 +928,7 @@ namespace Dalrilia.Model
                                                                 budgetData[forecast.LocalCurrency, budget][j] = budgetData.ConvertFromDisplay(decimal.Parse(records[i].ToString()));
                                                                 j++;
                                                             }
-                                                            budgetData[forecast.LocalCurrency, budget].Calculate(isImport: true);
+                                                            budgetData[forecast.LocalCurrency, budget].Calculate(calculateParent: true);
                                                         }
 
                                                     }

@@ -7,7 +7,6 @@ using System.Collections;
 using System.Threading;
 using System.Collections.Concurrent;
 using System.Data;
-using Dalrilia.Model.Structures;
 
 namespace Dalrilia.Model
 {
@@ -180,7 +179,7 @@ namespace Dalrilia.Model
                     }
 
                     if (this.Entity is Calculatable)
-                        this.ForecastEntity.Calculate(forceRecalculation: true);
+                        this.ForecastEntity.Calculate(calculateParent: true);
                 }
 
             }

@@ -78,7 +78,7 @@ namespace Dalrilia.Model
       // P&L records pass a suffix to the profiling step; all others pass null.
       if (this.Record is PnLRecord)
         suffix = "PNLRecord";
-      Calculator.Profile((MutableValueList) tempValueList1, (ValueList) tempValueList2, this.Profile, suffix);
+      Calculator.Profile((MutableValueList) tempValueList1, tempValueList2, this.Profile, suffix);
       Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, (Derivable) tempValueList1);
     }
 

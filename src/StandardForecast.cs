@@ -105,14 +105,14 @@ public class StandardForecast : Forecast, WhatIfable, INode
     public override void RefreshAllHotlinks()
     {
         ReloadHotLinks();
-        CalculateAllSystemRecords(hotLinkOnly: true);
+        CalculateAllSystemRecords(forceRecalc: false);
     }
 
     private void InitCalculationInBackground()
     {
         RunBackgroundTask(() =>
         {
-            CalculateAllSystemRecords(hotLinkOnly: true);
+            CalculateAllSystemRecords(forceRecalc: false);
             // Only built-in record types below CustomType are recalculated here; standard folders
             // are skipped because they are not records.
             foreach (Node node in Records.Where(n => n.NodeType < CustomType && n.NodeType != StandardFolder).ToArray())
@@ -152,7 +152,7 @@ public class StandardForecast : Forecast, WhatIfable, INode
                 // Unchanged links are left as loaded; only changed ones are forced to recalculate.
                 if (((IHotLink)hlnode.ForecastEntity).HotLinkDetails.HasChanged())
                 {
-                    ((IHotLink)hlnode.ForecastEntity).Calculate(force: true);
+                    ((IHotLink)hlnode.ForecastEntity).Calculate(calculateParent: true);
                     // Each owning record is queued once, even when several of its hot links
                     // changed.
                     if (!recordsToRecalc.Contains(hlnode.ForecastEntity.Record))

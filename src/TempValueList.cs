@@ -6,7 +6,7 @@ namespace Dalrilia.Model
 	/// Scratch series of period values used while deriving results. Every arithmetic method works
 	/// in place over StartIndex to EndIndex inclusive and returns this, so calls can be chained.
 	/// </summary>
-	public class TempValueList : DisplayableValueList, Derivable, IValueList
+	public class TempValueList : DisplayableValueList, Derivable, IValueList, MutableValueList
 	{
 		/// <summary>
 		/// Builds a temporary list shaped like the supplied list, then copies its values across the

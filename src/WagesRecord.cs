@@ -87,9 +87,9 @@ namespace Dalrilia.Model
             {
                 if (node.Entity is AsPercentageOfWages)
                 {
-                    if (node.Entity.Record.NodeType == NodeType.DirectMaterialRecord
-                        || node.Entity.Record.NodeType == NodeType.DirectLabourRecord
-                        || node.Entity.Record.NodeType == NodeType.StockRecord)
+                    if (node.ForecastEntity.Record.NodeType == NodeType.DirectMaterialRecord
+                        || node.ForecastEntity.Record.NodeType == NodeType.DirectLabourRecord
+                        || node.ForecastEntity.Record.NodeType == NodeType.StockRecord)
                     {
                         Percentages percentage = null;
                         percentage = ((AsPercentageOfWages)node.Entity).Percentage;
@@ -105,22 +105,22 @@ namespace Dalrilia.Model
                 // AddToStock amount, converted from this record's currency. For example, 1,000 at
                 // a rate of 1.2 adds 1,200.
                 if (node.Entity is TransferFromPnLNetWages
-                    && node.Entity.Record is StockComponentRecord)
+                    && node.ForecastEntity.Record is StockComponentRecord)
                 {
                     Derivable transferAmount = new TempValueList(Forecast);
                     Derivable outputAmount = new TempValueList(Forecast);
-                    outputAmount.Copy(((StockComponentRecord)node.Entity.Record).AddToStock[currency, budget]);
+                    outputAmount.Copy(((StockComponentRecord)node.ForecastEntity.Record).AddToStock[currency, budget]);
                     transferAmount.Copy(outputAmount)
                         .Multiply(Calculator.GetConverionRate(Currency, currency))
                         .RoundValues();
                     Transfer[currency, budget].Add(transferAmount);
                 }
                 if (node.Entity is TransferFromPnLNetWages
-                    && node.Entity.Record is Stock) // stock
+                    && node.ForecastEntity.Record is Stock) // stock
                 {
                     Derivable transferAmount = new TempValueList(Forecast);
                     Derivable outputAmount = new TempValueList(Forecast);
-                    outputAmount.Copy(((Stock)node.Entity.Record).AddToStock[currency, budget]);
+                    outputAmount.Copy(((Stock)node.ForecastEntity.Record).AddToStock[currency, budget]);
                     transferAmount.Copy(outputAmount)
                         .Multiply(Calculator.GetConverionRate(Currency, currency))
                         .RoundValues();

@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using Dalrilia.Common;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace Dalrilia.DataAccessLayer
+{
+    // Queries for reports, aggregates, consolidations, imports and the accounting integrations.
+    // The plain ones are written here; the report grids, the consolidation trees and the actuals
+    // reset belong to later issues and throw NotImplementedException until then.
+    public static partial class DalriliaDb
+    {
+        private static NpgsqlParameter IntArray(string name, IEnumerable<int?> values)
+        {
+            return new NpgsqlParameter(name, NpgsqlDbType.Array | NpgsqlDbType.Integer) {
+                Value = (values ?? Enumerable.Empty<int?>()).Where(v => v.HasValue).Select(v => v.Value).Distinct().ToArray() };
+        }
+
+        private static NpgsqlParameter Int(string name, int? value)
+        {
+            return new NpgsqlParameter(name, NpgsqlDbType.Integer) { Value = (object)value ?? DBNull.Value };
+        }
+
+        #region sums of result cells
+
+        // Cells of the results (BudgetResult rows) below the parent nodes whose budget data (the
+        // result's parent node) has one of the types; rec is the record a result belongs to.
+        private const string RESULT_CELLS =
+            "WITH RECURSIVE sub AS ("
+            + " SELECT n.\"Id\", \"RecordOf\"(n.\"Id\") AS rec FROM \"Node\" n WHERE n.\"Id\" = ANY(@parents)"
+            + " UNION SELECT c.\"Id\", COALESCE((SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"NodeId\" = c.\"Id\"), sub.rec)"
+            + " FROM \"Node\" c JOIN sub ON c.\"ParentNodeId\" = sub.\"Id\"),"
+            + " results AS (SELECT DISTINCT ON (sub.\"Id\") sub.\"Id\", sub.rec FROM sub"
+            + " JOIN \"BudgetResult\" br ON br.\"NodeId\" = sub.\"Id\""
+            + " JOIN \"Node\" rn ON rn.\"Id\" = sub.\"Id\""
+            + " JOIN \"Node\" bd ON bd.\"Id\" = rn.\"ParentNodeId\" AND bd.\"NodeType\" = ANY(@types)"
+            + " WHERE (@currency::integer IS NULL OR br.\"CurrencyNodeId\" = @currency::integer)"
+            + " AND (@budget::integer IS NULL OR br.\"BudgetNodeId\" = @budget::integer)"
+            + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
+            + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded)))"
+            + " SELECT v.\"Index\", SUM(v.\"Value\") FROM results JOIN \"NodeValue\" v ON v.\"NodeId\" = results.\"Id\""
+            + " WHERE v.\"Index\" >= @from AND v.\"Index\" <= @to"
+            + " AND (@sign::integer IS NULL OR (@sign::integer > 0 AND v.\"Value\" > 0) OR (@sign::integer < 0 AND v.\"Value\" < 0) OR @sign::integer = 0)"
+            + " GROUP BY v.\"Index\"";
+
+        // The same over the consolidated store (ConsolidatedResult; null ids are stored as 0).
+        private const string CONSOLIDATED_CELLS =
+            "SELECT c.\"Index\", SUM(c.\"Value\") FROM \"ConsolidatedResult\" c"
+            + " WHERE c.\"RecordNodeId\" IN (SELECT s.\"Id\" FROM unnest(@parents) p, LATERAL \"NodeSubtree\"(p) s)"
+            + " AND c.\"BudgetDataType\" = ANY(@types)"
+            + " AND (@currency::integer IS NULL OR c.\"CurrencyNodeId\" = @currency::integer)"
+            + " AND (@budget::integer IS NULL OR c.\"BudgetNodeId\" = @budget::integer)"
+            + " AND (@bank::integer IS NULL OR c.\"RecordNodeId\" IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
+            + " AND NOT c.\"RecordNodeId\" = ANY(@excluded)"
+            + " AND c.\"Index\" >= @from AND c.\"Index\" <= @to"
+            + " AND (@sign::integer IS NULL OR (@sign::integer > 0 AND c.\"Value\" > 0) OR (@sign::integer < 0 AND c.\"Value\" < 0) OR @sign::integer = 0)"
+            + " GROUP BY c.\"Index\"";
+
+        private static Dictionary<int, decimal> SumCells(bool consolidated, IEnumerable<int?> parentNodeIds, int? currencyNodeId,
+            int? bankNodeId, int? sign, int? budgetNodeId, IEnumerable<int?> excludedRecordIds, IEnumerable<NodeType> types, int from, int to)
+        {
+            var sums = new Dictionary<int, decimal>();
+            using (var connection = Open())
+            using (var command = new NpgsqlCommand(consolidated ? CONSOLIDATED_CELLS : RESULT_CELLS, connection))
+            {
+                var p = command.Parameters;
+                p.Add(IntArray("parents", parentNodeIds));
+                p.Add(IntArray("types", (types ?? Enumerable.Empty<NodeType>()).Select(t => (int?)(int)t)));
+                p.Add(Int("currency", currencyNodeId));
+                p.Add(Int("budget", budgetNodeId));
+                p.Add(Int("bank", bankNodeId));
+                p.Add(Int("sign", sign));
+                p.Add(IntArray("excluded", excludedRecordIds));
+                p.Add(Int("from", from));
+                p.Add(Int("to", to));
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                        sums[reader.GetInt32(0)] = reader.IsDBNull(1) ? 0m : reader.GetDecimal(1);
+            }
+            return sums;
+        }
+
+        /// <summary>
+        /// Sum of one period of the results of type dataType below nodeIds, in a currency and
+        /// budget (null: any); bankNodeId: only records of that bank; sign +1/-1: only positive or
+        /// negative cells. isConsolidation: the consolidated store.
+        /// </summary>
+        public static decimal GetSumOfDataType(bool isConsolidation, int index, int?[] nodeIds, int? currencyNodeId, int? bankNodeId,
+            int? sign, int? budgetNodeId, NodeType dataType)
+        {
+            decimal sum;
+            return SumCells(isConsolidation, nodeIds, currencyNodeId, bankNodeId, sign, budgetNodeId, null, new[] { dataType }, index, index)
+                .TryGetValue(index, out sum) ? sum : 0m;
+        }
+
+        /// <summary>
+        /// All period sums (see GetSumOfDataType): [0] the opening (index -1), [i + 1] period i,
+        /// as many as the forecast of the first parent has periods (more if more are stored).
+        /// excludedRecordIds: comma-separated record ids left out, or null.
+        /// </summary>
+        public static object[] GetAllPeriodSumOfDataType(int?[] parentNodeIds, int? currencyNodeId, int? bankNodeId, int? sign,
+            int? budgetNodeId, string excludedRecordIds, NodeType[] budgetDataTypes)
+        {
+            var excluded = (excludedRecordIds ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(s => { int id; return int.TryParse(s.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out id) ? (int?)id : null; });
+            return PeriodArray(parentNodeIds,
+                SumCells(false, parentNodeIds, currencyNodeId, bankNodeId, sign, budgetNodeId, excluded, budgetDataTypes, -1, int.MaxValue));
+        }
+
+        /// <summary>GetAllPeriodSumOfDataType over the consolidated store.</summary>
+        public static object[] GetAllConsolidationPeriodSumOfDataType(int?[] parentNodeIds, int? currencyNodeId, int? bankNodeId, int? sign,
+            int? budgetNodeId, NodeType[] budgetDataTypes)
+        {
+            return PeriodArray(parentNodeIds,
+                SumCells(true, parentNodeIds, currencyNodeId, bankNodeId, sign, budgetNodeId, null, budgetDataTypes, -1, int.MaxValue));
+        }
+
+        private static object[] PeriodArray(int?[] parentNodeIds, Dictionary<int, decimal> sums)
+        {
+            int periods = 0;
+            int? first = parentNodeIds?.FirstOrDefault(id => id.HasValue);
+            if (first != null)
+            {
+                DataTable forecast = Query("SELECT f.\"NumberOfYears\", f.\"PeriodFrequency\" FROM \"Forecast\" f WHERE f.\"NodeId\" = \"ForecastOf\"(@id)", first);
+                if (forecast.Rows.Count > 0 && !(forecast.Rows[0][0] is DBNull) && !(forecast.Rows[0][1] is DBNull))
+                {
+                    Frequency frequency = Frequency.FromValue((int)forecast.Rows[0][1]);
+                    if (frequency != null)
+                        periods = Math.Max(0, (int)forecast.Rows[0][0] * frequency.FrequencyPerYear);
+                }
+            }
+            if (sums.Count > 0)
+                periods = Math.Max(periods, sums.Keys.Max() + 1);
+            var result = new object[periods + 1];
+            for (int i = 0; i < result.Length; i++)
+            {
+                decimal sum;
+                result[i] = sums.TryGetValue(i - 1, out sum) ? sum : 0m;
+            }
+            return result;
+        }
+
+        #endregion
+
+        #region consolidated store
+
+        /// <summary>One cell of the consolidated store; 0 when not stored.</summary>
+        public static decimal GetConsolidatedResult(int? recordNodeId, int? currencyNodeId, int? budgetNodeId, NodeType budgetDataType, int index)
+        {
+            object value = Scalar("SELECT \"Value\" FROM \"ConsolidatedResult\" WHERE \"RecordNodeId\" = @r AND \"CurrencyNodeId\" = @c"
+                + " AND \"BudgetNodeId\" = @b AND \"BudgetDataType\" = @t AND \"Index\" = @i",
+                recordNodeId ?? 0, currencyNodeId ?? 0, budgetNodeId ?? 0, (int)budgetDataType, index);
+            return value == null ? 0m : (decimal)value;
+        }
+
+        /// <summary>Stores one cell of the consolidated store.</summary>
+        public static void SetConsolidatedResult(int? recordNodeId, int? currencyNodeId, int? budgetNodeId, NodeType budgetDataType, int index, decimal value)
+        {
+            Execute("INSERT INTO \"ConsolidatedResult\" (\"RecordNodeId\", \"CurrencyNodeId\", \"BudgetNodeId\", \"BudgetDataType\", \"Index\", \"Value\")"
+                + " VALUES (@r, @c, @b, @t, @i, @v) ON CONFLICT (\"RecordNodeId\", \"CurrencyNodeId\", \"BudgetNodeId\", \"BudgetDataType\", \"Index\")"
+                + " DO UPDATE SET \"Value\" = EXCLUDED.\"Value\"",
+                recordNodeId ?? 0, currencyNodeId ?? 0, budgetNodeId ?? 0, (int)budgetDataType, index, value);
+        }
+
+        #endregion
+
+        #region consolidations
+
+        /// <summary>The forecasts consolidated into a forecast, directly or through other consolidations: ForecastNodeId.</summary>
+        public static DataView GetAllDecendantForecastNodeIds(int? forecastNodeId)
+        {
+            return new DataView(Query(
+                "WITH RECURSIVE d AS ("
+                + " SELECT fc.\"TargetNodeId\" AS fid FROM \"NodeSubtree\"(@f) s JOIN \"ForecastConversion\" fc ON fc.\"NodeId\" = s.\"Id\""
+                + " WHERE fc.\"IsSelected\" AND fc.\"TargetNodeId\" IS NOT NULL AND fc.\"TargetNodeId\" <> @f"
+                + " UNION SELECT fc.\"TargetNodeId\" FROM d CROSS JOIN LATERAL \"NodeSubtree\"(d.fid) s"
+                + " JOIN \"ForecastConversion\" fc ON fc.\"NodeId\" = s.\"Id\" WHERE fc.\"IsSelected\" AND fc.\"TargetNodeId\" IS NOT NULL)"
+                + " SELECT d.fid AS \"ForecastNodeId\" FROM d JOIN \"Node\" n ON n.\"Id\" = d.fid WHERE d.fid <> @f ORDER BY 1", forecastNodeId));
+        }
+
+        /// <summary>
+        /// The result below a record whose budget data has type budgetDataType, whose budget node
+        /// has type budgetType and whose currency node has Tla (Custom1) currencyTla; null if none.
+        /// </summary>
+        public static int? GetResultNodeIdByBudgetDataTypeAndCurrencyNodeId(int? recordNodeId, NodeType budgetType, NodeType budgetDataType, string currencyTla)
+        {
+            object id = Scalar("SELECT br.\"NodeId\" FROM \"NodeSubtree\"(@r) s JOIN \"BudgetResult\" br ON br.\"NodeId\" = s.\"Id\""
+                + " JOIN \"Node\" rn ON rn.\"Id\" = br.\"NodeId\" JOIN \"Node\" bd ON bd.\"Id\" = rn.\"ParentNodeId\" AND bd.\"NodeType\" = @dt"
+                + " JOIN \"Node\" b ON b.\"Id\" = br.\"BudgetNodeId\" AND b.\"NodeType\" = @bt"
+                + " JOIN \"Node\" c ON c.\"Id\" = br.\"CurrencyNodeId\" AND c.\"Custom1\" = @tla ORDER BY br.\"NodeId\" LIMIT 1",
+                recordNodeId, (int)budgetDataType, (int)budgetType, currencyTla);
+            return id == null ? (int?)null : Convert.ToInt32(id, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Columns of a view's (or table's) row for a node, in order; DBNull as null; empty when there is no row.</summary>
+        public static object[] GetEntityProperty(int? nodeId, string viewName, string[] columns)
+        {
+            string view = ResolveTable(viewName);
+            string key = HasColumn(view, "NodeId") ? "NodeId" : ResolveColumn(view, ID);
+            DataTable rows = Query("SELECT " + string.Join(", ", columns.Select(c => Quote(ResolveColumn(view, c)))) + " FROM " + Quote(view)
+                + " WHERE " + Quote(key) + " = @id LIMIT 1", nodeId);
+            if (rows.Rows.Count == 0)
+                return new object[0];
+            return rows.Rows[0].ItemArray.Select(v => v is DBNull ? null : v).ToArray();
+        }
+
+        /// <summary>The source forecasts' trees by name paths. Not written yet.</summary>
+        public static DataView GetForecastTreeByName(int? consolidationNodeId)
+        {
+            // Issue 12 (consolidations): NodePathByName, ForecastNodeId, NodeType, Id per source node.
+            throw new NotImplementedException("DalriliaDb.GetForecastTreeByName is not written yet (issue 12).");
+        }
+
+        /// <summary>The source forecasts' trees by GL code paths. Not written yet.</summary>
+        public static DataView GetForecastTreeByGLCode(int? consolidationNodeId)
+        {
+            // Issue 12 (consolidations).
+            throw new NotImplementedException("DalriliaDb.GetForecastTreeByGLCode is not written yet (issue 12).");
+        }
+
+        /// <summary>The summary tree a consolidation builds (consolidationType: 0 name, 1 GL code). Not written yet.</summary>
+        public static DataView GetConsolidationTree(int? consolidationNodeId, int consolidationType)
+        {
+            // Issue 12 (consolidations).
+            throw new NotImplementedException("DalriliaDb.GetConsolidationTree is not written yet (issue 12).");
+        }
+
+        /// <summary>The values of the consolidated records (queryOption: 0 name paths, 1 GL paths). Not written yet.</summary>
+        public static DataView GetConsolidatedValues(int? consolidationNodeId, bool forceCalculation, int queryOption)
+        {
+            // Issue 12 (consolidations).
+            throw new NotImplementedException("DalriliaDb.GetConsolidatedValues is not written yet (issue 12).");
+        }
+
+        #endregion
+
+        #region reports, actuals, lookups
+
+        /// <summary>The grid of a report. Not written yet.</summary>
+        public static DataView GetReportDataView(NodeType reportType, Frequency frequency, int? index, int? bankNodeId,
+            string recordCode02, string recordCode03, int?[] budgetNodeIds)
+        {
+            // Issue 8 (reports): period columns named by index, NodeType, RowNum, ParentRowNum per report type.
+            throw new NotImplementedException("DalriliaDb.GetReportDataView is not written yet (issue 8).");
+        }
+
+        /// <summary>Resets the actuals of a budget from a period on. Not written yet.</summary>
+        public static void ResetActualsDataView(int periodIndex, int? budgetNodeId, bool resetLowerHierarchy, bool populatePlan)
+        {
+            // Issue 11 (actuals, rolling budgets).
+            throw new NotImplementedException("DalriliaDb.ResetActualsDataView is not written yet (issue 11).");
+        }
+
+        /// <summary>The distinct non-empty RecordCode02 of the forecast's records.</summary>
+        public static IEnumerable<string> GetAllRecordCode02(int? forecastNodeId)
+        {
+            return RecordCodes("RecordCode02", forecastNodeId);
+        }
+
+        /// <summary>The distinct non-empty RecordCode03 of the forecast's records.</summary>
+        public static IEnumerable<string> GetAllRecordCode03(int? forecastNodeId)
+        {
+            return RecordCodes("RecordCode03", forecastNodeId);
+        }
+
+        private static List<string> RecordCodes(string column, int? forecastNodeId)
+        {
+            return Query("SELECT DISTINCT r." + Quote(column) + " FROM \"NodeSubtree\"(@f) s JOIN \"Record\" r ON r.\"NodeId\" = s.\"Id\""
+                + " WHERE btrim(COALESCE(r." + Quote(column) + ", '')) <> '' ORDER BY 1", forecastNodeId)
+                .Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
+        }
+
+        /// <summary>The forecasts (templates excepted): Name, NodeId. Every forecast for now; the user's rights are issue 15.</summary>
+        public static DataView GetForecastList(int? userNodeId)
+        {
+            return new DataView(Query("SELECT n.\"Name\", n.\"Id\" AS \"NodeId\" FROM \"Forecast\" f JOIN \"Node\" n ON n.\"Id\" = f.\"NodeId\""
+                + " WHERE n.\"NodeType\" <> @template ORDER BY n.\"Name\", n.\"Id\"", (int)NodeType.ForecastTemplate));
+        }
+
+        private const string RECORDS_OF_FORECASTS =
+            "WITH RECURSIVE t AS ("
+            + " SELECT f.\"NodeId\" AS fid, f.\"NodeId\" AS id FROM \"Forecast\" f JOIN \"Node\" n ON n.\"Id\" = f.\"NodeId\" WHERE n.\"NodeType\" <> @template"
+            + " UNION ALL SELECT t.fid, c.\"Id\" FROM \"Node\" c JOIN t ON c.\"ParentNodeId\" = t.id)"
+            + " SELECT t.fid AS \"ForecastNodeId\", r.\"NodeId\" AS \"RecordNodeID\", n.\"Name\", n.\"NodeType\","
+            + " r.\"RecordCode01\", r.\"RecordCode02\", r.\"RecordCode03\", r.\"FullGLCode\", r.\"AccumDepnGLCode\", r.\"PLDepnGLCode\""
+            + " FROM t JOIN \"Record\" r ON r.\"NodeId\" = t.id JOIN \"Node\" n ON n.\"Id\" = r.\"NodeId\" ORDER BY 1, 2";
+
+        /// <summary>All records of all forecasts with their codes: ForecastNodeId, RecordNodeID, Name, NodeType, RecordCode01-03, FullGLCode, AccumDepnGLCode, PLDepnGLCode.</summary>
+        public static DataView GetAllRecordWithExternalCodes()
+        {
+            return new DataView(Query(RECORDS_OF_FORECASTS, (int)NodeType.ForecastTemplate));
+        }
+
+        /// <summary>As GetAllRecordWithExternalCodes.</summary>
+        public static DataView GetAllRecordsForPronto()
+        {
+            return new DataView(Query(RECORDS_OF_FORECASTS, (int)NodeType.ForecastTemplate));
+        }
+
+        #endregion
+
+        #region accounting integrations
+
+        /// <summary>
+        /// Table 0: the forecast's IntegrationMapping row (Id, ForecastNodeId), made when missing.
+        /// Table 1: its GLAccountSectionMapping rows.
+        /// </summary>
+        public static DataSet GetIntegrationMapping(int forecastNodeId)
+        {
+            object id = Scalar("SELECT \"Id\" FROM \"IntegrationMapping\" WHERE \"ForecastNodeId\" = @f ORDER BY \"Id\" LIMIT 1", forecastNodeId)
+                ?? Scalar("INSERT INTO \"IntegrationMapping\" (\"ForecastNodeId\") VALUES (@f) RETURNING \"Id\"", forecastNodeId);
+            var set = new DataSet { Locale = CultureInfo.InvariantCulture };
+            DataTable mapping = Query("SELECT \"Id\", \"ForecastNodeId\" FROM \"IntegrationMapping\" WHERE \"Id\" = @id", id);
+            mapping.TableName = "IntegrationMapping";
+            DataTable accounts = Query("SELECT \"IntegrationMappingId\", \"GLAccountCode\", \"GLAccountName\", \"GLAccountID\", \"Level\","
+                + " \"ParentCode\", \"Postable\", COALESCE(\"ForecastSectionType\", -1) AS \"ForecastSectionType\""
+                + " FROM \"GLAccountSectionMapping\" WHERE \"IntegrationMappingId\" = @id ORDER BY \"Id\"", id);
+            accounts.TableName = "GLAccountSectionMapping";
+            set.Tables.Add(mapping);
+            set.Tables.Add(accounts);
+            return set;
+        }
+
+        /// <summary>The saved segment values of a forecast node (segmentId 0: of every segment).</summary>
+        public static DataTable LoadSegments(int? forecastNodeId, int segmentId)
+        {
+            return Query("SELECT \"Id\", COALESCE(\"SegmentValueId\", '') AS \"SegmentValueId\", COALESCE(\"SegmentID\", '') AS \"SegmentID\","
+                + " COALESCE(\"Description\", '') AS \"Description\", COALESCE(\"SegmentValue\", '') AS \"SegmentValue\","
+                + " COALESCE(\"Active\", false) AS \"Active\" FROM \"IntegrationSegments\""
+                + " WHERE \"ForecastNodeId\" = @f AND (@s = 0 OR \"SegmentID\" = @s::text) ORDER BY \"Id\"", forecastNodeId, segmentId);
+        }
+
+        /// <summary>The saved sub-accounts of a forecast node.</summary>
+        public static DataTable LoadSubAccounts(int? forecastNodeId)
+        {
+            return Query("SELECT \"Id\", COALESCE(\"SubAccountId\", '') AS \"SubAccountId\", COALESCE(\"Code\", '') AS \"Code\","
+                + " COALESCE(\"Description\", '') AS \"Description\", COALESCE(\"IsSelected\", false) AS \"IsSelected\","
+                + " COALESCE(\"Active\", false) AS \"Active\" FROM \"IntegrationSubAccounts\" WHERE \"ForecastNodeId\" = @f ORDER BY \"Id\"",
+                forecastNodeId);
+        }
+
+        /// <summary>The segment (SegmentID as a number) saved for a forecast node; 0 when none.</summary>
+        public static int GetSelectedSegment(int? forecastNodeId)
+        {
+            object segment = Scalar("SELECT \"SegmentID\" FROM \"IntegrationSegments\" WHERE \"ForecastNodeId\" = @f ORDER BY \"Id\" LIMIT 1", forecastNodeId);
+            int id;
+            return segment != null && int.TryParse(segment.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out id) ? id : 0;
+        }
+
+        /// <summary>Marks a saved segment value of a forecast node as selected or not (column Active).</summary>
+        public static void UpdateSegmentSelection(int forecastNodeId, string segmentValueId, bool isSelected)
+        {
+            Execute("UPDATE \"IntegrationSegments\" SET \"Active\" = @sel WHERE \"ForecastNodeId\" = @f AND \"SegmentValueId\" = @id",
+                isSelected, forecastNodeId, segmentValueId);
+        }
+
+        #endregion
+    }
+}
