@@ -7,7 +7,7 @@ namespace Dalrilia.Model
     /// node of that entity (NodeType.WhatIf). WhatIfMultiplier finds it by BudgetNodeId, or creates
     /// it on first use.
     /// </summary>
-    public class WhatIf : ForecastEntity
+    public class WhatIf : ForecastEntity, IDbTable_WhatIf
     {
         private int? _budgetNodeId;
 

@@ -387,6 +387,12 @@ CREATE TABLE "Section" (
     "DepartmentNodeId" integer,
     "ShowDepartmentPercentage" boolean
 );
+CREATE TABLE "WhatIf" (
+    "Id" integer PRIMARY KEY REFERENCES "Node" ("Id") ON DELETE CASCADE,
+    "NodeId" integer NOT NULL UNIQUE CHECK ("NodeId" = "Id"),
+    "BudgetNodeId" integer,
+    "Multiplier" numeric
+);
 CREATE TABLE "User" (
     "Id" integer PRIMARY KEY REFERENCES "Node" ("Id") ON DELETE CASCADE,
     "NodeId" integer NOT NULL UNIQUE CHECK ("NodeId" = "Id"),

@@ -406,4 +406,11 @@ namespace Dalrilia.DataAccessLayer
         int? UserGroupNodeId { get; }
         int? UserNodeId { get; }
     }
+
+    /// <summary>Table WhatIf: WhatIf.</summary>
+    public interface IDbTable_WhatIf : IDbNodeId
+    {
+        int? BudgetNodeId { get; }
+        decimal Multiplier { get; }
+    }
 }
