@@ -60,7 +60,7 @@ namespace Dalrilia.Model
         return (System.Collections.Generic.IEnumerable<Dalrilia.Common.NodeType>) new Dalrilia.Common.NodeType[13]
         {
           Dalrilia.Common.NodeType.OtherTurnoverFormula,
-          Dalrilia.Common.NodeType.ManualData,
+          Dalrilia.Common.NodeType.ManuallyEntered,
           Dalrilia.Common.NodeType.SalesTable,
           Dalrilia.Common.NodeType.SiteSales,
           Dalrilia.Common.NodeType.SiteProfits,

@@ -12,7 +12,7 @@ namespace Dalrilia.Model
     {
         #region Public Properties
 
-        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.AccountAssumptions };
+        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.AssumptionRecord };
 
         public override bool CanDelete => false;
 

@@ -17,8 +17,8 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-                yield return NodeType.Record_LoanCapitalDrawings;
-                yield return NodeType.Record_LoanCapitalInvestment;
+                yield return NodeType.CapitalChangesRecord;
+                yield return NodeType.CapitalReserveRecord;
             }
 		}
 

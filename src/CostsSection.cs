@@ -23,15 +23,13 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.Record_Variable;
-                yield return NodeType.Record_Fixed;
-                yield return NodeType.Record_TradeSupport;
-				yield return NodeType.Record_Discount;
-                yield return NodeType.Record_FixedTaxPercentageOverheads;
-                yield return NodeType.Record_VariableTaxPercentage;
-                yield return NodeType.Record_FixedTaxPercentage;
-                yield return NodeType.Record_Bonus;
-                yield return NodeType.Record_Retainer;
+                yield return NodeType.CostsRecord;
+                yield return NodeType.SeparatelyInvoicedCostsRecord;
+                yield return NodeType.AccruedPrepaidCostsRecord;
+				yield return NodeType.StockRecord;
+                yield return NodeType.SeparatelyInvoicedStockRecord;
+                yield return NodeType.WagesRecord;
+                yield return NodeType.GrossWagesRecord;
             }
         }
 

@@ -27,7 +27,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidNodeTypes => new[] { NodeType.DistributionChannelVariableMovement };
 
-        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.Movement };
+        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.CostsRecord };
 
         #endregion Public Properties
     }

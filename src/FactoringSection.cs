@@ -14,7 +14,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidNodeTypes => new[] { NodeType.DistributionChannelFactoring };
 
-        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.LoanFactoring };
+        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.FinancingRecord };
 
         #endregion
 

@@ -15,11 +15,9 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.Record_NonDepreciableFixedAsset;
-                yield return NodeType.Record_DepreciableFixedAsset;
-                yield return NodeType.Record_OtherAssets;
-                yield return NodeType.Record_OtherLiabilities;
-                yield return NodeType.Record_Lease;
+                yield return NodeType.FixedAssetRecord;
+                yield return NodeType.OtherFixedAssetRecord;
+                yield return NodeType.FinancedAssetRecord;
             }
         }
 

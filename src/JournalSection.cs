@@ -12,7 +12,7 @@ namespace Dalrilia.Model
     {
         #region Public Properties
 
-        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.Journal };
+        public override IEnumerable<NodeType> ValidRecordTypes => new[] { NodeType.JournalRecord };
 
         public override bool CanDelete => false;
 

@@ -16,8 +16,10 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.Record_LoanMade;
-                yield return NodeType.Record_LoanReceived;
+                yield return NodeType.CalculatedLoanTakenRecord;
+                yield return NodeType.CalculatedLoanMadeRecord;
+                yield return NodeType.ManuallyEnteredLoanTakenRecord;
+                yield return NodeType.ManuallyEnteredLoanMadeRecord;
             }
         }
 

@@ -16,7 +16,7 @@ namespace Dalrilia.Model
         {
 			get
 			{
-				yield return NodeType.Record_Memo;
+				yield return NodeType.MemoRecord;
 			}
         }
 

@@ -18,15 +18,15 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.Record_Stock;
-                yield return NodeType.Record_TradeDebtors;
-                yield return NodeType.Record_TradeCreditors;
-                yield return NodeType.Record_VATVAT;
-                yield return NodeType.Record_Prepayments;
-                yield return NodeType.Record_OtherAssets;
-                yield return NodeType.Record_OtherLiabilities;
-                yield return NodeType.Record_LoanMade;
-                yield return NodeType.Record_LoanReceived;
+                yield return NodeType.OtherCreditorDebtorRecord;
+                yield return NodeType.CurrentAssetLiabilityWorkingCapitalRecord;
+                yield return NodeType.CurrentAssetLiabilityFinanceRecord;
+                yield return NodeType.LongLiabilityWorkingCapitalRecord;
+                yield return NodeType.LongLiabilityFinanceRecord;
+                yield return NodeType.StockOnHandRecord;
+                yield return NodeType.StockMadeRecord;
+                yield return NodeType.CalculatedLoanTakenRecord;
+                yield return NodeType.CalculatedLoanMadeRecord;
             }
         }
 

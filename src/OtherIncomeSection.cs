@@ -16,9 +16,8 @@ namespace Dalrilia.Model
         {
             get
             {
-				yield return NodeType.Record_Employee;
-                yield return NodeType.Record_Revenue;
-                yield return NodeType.Record_OtherIncome;
+				yield return NodeType.IncomeRecord;
+                yield return NodeType.InvestmentIncomeRecord;
             }
         }
 

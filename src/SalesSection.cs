@@ -17,11 +17,11 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-			    // Order matters: DefaultRecordType walks these in turn, so Invoice is picked first
+			    // Order matters: DefaultRecordType walks these in turn, so IncomeRecord is picked first
 			    // when the entity factory can build it.
-			    yield return NodeType.Invoice;
-			    yield return NodeType.SalesOrder;
-			    yield return NodeType.Quote;
+			    yield return NodeType.IncomeRecord;
+			    yield return NodeType.SeparatelyInvoicedIncomeRecord;
+			    yield return NodeType.AccruedPrepaidIncomeRecord;
 			}
 		}
 
