@@ -262,7 +262,7 @@ namespace Dalrilia.Model
             {
                 if (AllowValueEntry)
                 {
-                    return new[] { NodeType.ManuallyEntered, NodeType.Cashable, NodeType.Memo };
+                    return new[] { NodeType.ManuallyEntered, NodeType.Cashable, NodeType.FromMemo };
                 }
 
                 return new[] { NodeType.GrossCashFlow };
@@ -285,7 +285,7 @@ namespace Dalrilia.Model
             {
                 if (AllowValueEntry)
                 {
-                    return new[] { NodeType.ManuallyEntered, NodeType.FinancedAssets, NodeType.Cashable, NodeType.Memo };
+                    return new[] { NodeType.ManuallyEntered, NodeType.FinancedAssets, NodeType.Cashable, NodeType.FromMemo };
                 }
 
                 return new[] { NodeType.GrossCashFlow };
@@ -670,7 +670,7 @@ namespace Dalrilia.Model
                     yield return NodeType.ManuallyEntered;
                     yield return NodeType.FinancedAssets;
                     yield return NodeType.Cashable;
-                    yield return NodeType.Memo;
+                    yield return NodeType.FromMemo;
                 }
                 else
                 {
@@ -737,7 +737,7 @@ namespace Dalrilia.Model
             {
                 return new[] { NodeType.ManuallyEntered,
                         NodeType.MemoCreditors,
-                        NodeType.Memo,
+                        NodeType.FromMemo,
                         NodeType.MemoProductionCost,
                         NodeType.MemoMaterialsCost,
                         NodeType.MemoLaborDirect,
@@ -820,7 +820,7 @@ namespace Dalrilia.Model
                         NodeType.AttachedEmployees,
                         NodeType.AttachedEmployeesHourly,
                         NodeType.EmployeesGroups,
-                        NodeType.NetWages,
+                        NodeType.TransferFromPnLNetWages,
                         NodeType.Cashable
                     };
                 }
@@ -885,7 +885,7 @@ namespace Dalrilia.Model
                         NodeType.AttachedEmployees,
                         NodeType.AttachedEmployeesHourly,
                         NodeType.EmployeesGroups,
-                        NodeType.NetWages,
+                        NodeType.TransferFromPnLNetWages,
                         NodeType.Cashable
                     };
             }
@@ -1102,11 +1102,11 @@ namespace Dalrilia.Model
             {
                 return new[] {
                                       NodeType.ManuallyEntered,
-                                      NodeType.NetWages,
+                                      NodeType.TransferFromPnLNetWages,
                                       NodeType.ByFormula,
                                       NodeType.PercentageOfStockAddition,
                                       NodeType.Cashable,
-                                      NodeType.Memo
+                                      NodeType.FromMemo
                                   };
             }
         }

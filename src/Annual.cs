@@ -49,7 +49,7 @@ namespace Dalrilia.Model
     /// Subclasses can override this to put a different units node type into ValidDerivationTypes
     /// without restating the whole list.
     /// </summary>
-    protected virtual Dalrilia.Common.NodeType UnitDerivationType => Dalrilia.Common.NodeType.OtherSalesUnits;
+    protected virtual Dalrilia.Common.NodeType UnitDerivationType => Dalrilia.Common.NodeType.SalesUnits;
 
     public override System.Collections.Generic.IEnumerable<Dalrilia.Common.NodeType> ValidDerivationTypes
     {
@@ -66,11 +66,11 @@ namespace Dalrilia.Model
           Dalrilia.Common.NodeType.SiteProfits,
           Dalrilia.Common.NodeType.StaffingSales,
           Dalrilia.Common.NodeType.StaffingProfits,
-          Dalrilia.Common.NodeType.RecordLink,
+          Dalrilia.Common.NodeType.AsPercentageOfSales,
           this.UnitDerivationType,
           Dalrilia.Common.NodeType.LoanInterest,
-          Dalrilia.Common.NodeType.StockOnHand,
-          Dalrilia.Common.NodeType.Formula,
+          Dalrilia.Common.NodeType.FromStockOnHand,
+          Dalrilia.Common.NodeType.FormulaData,
           Dalrilia.Common.NodeType.AdvancedFormula
         };
       }
@@ -114,7 +114,7 @@ namespace Dalrilia.Model
             Dalrilia.Common.NodeType.SalesInvoices,
             Dalrilia.Common.NodeType.WorkingCapital,
             Dalrilia.Common.NodeType.Settlement,
-            Dalrilia.Common.NodeType.Formula
+            Dalrilia.Common.NodeType.FormulaData
           };
           // This is an iterator, so the licence check below runs each time the sequence is
           // enumerated, not once when the object is built.

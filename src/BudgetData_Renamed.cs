@@ -12,7 +12,7 @@ namespace Dalrilia.Model
         /// </summary>
         public override Display Display { get { return Display.NonPostableCredit; } }
         public override ActualsMode ActualsMode { get { return ActualsMode.ActualsReconciled; } }
-        protected override NodeType UnitDerivationType { get { return NodeType.UnitDrivenForNetCosts; } }
+        protected override NodeType UnitDerivationType { get { return NodeType.CostsUnits; } }
 
         public NetCosts(ForecastEntity parent) : base(parent) { }
         public NetCosts(Node node) : base(node) { }

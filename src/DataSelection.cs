@@ -8,7 +8,7 @@ namespace Dalrilia.Model
     /// </summary>
     public class DataSelection : Selection
     {
-        public override NodeType ReferenceableType => NodeType.DataSelection;
+        public override NodeType ReferenceableType => NodeType.ReferenceNode;
 
         public override NodeType MaxSearchDepth => Selectable.MaxSearchDepth;
         public override NodeType SelectableNodeType => Selectable.SelectableNodeType;

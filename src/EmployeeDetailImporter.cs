@@ -499,7 +499,7 @@ namespace Dalrilia.Model
                        var memo =  forecast.Records.Where(x => x.NodeType == NodeType.Memo && x.Name == employee.Name).FirstOrDefault();
                         if(memo != null)
                         {
-                            employee.Commission.DerivationType = NodeType.Formula;
+                            employee.Commission.DerivationType = NodeType.FormulaData;
 
                             var memoRec = (MemoRecord)memo.ForecastEntity;
 
@@ -513,7 +513,7 @@ namespace Dalrilia.Model
                                 // combined effect carries the memo's values with their sign
                                 // reversed twice.
                                 formula.NegateValues = true;
-                                formula.AddItem(NodeType.Minus, memoRec, null, true);
+                                formula.AddItem(NodeType.FormulaMinus, memoRec, null, true);
                             }
                         }
                     }

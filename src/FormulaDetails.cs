@@ -112,7 +112,7 @@ namespace Dalrilia.Model
 		public FormulaDetails(ForecastEntity parent) : base(parent) { }
 		public FormulaDetails(Node node) : base(node) { }
 
-		public static readonly NodeType[] ValidOperatorTypes = new[] { NodeType.OperatorPlus, NodeType.OperatorMinus, NodeType.OperatorMultiply, NodeType.OperatorDivide };
+		public static readonly NodeType[] ValidOperatorTypes = new[] { NodeType.FormulaPlus, NodeType.FormulaMinus, NodeType.FormulaMultiply, NodeType.FormulaDivide };
 
 		public bool CanDeleteItem(Node selectedNode)
 		{
@@ -149,10 +149,10 @@ namespace Dalrilia.Model
 					// A closing parenthesis may only close an operand or another closing
 					// parenthesis, never an operator or an opening parenthesis.
 					return selectedNode.NodeType == NodeType.FormulaDecimalOperand || selectedNode.NodeType == NodeType.FormulaDataOperand || selectedNode.NodeType == NodeType.FormulaRightParenthesis;
-				case NodeType.OperatorDivide:
-				case NodeType.OperatorMinus:
-				case NodeType.OperatorMultiply:
-				case NodeType.OperatorPlus:
+				case NodeType.FormulaDivide:
+				case NodeType.FormulaMinus:
+				case NodeType.FormulaMultiply:
+				case NodeType.FormulaPlus:
 					return selectedNode.NodeType == NodeType.FormulaDecimalOperand || selectedNode.NodeType == NodeType.FormulaDataOperand || selectedNode.NodeType == NodeType.FormulaRightParenthesis;
 			}
 			return false;
@@ -183,10 +183,10 @@ namespace Dalrilia.Model
 				case NodeType.FormulaRightParenthesis:
 					return false;
 
-				case NodeType.OperatorDivide:
-				case NodeType.OperatorMinus:
-				case NodeType.OperatorMultiply:
-				case NodeType.OperatorPlus:
+				case NodeType.FormulaDivide:
+				case NodeType.FormulaMinus:
+				case NodeType.FormulaMultiply:
+				case NodeType.FormulaPlus:
 					// An operator may only replace an item that is not an operand, so operand and
 					// operator positions alternate.
 					return selectedNode.NodeType != NodeType.FormulaDecimalOperand && selectedNode.NodeType != NodeType.FormulaDataOperand;

@@ -8,7 +8,7 @@ namespace Dalrilia.Model
 
         public override InputDataUnit InputDataUnit { get { return InputDataUnit.Percent; } }
 
-        public override Display Display { get { return Display.Percent; } }
+        public override Display Display { get { return Display.Percentage; } }
 
         public override int DecimalPlaces { get { return Forecast.Settings.PercentDecimalPlaces; } }
 

@@ -23,7 +23,7 @@ namespace Dalrilia.Model
 
         public override Display Display
         {
-            get { return Display.Percent; }
+            get { return Display.Percentage; }
         }
 
         public override int DecimalPlaces

@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using Dalrilia.Common;
+using Dalrilia.DataAccessLayer;
+using Xunit;
+
+namespace Dalrilia.Model.Tests
+{
+  [Collection("Database")]
+  public class DerivationTests
+  {
+    private static StandardForecast Forecast() => new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+
+    private static CustomizableSection Section<T>(Forecast f) => (CustomizableSection)f.Sections.First(s => s.Entity is T).Entity;
+
+    private static PnLRecord Sales(Forecast f, string name, decimal value)
+    {
+      var record = (PnLRecord)Section<SalesSection>(f).AddRecord(name);
+      record.NetProfit.SetAllFromDisplay(value, record.NetProfit.StartIndex, record.NetProfit.EndIndex);
+      return record;
+    }
+
+    [Fact]
+    public void CostsAtFortyPercentOfTheSelectedSalesAreForty()
+    {
+      var f = Forecast();
+      var sales = Sales(f, "Widgets", 100m);
+      var costs = (PnLRecord)Section<CostsSection>(f).AddRecord("Materials");
+      costs.NetProfit.DerivationType = NodeType.AsPercentageOfSales;
+      var derivation = (AsPercentageOfSales)costs.NetProfit.Derivation;
+      derivation.Percentage.SetAllFromDisplay(40m, 0, 11);
+      derivation.Selection.GetReferenceTo(sales.Node).IsSelected = true;
+      costs.Calculate();
+      Assert.Equal(new[] { 40m, 40m }, new[] { costs.NetProfit[0], costs.NetProfit[11] });
+    }
+
+    [Fact]
+    public void SalesAsAPercentageOfOtherSalesSumTheStoredResults()
+    {
+      var f = Forecast();
+      var widgets = Sales(f, "Widgets", 100m);
+      f.Calculate();
+      var spares = (PnLRecord)Section<SalesSection>(f).AddRecord("Spares");
+      spares.NetProfit.DerivationType = NodeType.AsPercentageOfSales;
+      var derivation = (AsPercentageOfSales)spares.NetProfit.Derivation;
+      derivation.Percentage.SetAllFromDisplay(10m, 0, 11);
+      derivation.Selection.GetReferenceTo(widgets.Node).IsSelected = true;
+      spares.Calculate();
+      Assert.Equal(100m, DalriliaDb.GetSumOfDataType(false, 3, new int?[] { widgets.NodeId }, f.LocalCurrency.NodeId, null, null, f.CurrentBudget.NodeId, NodeType.NetSales));
+      Assert.Equal(10m, spares.NetProfit[3]);
+    }
+
+    [Fact]
+    public void SalesOfHundredAtTwentyPercentTaxAreReceivedAMonthLaterAtThirtyDaysCredit()
+    {
+      var f = Forecast();
+      var sales = Sales(f, "Widgets", 100m);
+      var receipts = sales.GrossCashFlow;
+      Assert.IsType<DaysCredit>(receipts.Derivation);
+      ((ValueList)((DaysCredit)receipts.Derivation).Days).SetAllFromDisplay(30m, 0, 11);
+      sales.Calculate();
+      Assert.Equal(20m, sales.TaxInvoiced[0]);
+      Assert.Equal(new[] { 0m, 120m, 120m }, new[] { receipts[0], receipts[1], receipts[2] });
+      Assert.Equal(new[] { sales.NodeId.Value }, DalriliaDb.GetRecordNodeIdsBySalesTax(Node.GetNode(sales.SalesTaxRateNodeId.Value)));
+    }
+
+    [Fact]
+    public void AFormulaOfSalesTimesAQuarterGivesTwentyFive()
+    {
+      var f = Forecast();
+      var sales = Sales(f, "Widgets", 100m);
+      var fees = (PnLRecord)Section<CostsSection>(f).AddRecord("Fees");
+      fees.NetProfit.DerivationType = NodeType.FormulaData;
+      var formula = ((FormulaData)fees.NetProfit.Derivation).FormulaDetails;
+      var operand = formula.AddItem(NodeType.FormulaDataOperand, sales, null);
+      Assert.False(formula.CanAddItem(NodeType.FormulaDecimalOperand, operand));
+      Assert.True(formula.CanAddItem(NodeType.FormulaMultiply, operand));
+      formula.AddItem(NodeType.FormulaDecimalOperand, 0.25m, formula.AddItem(NodeType.FormulaMultiply, null, operand));
+      fees.Calculate();
+      Assert.Equal(25m, fees.NetProfit[5]);
+    }
+
+    [Fact]
+    public void APastedRowRepeatsOverThePeriods()
+    {
+      var f = Forecast();
+      var record = (IncomeRecord)Section<SalesSection>(f).AddRecord("Pasted");
+      ((ValueList)record.RecordListData).ImportPattern = new decimal[] { 1, 2, 3 };
+      Assert.Equal(new[] { 1m, 2m, 3m, 1m }, Enumerable.Range(0, 4).Select(i => record.NetProfit[i]));
+    }
+
+    [Fact]
+    public void ARecordInAnotherCurrencyIsConvertedAtItsRate()
+    {
+      var f = Forecast();
+      var export = Sales(f, "Export", 50m);
+      var currency = f.Settings.CurrencyCollection.AddItem();
+      currency.Tla = "USD";
+      currency.SetAllFromDisplay(2m, 0, 11);
+      export.CurrencyNodeId = currency.NodeId;
+      f.Calculate();
+      Assert.Equal(100m, export.NetProfit[currency, f.CurrentBudget][0]);
+      Assert.Equal(50m, export.NetProfit[f.LocalCurrency, f.CurrentBudget][0]);
+      Assert.Equal(new[] { export.NodeId.Value }, DalriliaDb.GetRecordNodeIdsByCurrency(currency.Node));
+    }
+  }
+}
