@@ -97,11 +97,11 @@ namespace Dalrilia.Model
         /// </summary>
         public static readonly Dalrilia.Common.NodeType[] ValidTypes = new Dalrilia.Common.NodeType[]{
             Dalrilia.Common.NodeType.Monthly,
-            Dalrilia.Common.NodeType.TwoMonthly,
-            Dalrilia.Common.NodeType.Quarterly,
-            Dalrilia.Common.NodeType.FourMonthly,
-            Dalrilia.Common.NodeType.SixMonthly,
-            Dalrilia.Common.NodeType.Annually
+            Dalrilia.Common.NodeType.TwoMonthlyTo,
+            Dalrilia.Common.NodeType.QuarterlyTo,
+            Dalrilia.Common.NodeType.FourMonthlyTo,
+            Dalrilia.Common.NodeType.SixMonthlyTo,
+            Dalrilia.Common.NodeType.AnnuallyTo
         };
 	}
 

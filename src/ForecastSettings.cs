@@ -15,6 +15,7 @@ namespace Dalrilia.Model
             // Reading this never triggers the lazy region lookup. It returns null until Region has
             // been read or set.
             get { return (this._region == null) ? null : (Nullable <int>) this._region.NodeId; }
+            private set { _region = value == null ? null : (Region)Node.GetNode(value.Value).Entity; }
         }
 
         public Region Region
@@ -22,8 +23,7 @@ namespace Dalrilia.Model
             get
             {
                 // With no region set, the collection's selected region is used and then kept. A
-                // later change of selection does not affect this forecast. The setter does not
-                // save.
+                // later change of selection does not affect this forecast.
                 if (_region == null)
                 {
                     // The SelectedIndex must be a valid position in RegionCollection, or the
@@ -35,6 +35,7 @@ namespace Dalrilia.Model
             set
             {
                 _region = value;
+                DalriliaDb.Save(() => RegionNodeId);
             }
         }
         private Language _language;
@@ -43,6 +44,7 @@ namespace Dalrilia.Model
             // Like RegionNodeId, this returns null until Language has been read or set, rather
             // than falling back to the default language.
             get { return (this._language == null) ? null : (Nullable<int>)this._language.NodeId; }
+            private set { _language = value == null ? null : (Language)Node.GetNode(value.Value).Entity; }
         }
         public Language Language
         {
@@ -59,6 +61,7 @@ namespace Dalrilia.Model
             set
             {
                 _language = value;
+                DalriliaDb.Save(() => LanguageNodeId);
             }
         }
         private ShowLoanBalances _showLoanBalances = ShowLoanBalances.BeforeBottomRows;
@@ -387,7 +390,7 @@ namespace Dalrilia.Model
         {
             get
             {
-                return new NodeType[] { NodeType.Quarterly, NodeType.Monthly, NodeType.Profile };
+                return new NodeType[] { NodeType.QuarterlyTo, NodeType.Monthly, NodeType.PaymentProfileData };
             }
         }
 

@@ -79,7 +79,7 @@ namespace Dalrilia.Model
   {
     public override Dalrilia.Common.InputDataUnit InputDataUnit => Dalrilia.Common.InputDataUnit.None;
 
-    public override int EndIndex => 0;
+    public override int EndIndex => 366;
 
     public override decimal DefaultValue => decimal.Zero;
 

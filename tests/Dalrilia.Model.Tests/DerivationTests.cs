@@ -65,6 +65,18 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void OpeningDebtorsGoIntoEveryBudgetAndAreReceivedInTheFirstMonth()
+    {
+      var f = Forecast();
+      var sales = Sales(f, "Widgets", 100m);
+      sales.TradeBalance.SetActualFromDialog(f.LocalCurrency, -1, 500m);
+      f.InitOpenings();
+      sales.Calculate();
+      Assert.Equal(new[] { 500m, 500m }, new[] { sales.TradeBalance[f.LocalCurrency, f.OriginalBudget][-1], sales.TradeBalance[f.LocalCurrency, f.RollingBudget][-1] });
+      Assert.Equal(new[] { 500m, 120m }, new[] { sales.GrossCashFlow[0], sales.GrossCashFlow[1] });
+    }
+
+    [Fact]
     public void AFormulaOfSalesTimesAQuarterGivesTwentyFive()
     {
       var f = Forecast();

@@ -242,7 +242,9 @@ CREATE TABLE "ForecastSettings" (
     "PLDepnGLCodeName" text,
     "PLInterestGLCodeName" text,
     "IncomeTaxProvRecordName" text,
-    "AccumDepnGLName" text
+    "AccumDepnGLName" text,
+    "RegionNodeId" integer,
+    "LanguageNodeId" integer
 );
 CREATE TABLE "FormulaDetails" (
     "Id" integer PRIMARY KEY REFERENCES "Node" ("Id") ON DELETE CASCADE,

@@ -216,6 +216,8 @@ namespace Dalrilia.DataAccessLayer
         string PLInterestGLCodeName { get; }
         string IncomeTaxProvRecordName { get; }
         string AccumDepnGLName { get; }
+        int? RegionNodeId { get; }
+        int? LanguageNodeId { get; }
     }
 
     /// <summary>Table FormulaDetails: FormulaDetails.</summary>

@@ -1,0 +1,52 @@
+using System;
+using System.Linq;
+using Dalrilia.Common;
+using Xunit;
+
+namespace Dalrilia.Model.Tests
+{
+  [Collection("Database")]
+  public class SettingsTests
+  {
+    private static StandardForecast Forecast() => new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+
+    [Fact]
+    public void TheForecastSettingsAndItsRegionSurviveAReload()
+    {
+      var f = Forecast();
+      var newZealand = ForecastTreeRoot.RegionCollection.First(r => r.Name == "New Zealand");
+      f.Settings.DecimalPlaces = 2;
+      f.Settings.DefaultReceiptsMethod = NodeType.PaymentProfileData;
+      f.Settings.Region = newZealand;
+      int id = f.NodeId.Value;
+
+      Database.DropCaches();
+
+      var settings = ((Forecast)Node.GetNode(id).Entity).Settings;
+      Assert.Equal(2, settings.DecimalPlaces);
+      Assert.Equal(NodeType.PaymentProfileData, settings.DefaultReceiptsMethod);
+      Assert.Equal("New Zealand", settings.Region.Name);
+    }
+
+    [Fact]
+    public void RegionsHolidaysAndPensionBandsFollowTheirRules()
+    {
+      var f = Forecast();
+      var holidays = ForecastTreeRoot.RegionCollection.First(r => r.Name == "United Kingdom").GetChild<HolidaysInYear>();
+      Assert.True(holidays.IsHoliday(36));
+      holidays.AddHoliday(37);
+      Assert.True(holidays.IsHoliday(37));
+      holidays.RemoveHoliday(37);
+      Assert.False(holidays.IsHoliday(37));
+
+      var schemes = f.Settings.PensionSchemeCollection;
+      var scheme = schemes.AddItem();
+      scheme.EmployeeBanding.AddBanding(1000m, 0.08m);
+      scheme.EmployeeBanding.AddBandingAt(0, 0m, 0.05m);
+      Assert.Equal(new[] { 0.05m, 0m, 0.08m }, Enumerable.Range(0, 3).Select(scheme.EmployeeBanding.GetPercentage));
+      Assert.Equal(1, scheme.EmployerBanding.Count);
+      Assert.True(scheme.CanDelete);
+      Assert.False(schemes.DefaultItem.CanDelete);
+    }
+  }
+}
