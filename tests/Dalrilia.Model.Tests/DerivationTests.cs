@@ -51,6 +51,25 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void TenUnitsAtFiveSellForFiftyAndCostTwentyAtTwoEach()
+    {
+      var f = Forecast();
+      var sales = (PnLRecord)Section<SalesSection>(f).AddRecord("Widgets");
+      sales.NetProfit.DerivationType = NodeType.CalculateFromUnits;
+      var units = (CalculateFromUnits)sales.NetProfit.Derivation;
+      units.Unit.SetAllFromDisplay(10m, 0, 11);
+      units.Price.SetAllFromDisplay(5m, 0, 11);
+      sales.Calculate();
+      var costs = (PnLRecord)Section<CostsSection>(f).AddRecord("Bought in");
+      costs.NetProfit.DerivationType = NodeType.CostsUnits;
+      var costUnits = (CostsUnits)costs.NetProfit.Derivation;
+      costUnits.Multiplier.SetAllFromDisplay(2m, 0, 11);
+      costUnits.Selection.GetReferenceTo(sales.Node).IsSelected = true;
+      costs.Calculate();
+      Assert.Equal(new[] { 50m, 20m }, new[] { sales.NetProfit[4], costs.NetProfit[4] });
+    }
+
+    [Fact]
     public void SalesOfHundredAtTwentyPercentTaxAreReceivedAMonthLaterAtThirtyDaysCredit()
     {
       var f = Forecast();

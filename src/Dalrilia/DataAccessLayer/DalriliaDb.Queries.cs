@@ -28,18 +28,24 @@ namespace Dalrilia.DataAccessLayer
         #region sums of result cells
 
         // Cells of the results (BudgetResult rows) below the parent nodes whose budget data (the
-        // result's parent node) has one of the types; rec is the record a result belongs to.
+        // result's parent node) has one of the types; rec is the record a result belongs to. Input
+        // data of one of the types (units, prices: value lists without results, so in no currency
+        // or budget) adds its own cells.
         private const string RESULT_CELLS =
             "WITH RECURSIVE sub AS ("
             + " SELECT n.\"Id\", \"RecordOf\"(n.\"Id\") AS rec FROM \"Node\" n WHERE n.\"Id\" = ANY(@parents)"
             + " UNION SELECT c.\"Id\", COALESCE((SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"NodeId\" = c.\"Id\"), sub.rec)"
             + " FROM \"Node\" c JOIN sub ON c.\"ParentNodeId\" = sub.\"Id\"),"
-            + " results AS (SELECT DISTINCT ON (sub.\"Id\") sub.\"Id\", sub.rec FROM sub"
+            + " results AS ((SELECT DISTINCT ON (sub.\"Id\") sub.\"Id\", sub.rec FROM sub"
             + " JOIN \"BudgetResult\" br ON br.\"NodeId\" = sub.\"Id\""
             + " JOIN \"Node\" rn ON rn.\"Id\" = sub.\"Id\""
             + " JOIN \"Node\" bd ON bd.\"Id\" = rn.\"ParentNodeId\" AND bd.\"NodeType\" = ANY(@types)"
             + " WHERE (@currency::integer IS NULL OR br.\"CurrencyNodeId\" = @currency::integer)"
             + " AND (@budget::integer IS NULL OR br.\"BudgetNodeId\" = @budget::integer)"
+            + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
+            + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded)))"
+            + " UNION SELECT sub.\"Id\", sub.rec FROM sub JOIN \"Node\" dn ON dn.\"Id\" = sub.\"Id\" AND dn.\"NodeType\" = ANY(@types)"
+            + " WHERE NOT EXISTS (SELECT 1 FROM \"Node\" c JOIN \"BudgetResult\" br ON br.\"NodeId\" = c.\"Id\" WHERE c.\"ParentNodeId\" = sub.\"Id\")"
             + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
             + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded)))"
             + " SELECT v.\"Index\", SUM(v.\"Value\") FROM results JOIN \"NodeValue\" v ON v.\"NodeId\" = results.\"Id\""
