@@ -29,6 +29,18 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void AnAnnualTotalIsSpreadByTheDefaultProfile()
+    {
+      var f = Forecast();
+      var sales = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Seasonal");
+      var profile = f.Settings.ProfileCollection.DefaultItem;
+      for (int i = 0; i < 12; i++)
+        profile[i] = i < 6 ? 1 : 3;
+      sales.NetProfit.SetTotalFromDisplay(1200m, 0, 11);
+      Assert.Equal(new[] { 50m, 150m }, new[] { sales.NetProfit[0], sales.NetProfit[11] });
+    }
+
+    [Fact]
     public void RegionsHolidaysAndPensionBandsFollowTheirRules()
     {
       var f = Forecast();
