@@ -67,7 +67,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return new[] { NodeType.SalesInvoiced, NodeType.InputVATReceivedNet, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceivedForecast, NodeType.CreditorsDue, NodeType.CashableForecast, NodeType.IncomeForecast}; }
+            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.InputVATReceivedNet, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceivedForecast, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts}; }
         }
 
         public TotalReceipts(ForecastEntity parent) : base(parent) { }
@@ -1020,7 +1020,7 @@ namespace Dalrilia.Model
 
         public override NodeType ResultType
         {
-            get { return NodeType.SubBudgetData; }
+            get { return NodeType.SubResult; }
         }
 
         public SubBudgetData(BudgetData budgetData) : base(budgetData) { }

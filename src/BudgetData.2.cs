@@ -170,14 +170,14 @@ namespace Dalrilia.Model
         public abstract IEnumerable<NodeType> ValidDerivationTypes { get; }
 
         /// <summary>
-        /// First valid type that the entity factory can build, or ManuallyEntered when none can.
+        /// First valid type that the entity factory can build as a derivation, or ManuallyEntered when none can.
         /// </summary>
         public virtual NodeType DefaultDerivationType
         {
             get
             {
                 foreach (var nodeType in ValidDerivationTypes)
-                    if (EntityFactory.GetType(nodeType) != null) return nodeType;
+                    if (typeof(Derivation).IsAssignableFrom(EntityFactory.GetType(nodeType))) return nodeType;
                 return NodeType.ManuallyEntered;
             }
         }

@@ -12,7 +12,7 @@ namespace Dalrilia.Model
 	/// </summary>
 	public class NetProfitBeforeInterestAndTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.TotalSalesTax, NodeType.TotalS_C_O_S, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome};
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 
@@ -106,7 +106,7 @@ namespace Dalrilia.Model
 
 	public class NetProfitBeforeTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.TotalSalesTax, NodeType.TotalS_C_O_S, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
 			NodeType.TotalBankOverdraftInterest, NodeType.TotalLoanInterest, NodeType.TotalDepreciation};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
@@ -125,7 +125,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				foreach (var n in Forecast.Node.GetNodesOfType(NodeType.Costs))
+				foreach (var n in Forecast.Node.GetNodesOfType(NodeType.CostsSection))
 					yield return n.NodeId;
 			}
 		}
@@ -134,7 +134,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				yield return NodeType.TotalS_C_O_S;
+				yield return NodeType.NetCosts;
 			}
 		}
 
@@ -167,7 +167,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				foreach (var n in Forecast.Node.GetNodesOfType(NodeType.Overheads))
+				foreach (var n in Forecast.Node.GetNodesOfType(NodeType.OverheadsSection))
 					yield return n.NodeId;
 			}
 		}
@@ -176,7 +176,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				yield return NodeType.TotalS_C_O_S;
+				yield return NodeType.NetCosts;
 			}
 		}
 
@@ -190,7 +190,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				foreach (var n in Forecast.Node.GetNodesOfType(NodeType.Sales))
+				foreach (var n in Forecast.Node.GetNodesOfType(NodeType.SalesSection))
 					yield return n.NodeId;
 			}
 		}
@@ -199,7 +199,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				yield return NodeType.TotalSalesTax;
+				yield return NodeType.NetSales;
 			}
 		}
 

@@ -531,17 +531,17 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				return Node.GetNodesOfType(NodeType.ProfitAndLossSystemRecord
-					, NodeType.AccountingBoxSystemRecord
-					, NodeType.CapitalSystemRecord
-					, NodeType.RetainedEarningsSystemRecord
-					, NodeType.GoodwillSystemRecord
-					, NodeType.DividendSystemRecord
-					, NodeType.IncomeTaxProvisionSystemRecord
-					, NodeType.BadDebtsSystemRecord
-					, NodeType.SalesTaxSystemRecord
-					, NodeType.ObsoleteStockSystemRecord
-					, NodeType.GeneralProvisionSystemRecord
+				return Node.GetNodesOfType(NodeType.ProfitAndLossRecord
+					, NodeType.TradeDebtorsRecord, NodeType.TradeCreditorsRecord
+					, NodeType.CapitalRecord
+					, NodeType.RetainedEarningsRecord
+					, NodeType.GoodwillRecord
+					, NodeType.DividendRecord
+					, NodeType.IncomeTaxProvisionRecord
+					, NodeType.BadDebtsRecord
+					, NodeType.SalesTaxRecord
+					, NodeType.ObsoleteStockRecord
+					, NodeType.GeneralProvisionRecord
 					, NodeType.PAYERecord);
 			}
 		}

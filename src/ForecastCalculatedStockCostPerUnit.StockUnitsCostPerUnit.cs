@@ -31,7 +31,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public CostPerUnit(ForecastEntity parent)

@@ -56,7 +56,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public StockUnitsOnHand(ForecastEntity parent)
@@ -88,7 +88,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public StockUnitsSold(ForecastEntity parent)
@@ -117,7 +117,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public StockToFrom(ForecastEntity parent)
@@ -143,7 +143,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public StockWriteOff(ForecastEntity parent)
@@ -169,7 +169,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public StockObsoleted(ForecastEntity parent)

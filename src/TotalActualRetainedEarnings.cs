@@ -17,11 +17,11 @@ namespace Dalrilia.Model
 
         public override string LocalizedLabel => "Retained Earnings";
 
-        public override NodeType DefaultDerivationType => NodeType.FormulaSimple;
+        public override NodeType DefaultDerivationType => NodeType.FormulaData;
 
         public override IEnumerable<NodeType> ValidDerivationTypes
         {
-            get { yield return NodeType.FormulaSimple; }
+            get { yield return NodeType.FormulaData; }
         }
 
         public TotalActualRetainedEarnings(ForecastEntity parent)

@@ -23,7 +23,6 @@ namespace Dalrilia.Common
     FormulaCost,
     FormulaProfit,
     Greater,
-    Less,
     InputData,
     Liability_Revenue,
     LoanBalance,
@@ -32,7 +31,9 @@ namespace Dalrilia.Common
     NonPositive,
     NonNegativeMinus,
     NonPositiveMinus,
-    NonPostableCredit,
+    // Credits and deductions are kept as negative amounts and shown as positive ones.
+    NonPostableCredit = NonPositiveMinus,
+    Less = NonPositiveMinus,
     PostableDebit,
     OpeningMinus,
     PayablesReceivables,
