@@ -132,9 +132,7 @@ namespace Dalrilia.Model
         {  
 			if (value == false)
             {
-                // The result of Replace is discarded, so SelectedDimensions is not changed by this
-                // line.
-                Settings.SelectedDimensions.Replace("," + this.DimentionCode.Trim(), "");
+                Settings.SelectedDimensions = Settings.SelectedDimensions.Replace("," + this.DimentionCode.Trim(), "");
             }
             CheckSiblingSelection(value);
  

@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Linq;
+using Dalrilia.Common;
+using Stubs.Myob;
+using Stubs.Web;
+using Xunit;
+using M = Stubs.Myob.MyobAdvancedServer;
+
+namespace Dalrilia.Model.Tests
+{
+  [Collection("Database")]
+  public class IntegrationTests
+  {
+    [Fact]
+    public void MyobAdvancedGivesAccountsAndPeriodBalancesFromItsLedger()
+    {
+      using (var myob = new M(LoopbackJsonServer.FreePort(), "admin", "secret", "Acme"))
+      {
+        myob.Accounts.Add(new M.Account("1000", "Bank", "Bank Accounts", "Asset"));
+        myob.Accounts.Add(new M.Account("3000", "Capital", "Capital Accounts", "Liability"));
+        myob.Accounts.Add(new M.Account("4000", "Sales", "Sales", "Income"));
+        myob.Accounts.Add(new M.Account("6000", "Rent", "Overheads", "Expense"));
+        myob.Branches.Add(new M.Branch("HQ", "Head office"));
+        myob.Branches.Add(new M.Branch("EAST", "East"));
+        myob.Entries.Add(new M.Entry(new DateTime(2023, 12, 1), "HQ", "1000", "3000", 1000));
+        myob.Entries.Add(new M.Entry(new DateTime(2024, 1, 15), "HQ", "1000", "4000", 500));
+        myob.Entries.Add(new M.Entry(new DateTime(2024, 2, 10), "EAST", "1000", "4000", 300));
+        myob.Entries.Add(new M.Entry(new DateTime(2024, 2, 20), "HQ", "6000", "1000", 200));
+
+        var forecast = new StandardForecast((ForecastEntity)null);
+        forecast.SoftwareIntegrationType = SoftwareIntegrationType.MyObAdvanced;
+        ForecastIntegrationSettings settings = forecast.IntegrationSettings;
+        settings.DbConnectionString = myob.EndpointUrl;
+        settings.Username = "admin";
+        settings.Password = "secret";
+        settings.DataFileLocation = "Acme";
+        settings.SelectedChartOfAccounts = "All";
+        settings.FinancialYear = new DateTime(2024, 1, 1);
+
+        IIntegrationDatabase db = settings.IntegrationDB;
+        Assert.True(db.TestConnection(out string reason), reason);
+        Assert.Equal(new[] { "ALL BRANCHES", "Head office", "East" }, db.GetBrachList());
+        DataView gl = db.GetGLAccounts("", forecast.NodeId, "");
+        DataRow sales = gl.Table.Select("Code = '4000'").Single(), bank = gl.Table.Select("Code = '1000'").Single();
+        Assert.Equal(((int)NodeType.Sales).ToString(), sales["Type"]);
+        Assert.Equal(new[] { 500m, 300m, 0m }, Periods(sales));
+        Assert.Equal(new[] { 1000m, 1500m, 1600m }, Periods(bank));
+        Assert.Equal(1600m, db.GetGLPeriodValue("1", "1000", "2024", true, false, null, NodeType.Bank_Accounts));
+        Assert.Equal(500m, db.GetGLPeriodValue("1", "4000;6000", "2024", false, false, null, NodeType.Sales));
+        Assert.Equal(1000m, db.GetGLPeriodValue("12", "3000", "2023", true, true, null, NodeType.Capital_Accounts));
+
+        settings.SelectedChartOfAccounts = "EAST";
+        Assert.Equal(300m, settings.IntegrationDB.GetGLPeriodValue("1", "4000", "2024", false, false, null, NodeType.Sales));
+      }
+    }
+
+    private static decimal[] Periods(DataRow row) => Enumerable.Range(0, 3).Select(i => (decimal)row["Period" + i]).ToArray();
+  }
+}
