@@ -6,6 +6,7 @@ using Stubs.Myob;
 using Stubs.Web;
 using Xunit;
 using M = Stubs.Myob.MyobAdvancedServer;
+using X = Stubs.Xero.XeroServer;
 
 namespace Dalrilia.Model.Tests
 {
@@ -52,6 +53,52 @@ namespace Dalrilia.Model.Tests
 
         settings.SelectedChartOfAccounts = "EAST";
         Assert.Equal(300m, settings.IntegrationDB.GetGLPeriodValue("1", "4000", "2024", false, false, null, NodeType.Sales));
+      }
+    }
+
+    [Fact]
+    public void XeroGivesAccountsSplitByTrackingAndBalancesFromItsJournals()
+    {
+      using (var xero = new X(LoopbackJsonServer.FreePort(), "client", "secret", "Demo Company"))
+      {
+        xero.Accounts.Add(new X.Account("090", "Business Bank", "BANK"));
+        xero.Accounts.Add(new X.Account("200", "Sales", "REVENUE"));
+        xero.Accounts.Add(new X.Account("400", "Advertising", "OVERHEADS"));
+        xero.Accounts.Add(new X.Account("970", "Owner Funds", "EQUITY"));
+        xero.TrackingCategories.Add("Region", new[] { "North", "South" });
+        xero.Entries.Add(new X.Entry(new DateTime(2023, 12, 1), "090", "970", 1000));
+        xero.Entries.Add(new X.Entry(new DateTime(2024, 1, 10), "090", "200", 500, "North"));
+        xero.Entries.Add(new X.Entry(new DateTime(2024, 2, 5), "090", "200", 300, "South"));
+        xero.Entries.Add(new X.Entry(new DateTime(2024, 2, 20), "400", "090", 200, "North"));
+
+        var forecast = new StandardForecast((ForecastEntity)null);
+        forecast.SoftwareIntegrationType = SoftwareIntegrationType.Xero;
+        ForecastIntegrationSettings settings = forecast.IntegrationSettings;
+        settings.DbConnectionString = xero.BaseUrl;
+        settings.Username = "client";
+        settings.Password = "secret";
+        settings.DataFileLocation = "Demo Company";
+        settings.FinancialYearStart = new DateTime(2024, 1, 1);
+        settings.IncludeTrackingCodes = true;
+
+        IIntegrationDatabase db = settings.IntegrationDB;
+        Assert.True(db.TestConnection(out string reason), reason);
+        Assert.Equal("Connected to Demo Company", forecast.GetIntegrationStatus());
+        DataView gl = db.GetGLAccounts("", forecast.NodeId, "");
+        Assert.Equal(new[] { "Business Bank", "Sales - North", "Sales - South", "Advertising - North", "Owner Funds" },
+                     gl.Cast<DataRowView>().Select(r => (string)r["Name"]));
+        Assert.Equal(new[] { 1500m, 1600m, 1600m }, Periods(gl[0].Row));
+        Assert.Equal(new[] { 0m, 300m, 0m }, Periods(gl[2].Row));
+        Assert.Equal(300m, db.GetGLPeriodValue("1", "200", "", false, false, "South", NodeType.Sales));
+        Assert.Equal(1500m, db.GetGLPeriodValue("1", "090", "2024", true, true, "", NodeType.Bank_Accounts));
+
+        IntegrationSegment north = db.GetSegments().Single(s => s.SegmentCode == "North");
+        north.Settings = settings;
+        settings.SelectedDimensions = ",Region";
+        north.IsSelected = true;
+        Assert.Equal(",North", settings.Dimension1SelectedSegments);
+        north.IsSelected = false;
+        Assert.Equal("", settings.SelectedDimensions + settings.Dimension1SelectedSegments);
       }
     }
 
