@@ -102,6 +102,25 @@ namespace Dalrilia.Model.Tests
       }
     }
 
+    [Fact]
+    public void AMappingOfAccountsToSectionsIsSavedAndReloaded()
+    {
+      int forecastId = new StandardForecast((ForecastEntity)null).NodeId.Value;
+      var mapping = new IntegrationMapping(forecastId);
+      Assert.Empty(mapping.AccountMapping);
+      foreach (var (code, section) in new[] { ("4000", NodeType.Sales), ("6000", NodeType.Overheads), ("9999", NodeType.General) })
+        mapping.AccountMapping.Add(new GLAccountSectionMapping { IntegrationMappingId = mapping.Id, GLAccountCode = code, GLAccountName = "GL " + code, Level = " 1 ", ForecastSectionType = section });
+      mapping.SaveMapping();
+      mapping.AccountMapping.RemoveAt(2);
+      mapping.SaveMapping();
+
+      Database.DropCaches();
+      var reread = new IntegrationMapping(forecastId);
+      Assert.Equal(mapping.Id, reread.Id);
+      Assert.Equal(new[] { "4000 Sales 1", "6000 Overheads 1" },
+                   reread.AccountMapping.Select(m => m.GLAccountCode + " " + m.ForecastSectionType + " " + m.Level));
+    }
+
     private static decimal[] Periods(DataRow row) => Enumerable.Range(0, 3).Select(i => (decimal)row["Period" + i]).ToArray();
   }
 }
