@@ -29,14 +29,8 @@ namespace Dalrilia.Model.Tests
         myob.Entries.Add(new M.Entry(new DateTime(2024, 2, 10), "EAST", "1000", "4000", 300));
         myob.Entries.Add(new M.Entry(new DateTime(2024, 2, 20), "HQ", "6000", "1000", 200));
 
-        var forecast = new StandardForecast((ForecastEntity)null);
-        forecast.SoftwareIntegrationType = SoftwareIntegrationType.MyObAdvanced;
-        ForecastIntegrationSettings settings = forecast.IntegrationSettings;
-        settings.DbConnectionString = myob.EndpointUrl;
-        settings.Username = "admin";
-        settings.Password = "secret";
-        settings.DataFileLocation = "Acme";
-        settings.SelectedChartOfAccounts = "All";
+        ForecastIntegrationSettings settings = Connect(SoftwareIntegrationType.MyObAdvanced, myob.EndpointUrl, "admin", "secret", "Acme");
+        Forecast forecast = settings.Forecast;
         settings.FinancialYear = new DateTime(2024, 1, 1);
 
         IIntegrationDatabase db = settings.IntegrationDB;
@@ -57,6 +51,43 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void MyobAdvancedSubAccountsAndSegmentsAreKeptPerForecastAndSplitTheAccounts()
+    {
+      using (var myob = new M(LoopbackJsonServer.FreePort(), "admin", "secret", "Acme"))
+      {
+        myob.Accounts.Add(new M.Account("4000", "Sales", "Sales", "Income"));
+        myob.Accounts.Add(new M.Account("1000", "Bank", "Bank Accounts", "Asset"));
+        myob.SubAccounts.Add(new M.SubAccount("000100", "Retail"));
+        myob.SubAccounts.Add(new M.SubAccount("000200", "Trade"));
+        myob.Segments.Add(new M.Segment("SUBACCOUNT", "2", "Channel"));
+        myob.SegmentValues.Add(new M.SegmentValue("2", "100", "Retail"));
+        myob.SegmentValues.Add(new M.SegmentValue("2", "200", "Trade"));
+        myob.Entries.Add(new M.Entry(new DateTime(2024, 1, 15), "HQ", "1000", "4000", 500, "000100"));
+        myob.Entries.Add(new M.Entry(new DateTime(2024, 2, 10), "HQ", "1000", "4000", 300, "000200"));
+        ForecastIntegrationSettings settings = Connect(SoftwareIntegrationType.MyObAdvanced, myob.EndpointUrl, "admin", "secret", "Acme");
+        settings.FinancialYear = new DateTime(2024, 1, 1);
+        int? forecastId = settings.Forecast.NodeId;
+
+        Assert.Equal(new[] { "000100", "000200" }, settings.IntegrationDB.GetSubAccountList(forecastId).Select(a => a.Code));
+        settings.IntegrationDB.GetSubAccountList(forecastId)[1].IsSelected = true;
+        Assert.Equal("Channel", settings.IntegrationDB.GetSegments(forecastId).Single().Description);
+        Assert.Equal(new[] { "Retail", "Trade" }, settings.IntegrationDB.GetSegmentValues("2", forecastId).Select(v => v.Description));
+        Assert.True(settings.IntegrationDB.GetSegments(forecastId).Single().IsSelected);
+        settings.UseSubAccounts = true;
+        DataRow sales = settings.IntegrationDB.GetGLAccounts("", forecastId, "").Table.Rows[0];
+        Assert.Equal("Sales - 000200", sales["Name"]);
+        Assert.Equal(new[] { 0m, 300m, 0m }, Periods(sales));
+
+        Database.DropCaches();
+        settings = ((Forecast)Node.GetNode(forecastId.Value).ForecastEntity).IntegrationSettings;
+        settings.UseSubAccounts = false;
+        settings.UseSegmentSubAccounts = true;
+        DataView gl = settings.IntegrationDB.GetGLAccounts("", forecastId, "");
+        Assert.Equal(new[] { "Sales - Retail 500", "Sales - Trade 0", "Bank 0" }, gl.Cast<DataRowView>().Select(r => r["Name"] + " " + r["Period0"]));
+      }
+    }
+
+    [Fact]
     public void XeroGivesAccountsSplitByTrackingAndBalancesFromItsJournals()
     {
       using (var xero = new X(LoopbackJsonServer.FreePort(), "client", "secret", "Demo Company"))
@@ -71,13 +102,8 @@ namespace Dalrilia.Model.Tests
         xero.Entries.Add(new X.Entry(new DateTime(2024, 2, 5), "090", "200", 300, "South"));
         xero.Entries.Add(new X.Entry(new DateTime(2024, 2, 20), "400", "090", 200, "North"));
 
-        var forecast = new StandardForecast((ForecastEntity)null);
-        forecast.SoftwareIntegrationType = SoftwareIntegrationType.Xero;
-        ForecastIntegrationSettings settings = forecast.IntegrationSettings;
-        settings.DbConnectionString = xero.BaseUrl;
-        settings.Username = "client";
-        settings.Password = "secret";
-        settings.DataFileLocation = "Demo Company";
+        ForecastIntegrationSettings settings = Connect(SoftwareIntegrationType.Xero, xero.BaseUrl, "client", "secret", "Demo Company");
+        Forecast forecast = settings.Forecast;
         settings.FinancialYearStart = new DateTime(2024, 1, 1);
         settings.IncludeTrackingCodes = true;
 
@@ -119,6 +145,18 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(mapping.Id, reread.Id);
       Assert.Equal(new[] { "4000 Sales 1", "6000 Overheads 1" },
                    reread.AccountMapping.Select(m => m.GLAccountCode + " " + m.ForecastSectionType + " " + m.Level));
+    }
+
+    private static ForecastIntegrationSettings Connect(SoftwareIntegrationType type, string address, string user, string password, string company)
+    {
+      var forecast = new StandardForecast((ForecastEntity)null) { SoftwareIntegrationType = type };
+      ForecastIntegrationSettings settings = forecast.IntegrationSettings;
+      settings.DbConnectionString = address;
+      settings.Username = user;
+      settings.Password = password;
+      settings.DataFileLocation = company;
+      settings.SelectedChartOfAccounts = "All";
+      return settings;
     }
 
     private static decimal[] Periods(DataRow row) => Enumerable.Range(0, 3).Select(i => (decimal)row["Period" + i]).ToArray();
