@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using Dalrilia.Common;
+using Dalrilia.DataAccessLayer;
 using Stubs.Myob;
 using Stubs.Web;
 using Xunit;
@@ -110,6 +111,7 @@ namespace Dalrilia.Model.Tests
         IIntegrationDatabase db = settings.IntegrationDB;
         Assert.True(db.TestConnection(out string reason), reason);
         Assert.Equal("Connected to Demo Company", forecast.GetIntegrationStatus());
+        Assert.Equal(new[] { "Demo Company" }, db.GetCompanyList());
         DataView gl = db.GetGLAccounts("", forecast.NodeId, "");
         Assert.Equal(new[] { "Business Bank", "Sales - North", "Sales - South", "Advertising - North", "Owner Funds" },
                      gl.Cast<DataRowView>().Select(r => (string)r["Name"]));
@@ -145,6 +147,22 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(mapping.Id, reread.Id);
       Assert.Equal(new[] { "4000 Sales 1", "6000 Overheads 1" },
                    reread.AccountMapping.Select(m => m.GLAccountCode + " " + m.ForecastSectionType + " " + m.Level));
+    }
+
+    [Fact]
+    public void Sage200BuildsItsDepartmentFilterFromTheSelectionSavedForTheForecast()
+    {
+      ForecastIntegrationSettings settings = Connect(SoftwareIntegrationType.Sage200, "Server=127.0.0.1,1;Database=Sage;User Id=sa;Password=x;Connect Timeout=2", "", "", "Acme");
+      var sage = (Sage200Databse)settings.IntegrationDB;
+      int id = settings.Forecast.NodeId.Value;
+      foreach (string department in new[] { "3", "7" })
+        DalriliaDb.Insert("IntegrationSegments", DalriliaDb.GetColumns(typeof(SegmentValues)).Skip(1), DalriliaDb.GetPropertyValues(
+          new SegmentValues { ForecastNodeId = id, SegmentID = "1", SegmentValueId = department, SegmentValue = "D" + department, Description = "Dept " + department }).Skip(1).ToArray());
+      Assert.Equal("", sage.GenerateDepartmentFilterString(id));
+      sage.SaveIntegrationSegements(id, "7", true);
+      Assert.Equal(" and NLDepartmentID in (7)", sage.GenerateDepartmentFilterString(id));
+      Assert.False(sage.TestConnection(out string reason));
+      Assert.Contains("SqlException", reason);
     }
 
     private static ForecastIntegrationSettings Connect(SoftwareIntegrationType type, string address, string user, string password, string company)
