@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using Dalrilia.Common;
 using Dalrilia.DataAccessLayer;
-using Stubs.Myob;
 using Stubs.Web;
 using Xunit;
 using M = Stubs.Myob.MyobAdvancedServer;
