@@ -38,7 +38,7 @@ namespace Dalrilia.Model
 
          public override bool IsConsolidation { get { return true; } }
 
-        public bool IsLoading { get { return true; } }
+        public bool IsLoading { get { return _isLoading; } }
 
         
 
@@ -247,6 +247,7 @@ namespace Dalrilia.Model
 
                 // The empty path stands for the consolidation root; every rollup path that is not
                 // yet mapped resolves against it, so it must be added before any row is read.
+                NodePathMap.Clear();
                 NodePathMap.Add("", Node);
                 //init the consolidation for this forecast
                 try
@@ -799,7 +800,7 @@ namespace Dalrilia.Model
                         {
                             // In GL code mode a row whose lower-cased path is not in NodePathMap
                             // throws KeyNotFoundException instead of being skipped.
-                            var key = Tuple.Create(this.NodePathMap[((string)row["NodePathByName"]).ToLower()],
+                            var key = Tuple.Create(this.NodePathMap[((string)row["NodePathByGLCode"]).ToLower()],
                                 (NodeType) (int) row["BudgetType"], (NodeType) (int) row["BudgetDataType"],
                                 (int?) row["ConsolidationNodeId"], (int?) row["CurrencyNodeId"]);
 

@@ -15,7 +15,7 @@ namespace Dalrilia.Model
 
         public override NodeType ReferenceableType
         {
-            get { return NodeType.DataModule; }
+            get { return NodeType.ForecastConversion; }
         }
 
         public override NodeType MaxSearchDepth

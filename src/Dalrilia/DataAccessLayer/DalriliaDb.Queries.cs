@@ -10,8 +10,8 @@ using NpgsqlTypes;
 namespace Dalrilia.DataAccessLayer
 {
     // Queries for reports, aggregates, consolidations, imports and the accounting integrations.
-    // The plain ones are written here; the report grids, the consolidation trees and the actuals
-    // reset belong to later issues and throw NotImplementedException until then.
+    // The plain ones are written here; the report grids and the actuals reset belong to later
+    // issues and throw NotImplementedException until then.
     public static partial class DalriliaDb
     {
         private static NpgsqlParameter IntArray(string name, IEnumerable<int?> values)
@@ -208,32 +208,59 @@ namespace Dalrilia.DataAccessLayer
             return rows.Rows[0].ItemArray.Select(v => v is DBNull ? null : v).ToArray();
         }
 
-        /// <summary>The source forecasts' trees by name paths. Not written yet.</summary>
+        // The forecasts a consolidation takes with their trees (Schema.sql: ConsolidationSources, ForecastTreePaths).
+        private const string SOURCE_TREES =
+            " FROM \"ConsolidationSources\"(@c, @budget, @rolling) s CROSS JOIN LATERAL \"ForecastTreePaths\"(s.\"ForecastNodeId\") t";
+
+        private static DataView ConsolidationQuery(string sql, int? consolidationNodeId)
+        {
+            return new DataView(Query(sql, consolidationNodeId, (int)NodeType.ForecastBudget, (int)NodeType.RollingBudget));
+        }
+
+        /// <summary>The nodes of the forecasts a consolidation takes: NodePathByName, ForecastNodeId, NodeType, Id.</summary>
         public static DataView GetForecastTreeByName(int? consolidationNodeId)
         {
-            // Issue 12 (consolidations): NodePathByName, ForecastNodeId, NodeType, Id per source node.
-            throw new NotImplementedException("DalriliaDb.GetForecastTreeByName is not written yet (issue 12).");
+            return ConsolidationQuery("SELECT t.\"NodePathByName\", s.\"ForecastNodeId\", t.\"NodeType\", t.\"Id\"" + SOURCE_TREES
+                + " ORDER BY s.\"OrderIndex\", t.\"Depth\", t.\"OrderIndex\", t.\"Id\"", consolidationNodeId);
         }
 
-        /// <summary>The source forecasts' trees by GL code paths. Not written yet.</summary>
+        /// <summary>As GetForecastTreeByName with NodePathByGLCode (records' paths end in ¶ and their IntegrationGlCodeId).</summary>
         public static DataView GetForecastTreeByGLCode(int? consolidationNodeId)
         {
-            // Issue 12 (consolidations).
-            throw new NotImplementedException("DalriliaDb.GetForecastTreeByGLCode is not written yet (issue 12).");
+            return ConsolidationQuery("SELECT t.\"NodePathByGLCode\", s.\"ForecastNodeId\", t.\"NodeType\", t.\"Id\"" + SOURCE_TREES
+                + " ORDER BY s.\"OrderIndex\", t.\"Depth\", t.\"OrderIndex\", t.\"Id\"", consolidationNodeId);
         }
 
-        /// <summary>The summary tree a consolidation builds (consolidationType: 0 name, 1 GL code). Not written yet.</summary>
+        /// <summary>
+        /// The union of the trees of the forecasts a consolidation takes, parents first
+        /// (consolidationType 0: Name, NodePathByName, NodeType; 1: Name, NodePathByGLCode,
+        /// IntegrationGlCodeId, RecordCode01-03, NodeType).
+        /// </summary>
         public static DataView GetConsolidationTree(int? consolidationNodeId, int consolidationType)
         {
-            // Issue 12 (consolidations).
-            throw new NotImplementedException("DalriliaDb.GetConsolidationTree is not written yet (issue 12).");
+            if (consolidationType == (int)ConsolidationType.GLCode)
+                return ConsolidationQuery("SELECT t.\"Name\", t.\"NodePathByGLCode\", t.\"IntegrationGlCodeId\", MIN(t.\"RecordCode01\") AS \"RecordCode01\","
+                    + " MIN(t.\"RecordCode02\") AS \"RecordCode02\", MIN(t.\"RecordCode03\") AS \"RecordCode03\", t.\"NodeType\"" + SOURCE_TREES
+                    + " GROUP BY t.\"Name\", t.\"NodePathByGLCode\", t.\"IntegrationGlCodeId\", t.\"NodeType\""
+                    + " ORDER BY MIN(t.\"Depth\"), MIN(s.\"OrderIndex\"), MIN(t.\"OrderIndex\"), t.\"NodePathByGLCode\"", consolidationNodeId);
+            return ConsolidationQuery("SELECT t.\"Name\", t.\"NodePathByName\", t.\"NodeType\"" + SOURCE_TREES
+                + " GROUP BY t.\"Name\", t.\"NodePathByName\", t.\"NodeType\""
+                + " ORDER BY MIN(t.\"Depth\"), MIN(s.\"OrderIndex\"), MIN(t.\"OrderIndex\"), t.\"NodePathByName\"", consolidationNodeId);
         }
 
-        /// <summary>The values of the consolidated records (queryOption: 0 name paths, 1 GL paths). Not written yet.</summary>
+        /// <summary>
+        /// Consolidates (Schema.sql: ConsolidateValues) and returns a row per record of the
+        /// consolidation, budget data type and index: NodePathByName (queryOption 0) or
+        /// NodePathByGLCode (1) of the consolidation's record, BudgetType, BudgetDataType,
+        /// ConsolidationNodeId, CurrencyNodeId, RecordNodeId, Index, Value. The sums are worked out
+        /// and stored afresh on every call, forced or not.
+        /// </summary>
         public static DataView GetConsolidatedValues(int? consolidationNodeId, bool forceCalculation, int queryOption)
         {
-            // Issue 12 (consolidations).
-            throw new NotImplementedException("DalriliaDb.GetConsolidatedValues is not written yet (issue 12).");
+            return new DataView(Query("SELECT v.\"NodePath\" AS " + (queryOption == 1 ? "\"NodePathByGLCode\"" : "\"NodePathByName\"")
+                + ", v.\"BudgetType\", v.\"BudgetDataType\", v.\"ConsolidationNodeId\", v.\"CurrencyNodeId\", v.\"RecordNodeId\", v.\"Index\", v.\"Value\""
+                + " FROM \"ConsolidateValues\"(@c, @glcode, @budget, @rolling) v",
+                consolidationNodeId, queryOption == 1, (int)NodeType.ForecastBudget, (int)NodeType.RollingBudget));
         }
 
         #endregion

@@ -552,13 +552,118 @@ BEGIN
 END
 $$;
 
--- The minority interest a consolidation takes of a source forecast: its selected conversions of
--- that forecast (direct ones only; chains through other consolidations are issue 12).
-CREATE FUNCTION "GetMinorityInterestForecasts"(p_consolidation integer, p_budget integer, p_source integer)
-RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sql STABLE AS $$
-    SELECT fc."TargetNodeId", COALESCE(fc."MinorityInterest", 0)
+-- The consolidation tree of a forecast: its sections, departments, folders and records (down to
+-- sub-records, not the budget data below them) with their paths: by name, "¶" and the name per
+-- level; by GL code the same, a record's segment followed by "¶" and its IntegrationGlCodeId.
+CREATE FUNCTION "ForecastTreePaths"(p_forecast integer)
+RETURNS TABLE ("Id" integer, "NodeType" integer, "Name" text, "Depth" integer, "OrderIndex" integer,
+               "NodePathByName" text, "NodePathByGLCode" text, "ParentPathByGLCode" text,
+               "IntegrationGlCodeId" text, "RecordCode01" text, "RecordCode02" text, "RecordCode03" text,
+               "IsEliminated" boolean)
+LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE t AS (
+        SELECT n."Id", n."NodeType", n."Name", 1 AS depth, n."OrderIndex", '' AS pn, '' AS pg
+        FROM "Node" n WHERE n."ParentNodeId" = p_forecast AND n."NodeType" / 10000 IN (2, 3, 4, 5)
+        UNION ALL
+        SELECT c."Id", c."NodeType", c."Name", t.depth + 1, c."OrderIndex",
+               t.pn || '¶' || COALESCE(t."Name", ''),
+               t.pg || '¶' || COALESCE(t."Name", '')
+                    || COALESCE('¶' || NULLIF((SELECT r."IntegrationGlCodeId" FROM "Record" r WHERE r."NodeId" = t."Id"), ''), '')
+        FROM "Node" c JOIN t ON c."ParentNodeId" = t."Id" WHERE c."NodeType" / 10000 IN (2, 3, 4, 5))
+    SELECT t."Id", t."NodeType", t."Name", t.depth, t."OrderIndex",
+           t.pn || '¶' || COALESCE(t."Name", ''),
+           t.pg || '¶' || COALESCE(t."Name", '') || COALESCE('¶' || NULLIF(r."IntegrationGlCodeId", ''), ''),
+           t.pg, COALESCE(r."IntegrationGlCodeId", ''), r."RecordCode01", r."RecordCode02", r."RecordCode03",
+           COALESCE(r."IsEliminated", false)
+    FROM t LEFT JOIN "Record" r ON r."NodeId" = t."Id"
+$$;
+
+-- The forecasts a consolidation takes (its selected conversions), the factor their values are
+-- taken with (Multiplier, negated by NegateData) and their current budget: of type p_rolling once
+-- actuals have started, else of type p_budget.
+CREATE FUNCTION "ConsolidationSources"(p_consolidation integer, p_budget integer, p_rolling integer)
+RETURNS TABLE ("ForecastNodeId" integer, "Factor" numeric, "BudgetNodeId" integer, "OrderIndex" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT fc."TargetNodeId", COALESCE(fc."Multiplier", 1) * CASE WHEN fc."NegateData" THEN -1 ELSE 1 END,
+           (SELECT b."Id" FROM "Node" b WHERE b."ParentNodeId" = f."NodeId"
+              AND b."NodeType" = CASE WHEN COALESCE(f."CurrentActualsIndex", -1) > -1 THEN p_rolling ELSE p_budget END
+            ORDER BY b."Id" DESC LIMIT 1),
+           (row_number() OVER (ORDER BY fc."NodeId"))::integer
     FROM "NodeSubtree"(p_consolidation) s
     JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
-    WHERE fc."TargetNodeId" = p_source AND fc."IsSelected"
-    ORDER BY fc."NodeId"
+    JOIN "Forecast" f ON f."NodeId" = fc."TargetNodeId"
+    WHERE fc."IsSelected" AND fc."TargetNodeId" <> p_consolidation
+$$;
+
+-- Consolidates: per record of the consolidation, the sum of the cells (opening and periods) of the
+-- current budget's results of the records of the same type and path (by GL code: records of the
+-- same code under the same path) in its forecasts; eliminated records are left out. A forecast
+-- that is itself a consolidation gives its consolidated cells. The sums replace the
+-- consolidation's cells of its current budget in "ConsolidatedResult" and are returned.
+CREATE FUNCTION "ConsolidateValues"(p_consolidation integer, p_by_glcode boolean, p_budget integer, p_rolling integer)
+RETURNS TABLE ("NodePath" text, "BudgetType" integer, "BudgetDataType" integer, "ConsolidationNodeId" integer,
+               "CurrencyNodeId" integer, "RecordNodeId" integer, "Index" integer, "Value" numeric)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE
+    v_budget integer;
+    v_budget_type integer;
+BEGIN
+    SELECT s."BudgetNodeId" INTO v_budget FROM (SELECT (SELECT b."Id" FROM "Node" b WHERE b."ParentNodeId" = f."NodeId"
+        AND b."NodeType" = CASE WHEN COALESCE(f."CurrentActualsIndex", -1) > -1 THEN p_rolling ELSE p_budget END
+        ORDER BY b."Id" DESC LIMIT 1) AS "BudgetNodeId" FROM "Forecast" f WHERE f."NodeId" = p_consolidation) s;
+    SELECT n."NodeType" INTO v_budget_type FROM "Node" n WHERE n."Id" = v_budget;
+    DELETE FROM "ConsolidatedResult" c WHERE c."BudgetNodeId" = COALESCE(v_budget, 0)
+        AND c."RecordNodeId" IN (SELECT t."Id" FROM "ForecastTreePaths"(p_consolidation) t);
+    RETURN QUERY
+    WITH cons AS (SELECT t.*, r."CurrencyNodeId" FROM "ForecastTreePaths"(p_consolidation) t JOIN "Record" r ON r."NodeId" = t."Id"),
+    pairs AS (
+        SELECT c."Id" AS cid, c."CurrencyNodeId" AS currency,
+               CASE WHEN p_by_glcode THEN c."NodePathByGLCode" ELSE c."NodePathByName" END AS path,
+               t."Id" AS sid, s."Factor" AS factor, s."BudgetNodeId" AS budget
+        FROM "ConsolidationSources"(p_consolidation, p_budget, p_rolling) s
+        CROSS JOIN LATERAL "ForecastTreePaths"(s."ForecastNodeId") t
+        JOIN cons c ON c."NodeType" = t."NodeType" AND CASE WHEN NOT p_by_glcode THEN c."NodePathByName" = t."NodePathByName"
+            WHEN c."IntegrationGlCodeId" <> '' THEN lower(c."ParentPathByGLCode") = lower(t."ParentPathByGLCode")
+                AND c."IntegrationGlCodeId" = t."IntegrationGlCodeId"
+            ELSE lower(c."NodePathByGLCode") = lower(t."NodePathByGLCode") END
+        WHERE NOT t."IsEliminated"),
+    cells AS (
+        SELECT p.cid, p.currency, p.path, bd."NodeType" AS dt, v."Index" AS idx, SUM(v."Value" * p.factor) AS val
+        FROM pairs p
+        JOIN "Node" bd ON bd."ParentNodeId" = p.sid
+        JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
+        JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p.budget
+        JOIN "NodeValue" v ON v."NodeId" = rn."Id" AND v."Index" >= -1
+        GROUP BY p.cid, p.currency, p.path, bd."NodeType", v."Index"
+        UNION ALL
+        SELECT p.cid, p.currency, p.path, cr."BudgetDataType", cr."Index", SUM(cr."Value" * p.factor)
+        FROM pairs p JOIN "ConsolidatedResult" cr ON cr."RecordNodeId" = p.sid AND cr."BudgetNodeId" = p.budget AND cr."Index" >= -1
+        GROUP BY p.cid, p.currency, p.path, cr."BudgetDataType", cr."Index"),
+    sums AS (SELECT cells.cid, cells.currency, cells.path, cells.dt, cells.idx, SUM(cells.val) AS val
+        FROM cells GROUP BY cells.cid, cells.currency, cells.path, cells.dt, cells.idx),
+    stored AS (
+        INSERT INTO "ConsolidatedResult" ("RecordNodeId", "CurrencyNodeId", "BudgetNodeId", "BudgetDataType", "Index", "Value")
+        SELECT sums.cid, COALESCE(sums.currency, 0), COALESCE(v_budget, 0), sums.dt, sums.idx, sums.val FROM sums
+        ON CONFLICT ("RecordNodeId", "CurrencyNodeId", "BudgetNodeId", "BudgetDataType", "Index") DO UPDATE SET "Value" = EXCLUDED."Value")
+    SELECT sums.path, v_budget_type, sums.dt, p_consolidation, sums.currency, sums.cid, sums.idx, sums.val
+    FROM sums ORDER BY sums.path, sums.dt, sums.idx;
+END
+$$;
+
+-- The minority interest (a percentage) a consolidation takes of a forecast: 100 less the shares
+-- (100 less MinorityInterest) multiplied along the chain of selected conversions from the
+-- consolidation, through the consolidations it takes, to the forecast; no row if the forecast is
+-- not in it. p_budget (the consolidation's current budget) does not change it.
+CREATE FUNCTION "GetMinorityInterestForecasts"(p_consolidation integer, p_budget integer, p_source integer)
+RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE chain AS (
+        SELECT fc."TargetNodeId" AS fid, (100 - COALESCE(fc."MinorityInterest", 0)) / 100 AS share, 1 AS depth
+        FROM "NodeSubtree"(p_consolidation) s JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
+        WHERE fc."IsSelected" AND fc."TargetNodeId" <> p_consolidation
+        UNION ALL
+        SELECT fc."TargetNodeId", chain.share * (100 - COALESCE(fc."MinorityInterest", 0)) / 100, chain.depth + 1
+        FROM chain CROSS JOIN LATERAL "NodeSubtree"(chain.fid) s JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
+        WHERE fc."IsSelected" AND fc."TargetNodeId" <> chain.fid AND chain.depth < 32)
+    SELECT chain.fid, 100 - 100 * chain.share FROM chain WHERE chain.fid = p_source ORDER BY chain.depth LIMIT 1
 $$;
