@@ -41,10 +41,48 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void TwoForecastsConsolidateByRecordName()
     {
-      var c = Consolidate(ConsolidationType.Name, NewForecast(("Widgets", 100m)), NewForecast(("Widgets", 50m)));
+      StandardForecast a = NewForecast(("Widgets", 100m)), b = NewForecast(("Widgets", 50m));
+      var c = Consolidate(ConsolidationType.Name, a, b);
       Forecast.Open(c.Node);
       Assert.Equal(150m, Sales(c, "Widgets")[0]);
-      Assert.Equal(150m, Sales(c, "Widgets")[11]);
+      Assert.Equal(100m, Sales(c, "Widgets").GetReferencedResult(a.Node)[0]);
+
+      Sales(b, "Widgets").SetAllFromDisplay(70m, 0, 11);
+      Forecast.Open(c.Node);
+      Assert.Equal(170m, Sales(c, "Widgets")[11]);
+      Assert.Single(c.Records, n => n.Name == "Widgets");
+    }
+
+    [Fact]
+    public void RecordsOfOneGLCodeConsolidateIntoOne()
+    {
+      StandardForecast a = NewForecast(("Sales UK", 100m)), b = NewForecast(("Sales", 50m));
+      ((Record)a.Records.First(n => n.Name == "Sales UK").Entity).IntegrationGlCodeId = "4000";
+      ((Record)b.Records.First(n => n.Name == "Sales").Entity).IntegrationGlCodeId = "4000";
+      var c = Consolidate(ConsolidationType.GLCode, a, b);
+      Forecast.Open(c.Node);
+      Node record = Assert.Single(c.Records, n => ((Record)n.Entity).IntegrationGlCodeId == "4000");
+      Assert.Equal(150m, ((PnLRecord)record.Entity).NetProfit[5]);
+    }
+
+    [Fact]
+    public void EliminatedRecordsDropOutAndMinorityInterestFollowsTheShares()
+    {
+      StandardForecast a = NewForecast(("Widgets", 100m), ("Gadgets", 30m)), b = NewForecast(("Widgets", 50m));
+      ((Record)a.Records.First(n => n.Name == "Gadgets").Entity).IsEliminated = true;
+      var c = Consolidate(ConsolidationType.Name, a, b);
+      ((ForecastConversion)c.ForecastSelection.GetReferenceTo(b.Node)).MinorityInterest = 40m;
+      Forecast.Open(c.Node);
+      Assert.Equal(0m, Sales(c, "Gadgets")[0]);
+      Assert.Equal(40m, c.GetMinorityInterest(b.NodeId.Value));
+      Assert.Equal(0m, c.GetMinorityInterest(a.NodeId.Value));
+
+      // A group holding half of c: 100 - 50% of the 60% share.
+      var group = Consolidate(ConsolidationType.Name, c);
+      ((ForecastConversion)group.ForecastSelection.GetReferenceTo(c.Node)).MinorityInterest = 50m;
+      Forecast.Open(group.Node);
+      Assert.Equal(150m, Sales(group, "Widgets")[0]);
+      Assert.Equal(70m, group.GetMinorityInterest(b.NodeId.Value));
     }
   }
 }
