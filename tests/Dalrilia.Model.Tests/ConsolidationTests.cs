@@ -84,5 +84,19 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(150m, Sales(group, "Widgets")[0]);
       Assert.Equal(70m, group.GetMinorityInterest(b.NodeId.Value));
     }
+
+    [Fact]
+    public void ForecastsOfAnotherStartOrAlreadyTakenAreRefused()
+    {
+      StandardForecast a = NewForecast(), later = NewForecast();
+      later.ForecastStartDate = new DateTime(2027, 4, 1);
+      var c = Consolidate(ConsolidationType.Name, a);
+      var again = (ForecastConversion)c.ForecastSelection.GetReferenceTo(a.Node);
+      Assert.Contains("already in the consolidation", c.isForecastValidForConsolidation(again));
+      Assert.Contains("Start Date does not match", c.isForecastValidForConsolidation((ForecastConversion)c.ForecastSelection.GetReferenceTo(later.Node)));
+      c.removeFromConsolidationChecklist(again);
+      Assert.Equal("", c.isForecastValidForConsolidation(again));
+      Assert.Equal(new[] { a.Node }, c.ReferencedForecasts);
+    }
   }
 }
