@@ -15,15 +15,15 @@ public class GoodwillParameterCollection : ForecastEntity
         : base(node) { }
 
     /// <summary>
-    /// Builds a list with one entry per share record in the forecast and stamps each with its
-    /// record's node id; the list is empty when there are no share records.
+    /// Builds a list with one entry per share record (an other fixed asset) in the forecast and
+    /// stamps each with its record's node id; the list is empty when there are no share records.
     /// </summary>
     public IEnumerable<GoodwillParameter> GetgoodwillParameters()
     {
         var gwParameterList = new List<GoodwillParameter>();
 
 
-        var shareRecordNodes = Forecast.Node.GetNodesOfType(NodeType.ShareRecord);
+        var shareRecordNodes = Forecast.Node.GetNodesOfType(NodeType.OtherFixedAssetRecord);
         foreach (var shareRecordNode in shareRecordNodes)
         {
             var gwParameter = shareRecordNode.ForecastEntity.GetChild<GoodwillParameter>();
