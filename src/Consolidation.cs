@@ -53,20 +53,20 @@ namespace Dalrilia.Model
         {
             get
             {
-                // When actuals have started, the four budget types for a running forecast are
-                // exposed; otherwise the actuals, budget and what-if types are.
+                // When actuals have started, the budget, the current what-if, the original and the
+                // rolling budget are exposed; otherwise the rolling (actuals), budget and what-if.
                 if (this.ActualsStarted)
                 {
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.InitialBudget);
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.CurrentBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.ForecastBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.WhatIfBudget);
                     yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.OriginalBudget);
                     yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.RollingBudget);
                 }
                 else
                 {
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.Actuals);
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.Budget);
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.WhatIf);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.RollingBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.ForecastBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.WhatIfBudget);
                 }
 
             }

@@ -16,17 +16,17 @@ public class StandardForecast : Forecast, WhatIfable, INode
     {
         get
         {
-            // Once actuals have started the forecast works with the Budget and AlternateRolling
-            // budgets; before that it uses CashBudget and ProfitPlan.
+            // Once actuals have started the forecast works with the budget and the rolling
+            // budget; before that with the budget and the current what-if budget.
             if (ActualsStarted)
             {
-                yield return GetBudgetOfType(Dalrilia.Common.NodeType.Budget);
-                yield return GetBudgetOfType(AlternateRolling);
+                yield return GetBudgetOfType(Dalrilia.Common.NodeType.ForecastBudget);
+                yield return GetBudgetOfType(Dalrilia.Common.NodeType.RollingBudget);
             }
             else
             {
-                yield return GetBudgetOfType(CashBudget);
-                yield return GetBudgetOfType(ProfitPlan);
+                yield return GetBudgetOfType(Dalrilia.Common.NodeType.ForecastBudget);
+                yield return GetBudgetOfType(Dalrilia.Common.NodeType.WhatIfBudget);
             }
 
         }
