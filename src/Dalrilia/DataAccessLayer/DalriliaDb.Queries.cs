@@ -10,8 +10,8 @@ using NpgsqlTypes;
 namespace Dalrilia.DataAccessLayer
 {
     // Queries for reports, aggregates, consolidations, imports and the accounting integrations.
-    // The plain ones are written here; the report grids, the consolidation trees and the actuals
-    // reset belong to later issues and throw NotImplementedException until then.
+    // The plain ones are written here; the report grids and the consolidation trees belong to
+    // later issues and throw NotImplementedException until then.
     public static partial class DalriliaDb
     {
         private static NpgsqlParameter IntArray(string name, IEnumerable<int?> values)
@@ -248,11 +248,52 @@ namespace Dalrilia.DataAccessLayer
             throw new NotImplementedException("DalriliaDb.GetReportDataView is not written yet (issue 8).");
         }
 
-        /// <summary>Resets the actuals of a budget from a period on. Not written yet.</summary>
+        /// <summary>
+        /// Resets the cells from periodIndex on of the budget's results: the results of the
+        /// records' own lines, with resetLowerHierarchy also those of the lines further down
+        /// (under derivations, employees...). They are cleared, or with populatePlan refilled from
+        /// the plan: the sibling result (same currency) of the forecast's budget, or of its
+        /// original budget when the budget is the forecast's budget itself.
+        /// </summary>
         public static void ResetActualsDataView(int periodIndex, int? budgetNodeId, bool resetLowerHierarchy, bool populatePlan)
         {
-            // Issue 11 (actuals, rolling budgets).
-            throw new NotImplementedException("DalriliaDb.ResetActualsDataView is not written yet (issue 11).");
+            if (budgetNodeId == null)
+                return;
+            var targets = new List<int>();
+            using (var connection = Open())
+            using (var tx = connection.BeginTransaction())
+            {
+                using (var command = Command(connection, tx,
+                    "SELECT t.\"NodeId\" FROM \"BudgetResult\" t JOIN \"Node\" tn ON tn.\"Id\" = t.\"NodeId\" "
+                    + "JOIN \"Node\" bd ON bd.\"Id\" = tn.\"ParentNodeId\" "
+                    + "WHERE t.\"BudgetNodeId\" = @budget AND (@lower OR EXISTS "
+                    + "(SELECT 1 FROM \"Record\" r WHERE r.\"NodeId\" = bd.\"ParentNodeId\"))", budgetNodeId, resetLowerHierarchy))
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                        targets.Add(reader.GetInt32(0));
+                using (var command = Command(connection, tx,
+                    "DELETE FROM \"NodeValue\" WHERE \"NodeId\" = ANY(@targets) AND \"Index\" >= @from",
+                    targets.ToArray(), periodIndex))
+                    command.ExecuteNonQuery();
+                if (populatePlan)
+                    using (var command = Command(connection, tx,
+                        "WITH plan AS (SELECT p.\"Id\" FROM \"Node\" b JOIN \"Node\" p ON p.\"ParentNodeId\" = b.\"ParentNodeId\" "
+                        + "AND p.\"NodeType\" = CASE WHEN b.\"NodeType\" = @budgetType THEN @originalType ELSE @budgetType END "
+                        + "WHERE b.\"Id\" = @budget ORDER BY p.\"Id\" DESC LIMIT 1) "
+                        + "INSERT INTO \"NodeValue\" (\"NodeId\", \"Index\", \"Value\") "
+                        + "SELECT DISTINCT ON (t.\"NodeId\", v.\"Index\") t.\"NodeId\", v.\"Index\", v.\"Value\" "
+                        + "FROM \"BudgetResult\" t JOIN \"Node\" tn ON tn.\"Id\" = t.\"NodeId\" "
+                        + "JOIN \"Node\" sn ON sn.\"ParentNodeId\" = tn.\"ParentNodeId\" "
+                        + "JOIN \"BudgetResult\" s ON s.\"NodeId\" = sn.\"Id\" AND s.\"BudgetNodeId\" = (SELECT \"Id\" FROM plan) "
+                        + "AND s.\"CurrencyNodeId\" IS NOT DISTINCT FROM t.\"CurrencyNodeId\" "
+                        + "JOIN \"NodeValue\" v ON v.\"NodeId\" = s.\"NodeId\" AND v.\"Index\" >= @from "
+                        + "WHERE t.\"NodeId\" = ANY(@targets) ORDER BY t.\"NodeId\", v.\"Index\", s.\"NodeId\"",
+                        (int)NodeType.ForecastBudget, (int)NodeType.OriginalBudget, budgetNodeId, periodIndex, targets.ToArray()))
+                        command.ExecuteNonQuery();
+                tx.Commit();
+            }
+            foreach (int target in targets)
+                ClearValueCache(target);
         }
 
         /// <summary>The distinct non-empty RecordCode02 of the forecast's records.</summary>

@@ -535,20 +535,114 @@ LEFT JOIN "Node" b ON b."Id" = r."BankNodeId";
 
 -- Procedures the model calls by name through DalriliaDb.GetDataView ("Name arg1,arg2,...").
 
--- Rewrites the cells of periods from..to of a forecast's records; returns the node ids changed.
+-- Periods per year of a forecast (its PeriodFrequency is the stored Frequency.Value).
+CREATE FUNCTION "PeriodsPerYear"(p_forecast integer) RETURNS integer LANGUAGE sql STABLE AS $$
+    SELECT CASE f."PeriodFrequency" WHEN 1 THEN 8760 WHEN 2 THEN 365 WHEN 3 THEN 52 WHEN 5 THEN 4
+                                    WHEN 6 THEN 2 WHEN 7 THEN 1 ELSE 12 END
+    FROM "Forecast" f WHERE f."NodeId" = p_forecast
+$$;
+
+-- The value lists (nodes at or below a record) AMEND_DATA rewrites, with their outermost record:
+-- all of them (type -1), or those of one kind: 0 sales prices and amounts (sales lists but the
+-- units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without wages records),
+-- 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the whole forecast.
+-- The numbers are NodeType values: sections SalesSection 20019, CostsSection 20004,
+-- OverheadsSection 20018, OtherIncomeSection 20017; SalesUnit 100041; WagesRecord 50142,
+-- GrossWagesRecord 50059.
+CREATE FUNCTION "AmendLists"(p_forecast integer, p_record integer, p_type integer)
+RETURNS TABLE ("Id" integer, "RecordNodeId" integer) LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE t AS (
+        SELECT n."Id", n."NodeType", NULL::integer AS rec, NULL::integer AS rectype, NULL::integer AS sect
+        FROM "Node" n WHERE n."Id" = p_forecast
+        UNION ALL
+        SELECT c."Id", c."NodeType",
+               COALESCE(t.rec, (SELECT r."NodeId" FROM "Record" r WHERE r."NodeId" = c."Id")),
+               COALESCE(t.rectype, (SELECT c."NodeType" FROM "Record" r WHERE r."NodeId" = c."Id")),
+               COALESCE(t.sect, (SELECT c."NodeType" FROM "Section" s WHERE s."NodeId" = c."Id"))
+        FROM "Node" c JOIN t ON c."ParentNodeId" = t."Id")
+    SELECT t."Id", t.rec FROM t
+    WHERE t.rec IS NOT NULL
+      AND (p_record = 0 OR t."Id" IN (SELECT s."Id" FROM "NodeSubtree"(p_record) s))
+      AND CASE p_type
+          WHEN -1 THEN true
+          WHEN 0 THEN t.sect = 20019 AND t."NodeType" <> 100041
+          WHEN 1 THEN t.sect = 20019 AND t."NodeType" = 100041
+          WHEN 2 THEN t.sect = 20004 AND t.rectype NOT IN (50142, 50059)
+          WHEN 3 THEN t.sect = 20018 AND t.rectype NOT IN (50142, 50059)
+          WHEN 4 THEN t.sect = 20017
+          WHEN 5 THEN t.rectype IN (50142, 50059)
+          ELSE false END
+$$;
+
+-- Rewrites the cells of periods from..to of a forecast's value lists (AmendLists): copy-from 0
+-- (AmendDataFromLastYear) takes each period from the same period of the year before from
+-- (multiplied once per year back, so a second new year is the first times the multiplier
+-- twice), any other copy-from the period before from. Returns the records changed.
 CREATE FUNCTION "AMEND_DATA"(p_forecast integer, p_from integer, p_to integer, p_copy_from integer,
                              p_multiplier numeric, p_type integer, p_record integer)
 RETURNS TABLE ("NodeId" integer) LANGUAGE plpgsql AS $$
+DECLARE
+    ppy integer := "PeriodsPerYear"(p_forecast);
+    first_source integer := CASE WHEN p_copy_from = 0 THEN p_from - ppy ELSE p_from - 1 END;
+    changed integer[];
 BEGIN
-    RAISE EXCEPTION 'AMEND_DATA is not written yet (issue 11)' USING ERRCODE = 'feature_not_supported';
+    SELECT array_agg(DISTINCT l."RecordNodeId") INTO changed
+    FROM "AmendLists"(p_forecast, p_record, p_type) l
+    WHERE EXISTS (SELECT 1 FROM "NodeValue" v WHERE v."NodeId" = l."Id" AND v."Index" BETWEEN GREATEST(first_source, 0) AND p_to);
+
+    DELETE FROM "NodeValue" v WHERE v."NodeId" IN (SELECT l."Id" FROM "AmendLists"(p_forecast, p_record, p_type) l)
+        AND v."Index" BETWEEN p_from AND p_to;
+    INSERT INTO "NodeValue" ("NodeId", "Index", "Value")
+    SELECT l."Id", p.i, v."Value" * power(p_multiplier, p.k)
+    FROM "AmendLists"(p_forecast, p_record, p_type) l
+    CROSS JOIN (SELECT i, CASE WHEN p_copy_from = 0 THEN (i - p_from) / ppy + 1 ELSE 1 END AS k
+                FROM generate_series(p_from, p_to) i) p
+    JOIN "NodeValue" v ON v."NodeId" = l."Id" AND v."Index" >= 0
+        AND v."Index" = CASE WHEN p_copy_from = 0 THEN p.i - p.k * ppy ELSE p_from - 1 END;
+
+    RETURN QUERY SELECT unnest(changed);
 END
 $$;
 
--- Drops the first year of a forecast; returns the node ids to reload.
+-- Drops the first year of a forecast: each period cell moves back one year (the first year's
+-- are deleted), the start date moves on a year and the stored period indexes back a year.
+-- Returns the forecast and the records and entities changed, to reload and recalculate.
 CREATE FUNCTION "DeleteFirstYear"(p_forecast integer)
 RETURNS TABLE ("NodeId" integer) LANGUAGE plpgsql AS $$
+DECLARE
+    ppy integer := "PeriodsPerYear"(p_forecast);
+    changed integer[];
+    nodes integer[];
+    indexes integer[];
+    amounts numeric[];
 BEGIN
-    RAISE EXCEPTION 'DeleteFirstYear is not written yet (issue 11)' USING ERRCODE = 'feature_not_supported';
+    SELECT array_agg(DISTINCT COALESCE("RecordOf"(v."NodeId"), v."NodeId")) INTO changed
+    FROM "NodeValue" v WHERE v."Index" >= 0 AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
+
+    SELECT array_agg(v."NodeId"), array_agg(v."Index" - ppy), array_agg(v."Value") INTO nodes, indexes, amounts
+    FROM "NodeValue" v WHERE v."Index" >= ppy AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
+    DELETE FROM "NodeValue" v WHERE v."Index" >= 0 AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
+    INSERT INTO "NodeValue" ("NodeId", "Index", "Value") SELECT * FROM unnest(nodes, indexes, amounts);
+
+    UPDATE "Forecast" f SET "ForecastStartDate" = f."ForecastStartDate" + interval '1 year',
+        "CurrentActualsIndex" = GREATEST(f."CurrentActualsIndex" - ppy, -1),
+        "FirstDataPeriodIndex" = GREATEST(f."FirstDataPeriodIndex" - ppy, 0),
+        "FirstDCPeriodIndex" = GREATEST(f."FirstDCPeriodIndex" - ppy, 0)
+    WHERE f."NodeId" = p_forecast;
+    UPDATE "Employee" e SET "FromPeriodIndex" = GREATEST(e."FromPeriodIndex" - ppy, 0), "ToPeriodIndex" = e."ToPeriodIndex" - ppy
+    FROM "NodeSubtree"(p_forecast) s WHERE e."NodeId" = s."Id";
+    UPDATE "LoanDetails" d SET "LoanDrawdownPeriodIndex" = GREATEST(d."LoanDrawdownPeriodIndex" - ppy, 0)
+    FROM "NodeSubtree"(p_forecast) s WHERE d."NodeId" = s."Id";
+    UPDATE "AssetSoldDetails" d SET "AssetSoldPeriodIndex" = GREATEST(d."AssetSoldPeriodIndex" - ppy, 0)
+    FROM "NodeSubtree"(p_forecast) s WHERE d."NodeId" = s."Id";
+    UPDATE "Budget" b SET "StartIndex" = GREATEST(b."StartIndex" - ppy, 0), "EndIndex" = GREATEST(b."EndIndex" - ppy, 0)
+    FROM "NodeSubtree"(p_forecast) s WHERE b."NodeId" = s."Id";
+
+    RETURN QUERY SELECT p_forecast
+        UNION SELECT unnest(changed)
+        UNION SELECT x."NodeId" FROM "NodeSubtree"(p_forecast) s
+              JOIN (SELECT e."NodeId" FROM "Employee" e UNION ALL SELECT d."NodeId" FROM "LoanDetails" d
+                    UNION ALL SELECT a."NodeId" FROM "AssetSoldDetails" a) x ON x."NodeId" = s."Id";
 END
 $$;
 
