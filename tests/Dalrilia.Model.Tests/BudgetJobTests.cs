@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using Dalrilia.Common;
+using Xunit;
+
+namespace Dalrilia.Model.Tests
+{
+  [Collection("Database")]
+  public class BudgetJobTests
+  {
+    private static IncomeRecord Sales(out StandardForecast f, decimal value)
+    {
+      f = new StandardForecast((ForecastEntity)null);
+      f.ForecastStartDate = new DateTime(2027, 1, 1);
+      var section = (CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity;
+      var record = (IncomeRecord)section.AddRecord("Widgets");
+      record.NetProfit.SetAllFromDisplay(value, record.NetProfit.StartIndex, record.NetProfit.EndIndex);
+      return record;
+    }
+
+    [Fact]
+    public void WhatIfMultiplierScalesSalesInTheWhatIfBudget()
+    {
+      var record = Sales(out var f, 100m);
+      WhatIfBudget whatIf = f.CurrentWhatIfBudget;
+      record.WhatIfMultiplier[whatIf] = 1.1m;
+      Assert.Equal(110m, record.NetProfit[record.Currency, whatIf][3]);
+      f.WhatIfsSelected = true;
+      Assert.Equal(110m, record.NetProfit[0]);
+      f.WhatIfsSelected = false;
+      f.ResetWhatIfs();
+      Assert.Equal(100m, record.NetProfit[record.Currency, whatIf][3]);
+    }
+
+    [Fact]
+    public void StartingActualsCopiesTheBudgetAndActualsGoToTheRollingBudget()
+    {
+      var record = Sales(out var f, 100m);
+      BudgetData sales = record.NetProfit;
+      f.StartActuals();
+      Assert.Same(f.RollingBudget, f.CurrentBudget);
+      Assert.Equal(100m, sales[record.Currency, f.OriginalBudget][5]);
+      sales.SetActualFromDialog(record.Currency, 0, 80m);
+      f.CurrentActualsIndex++;
+      Assert.Equal(80m, sales[0]);
+      Assert.Equal(100m, sales[record.Currency, f.Budget][0]);
+      Assert.Equal(2, f.ActualPeriods.Count());
+    }
+
+    [Fact]
+    public void ResettingActualsKeepsThemInTheBudgetOrRestoresTheOriginal()
+    {
+      var record = Sales(out var f, 100m);
+      BudgetData sales = record.NetProfit;
+      f.StartActuals();
+      sales.SetActualFromDialog(record.Currency, 0, 80m);
+      f.ResetActuals(keepActuals: false);
+      Assert.False(f.ActualsStarted);
+      Assert.Equal(100m, sales[0]);
+      f.StartActuals();
+      sales.SetActualFromDialog(record.Currency, 0, 80m);
+      f.ResetActuals(keepActuals: true);
+      Assert.Equal(80m, sales[0]);
+    }
+
+    [Fact]
+    public void ResettingActualsFromAPeriodRefillsTheRollingBudgetFromThePlan()
+    {
+      var record = Sales(out var f, 100m);
+      BudgetData sales = record.NetProfit;
+      f.StartActuals();
+      sales.SetActualFromDialog(record.Currency, 0, 80m);
+      sales.SetActualFromDialog(record.Currency, 1, 90m);
+      f.ResetActuals(1, isPNL: true);
+      Assert.Equal(80m, sales[0]);
+      Assert.Equal(100m, sales[1]);
+      f.ResetActuals(0, isPNL: false);
+      Assert.Equal(0m, sales[0]);
+    }
+
+    [Fact]
+    public void ExtendingAOneYearForecastCopiesLastYearAndAmendsSalesPrices()
+    {
+      var record = Sales(out var f, 100m);
+      f.NumberOfYears = 2;
+      f.ExtentPeriods(12, 23, f.Node);
+      Assert.Equal(100m, record.NetProfit[12]);
+      Assert.Equal(100m, record.NetProfit[23]);
+      f.AmendSalesPriceTo = 110;
+      f.AmendPeriods(12, 23, record.Node);
+      Assert.Equal(110m, record.NetProfit[20]);
+      Assert.Equal(100m, record.NetProfit[11]);
+    }
+
+    [Fact]
+    public void DeletingTheFirstYearMovesYearTwoToYearOne()
+    {
+      var record = Sales(out var f, 100m);
+      f.NumberOfYears = 2;
+      record.NetProfit.SetAllFromDisplay(200m, 12, 23);
+      f.DeleteFirstYear();
+      Assert.Equal(200m, record.NetProfit[0]);
+      Assert.Equal(200m, record.NetProfit[11]);
+      Assert.Equal(0m, record.NetProfit[12]);
+      Assert.True(System.Threading.SpinWait.SpinUntil(() => f.ForecastStartDate.Year == 2028, 10000));
+    }
+  }
+}
