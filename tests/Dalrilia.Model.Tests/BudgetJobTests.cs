@@ -33,6 +33,26 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void WhatIfMultipliersMultiplyDownTheTreeAreStoredAndCanBeKept()
+    {
+      var record = Sales(out var f, 100m);
+      var section = (SalesSection)f.Sections.First(s => s.Entity is SalesSection).Entity;
+      WhatIfBudget whatIf = f.CurrentWhatIfBudget;
+      record.WhatIfMultiplier[whatIf] = 1.1m;
+      section.WhatIfMultiplier[whatIf] = 1.2m;
+      Assert.Equal(132m, record.NetProfit[record.Currency, whatIf][0]);
+
+      Database.DropCaches();
+      f = (StandardForecast)Node.GetNode(f.NodeId).Entity;
+      record = f.Sections.First(s => s.Entity is SalesSection).Children.Select(n => n.Entity).OfType<IncomeRecord>().Single();
+      Assert.Equal(1.32m, record.TotalWhatIfMultiplier[f.CurrentWhatIfBudget]);
+      f.ResetWhatIfsKeepChanges();
+      Assert.Equal(132m, record.NetProfit[record.Currency, f.Budget][0]);
+      Assert.Equal(1m, record.TotalWhatIfMultiplier[f.CurrentWhatIfBudget]);
+      Assert.Equal(132m, record.NetProfit[record.Currency, f.CurrentWhatIfBudget][0]);
+    }
+
+    [Fact]
     public void StartingActualsCopiesTheBudgetAndActualsGoToTheRollingBudget()
     {
       var record = Sales(out var f, 100m);
