@@ -113,6 +113,21 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void AmendingCostsOnExtendingLeavesSalesAndCompoundsYearByYear()
+    {
+      var record = Sales(out var f, 100m);
+      var section = (CustomizableSection)f.Sections.First(s => s.Entity is CostsSection).Entity;
+      var costs = (PnLRecord)section.AddRecord("Materials");
+      costs.NetProfit.SetAllFromDisplay(50m, 0, 11);
+      f.NumberOfYears = 3;
+      f.AmendCostsTo = 120;
+      f.ExtentPeriods(12, 35, f.Node);
+      Assert.Equal(100m, record.NetProfit[30]);
+      Assert.Equal(60m, costs.NetProfit.GetDisplayValue(12));
+      Assert.Equal(72m, costs.NetProfit.GetDisplayValue(35));
+    }
+
+    [Fact]
     public void DeletingTheFirstYearMovesYearTwoToYearOne()
     {
       var record = Sales(out var f, 100m);
