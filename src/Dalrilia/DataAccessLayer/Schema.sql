@@ -616,8 +616,8 @@ DECLARE
     indexes integer[];
     amounts numeric[];
 BEGIN
-    SELECT array_agg(DISTINCT COALESCE("RecordOf"(v."NodeId"), v."NodeId")) INTO changed
-    FROM "NodeValue" v WHERE v."Index" >= 0 AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
+    SELECT array_agg(DISTINCT COALESCE("RecordOf"(s."Id"), s."Id")) INTO changed FROM "NodeSubtree"(p_forecast) s
+    WHERE EXISTS (SELECT 1 FROM "NodeValue" v WHERE v."NodeId" = s."Id" AND v."Index" >= 0);
 
     SELECT array_agg(v."NodeId"), array_agg(v."Index" - ppy), array_agg(v."Value") INTO nodes, indexes, amounts
     FROM "NodeValue" v WHERE v."Index" >= ppy AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
@@ -642,7 +642,8 @@ BEGIN
         UNION SELECT unnest(changed)
         UNION SELECT x."NodeId" FROM "NodeSubtree"(p_forecast) s
               JOIN (SELECT e."NodeId" FROM "Employee" e UNION ALL SELECT d."NodeId" FROM "LoanDetails" d
-                    UNION ALL SELECT a."NodeId" FROM "AssetSoldDetails" a) x ON x."NodeId" = s."Id";
+                    UNION ALL SELECT a."NodeId" FROM "AssetSoldDetails" a UNION ALL SELECT b."NodeId" FROM "Budget" b) x
+              ON x."NodeId" = s."Id";
 END
 $$;
 
