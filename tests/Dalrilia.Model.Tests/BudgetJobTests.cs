@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Dalrilia.Common;
 using Xunit;
 
 namespace Dalrilia.Model.Tests
