@@ -170,8 +170,7 @@ namespace Dalrilia.Model
         public abstract IEnumerable<NodeType> ValidDerivationTypes { get; }
 
         /// <summary>
-        /// First valid type that the entity factory builds as a derivation, or ManuallyEntered when
-        /// none does.
+        /// First valid type that the entity factory can build as a derivation, or ManuallyEntered when none can.
         /// </summary>
         public virtual NodeType DefaultDerivationType
         {

@@ -537,30 +537,230 @@ LEFT JOIN "Node" b ON b."Id" = r."BankNodeId";
 
 -- Procedures the model calls by name through DalriliaDb.GetDataView ("Name arg1,arg2,...").
 
--- Rewrites the cells of periods from..to of a forecast's records; returns the node ids changed.
+-- Periods per year of a forecast (its PeriodFrequency is the stored Frequency.Value).
+CREATE FUNCTION "PeriodsPerYear"(p_forecast integer) RETURNS integer LANGUAGE sql STABLE AS $$
+    SELECT CASE f."PeriodFrequency" WHEN 1 THEN 8760 WHEN 2 THEN 365 WHEN 3 THEN 52 WHEN 5 THEN 4
+                                    WHEN 6 THEN 2 WHEN 7 THEN 1 ELSE 12 END
+    FROM "Forecast" f WHERE f."NodeId" = p_forecast
+$$;
+
+-- The value lists (nodes at or below a record) AMEND_DATA rewrites, with their outermost record:
+-- all of them (type -1), or those of one kind: 0 sales prices and amounts (sales lists but the
+-- units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without wages records),
+-- 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the whole forecast.
+-- The numbers are NodeType values: sections SalesSection 20019, CostsSection 20004,
+-- OverheadsSection 20018, OtherIncomeSection 20017; SalesUnit 100041; WagesRecord 50142,
+-- GrossWagesRecord 50059.
+CREATE FUNCTION "AmendLists"(p_forecast integer, p_record integer, p_type integer)
+RETURNS TABLE ("Id" integer, "RecordNodeId" integer) LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE t AS (
+        SELECT n."Id", n."NodeType", NULL::integer AS rec, NULL::integer AS rectype, NULL::integer AS sect
+        FROM "Node" n WHERE n."Id" = p_forecast
+        UNION ALL
+        SELECT c."Id", c."NodeType",
+               COALESCE(t.rec, (SELECT r."NodeId" FROM "Record" r WHERE r."NodeId" = c."Id")),
+               COALESCE(t.rectype, (SELECT c."NodeType" FROM "Record" r WHERE r."NodeId" = c."Id")),
+               COALESCE(t.sect, (SELECT c."NodeType" FROM "Section" s WHERE s."NodeId" = c."Id"))
+        FROM "Node" c JOIN t ON c."ParentNodeId" = t."Id")
+    SELECT t."Id", t.rec FROM t
+    WHERE t.rec IS NOT NULL
+      AND (p_record = 0 OR t."Id" IN (SELECT s."Id" FROM "NodeSubtree"(p_record) s))
+      AND CASE p_type
+          WHEN -1 THEN true
+          WHEN 0 THEN t.sect = 20019 AND t."NodeType" <> 100041
+          WHEN 1 THEN t.sect = 20019 AND t."NodeType" = 100041
+          WHEN 2 THEN t.sect = 20004 AND t.rectype NOT IN (50142, 50059)
+          WHEN 3 THEN t.sect = 20018 AND t.rectype NOT IN (50142, 50059)
+          WHEN 4 THEN t.sect = 20017
+          WHEN 5 THEN t.rectype IN (50142, 50059)
+          ELSE false END
+$$;
+
+-- Rewrites the cells of periods from..to of a forecast's value lists (AmendLists): copy-from 0
+-- (AmendDataFromLastYear) takes each period from the same period of the year before from
+-- (multiplied once per year back, so a second new year is the first times the multiplier
+-- twice), any other copy-from the period before from. Returns the records changed.
 CREATE FUNCTION "AMEND_DATA"(p_forecast integer, p_from integer, p_to integer, p_copy_from integer,
                              p_multiplier numeric, p_type integer, p_record integer)
 RETURNS TABLE ("NodeId" integer) LANGUAGE plpgsql AS $$
+DECLARE
+    ppy integer := "PeriodsPerYear"(p_forecast);
+    first_source integer := CASE WHEN p_copy_from = 0 THEN p_from - ppy ELSE p_from - 1 END;
+    changed integer[];
 BEGIN
-    RAISE EXCEPTION 'AMEND_DATA is not written yet (issue 11)' USING ERRCODE = 'feature_not_supported';
+    SELECT array_agg(DISTINCT l."RecordNodeId") INTO changed
+    FROM "AmendLists"(p_forecast, p_record, p_type) l
+    WHERE EXISTS (SELECT 1 FROM "NodeValue" v WHERE v."NodeId" = l."Id" AND v."Index" BETWEEN GREATEST(first_source, 0) AND p_to);
+
+    DELETE FROM "NodeValue" v WHERE v."NodeId" IN (SELECT l."Id" FROM "AmendLists"(p_forecast, p_record, p_type) l)
+        AND v."Index" BETWEEN p_from AND p_to;
+    INSERT INTO "NodeValue" ("NodeId", "Index", "Value")
+    SELECT l."Id", p.i, v."Value" * power(p_multiplier, p.k)
+    FROM "AmendLists"(p_forecast, p_record, p_type) l
+    CROSS JOIN (SELECT i, CASE WHEN p_copy_from = 0 THEN (i - p_from) / ppy + 1 ELSE 1 END AS k
+                FROM generate_series(p_from, p_to) i) p
+    JOIN "NodeValue" v ON v."NodeId" = l."Id" AND v."Index" >= 0
+        AND v."Index" = CASE WHEN p_copy_from = 0 THEN p.i - p.k * ppy ELSE p_from - 1 END;
+
+    RETURN QUERY SELECT unnest(changed);
 END
 $$;
 
--- Drops the first year of a forecast; returns the node ids to reload.
+-- Drops the first year of a forecast: each period cell moves back one year (the first year's
+-- are deleted), the start date moves on a year and the stored period indexes back a year.
+-- Returns the forecast and the records and entities changed, to reload and recalculate.
 CREATE FUNCTION "DeleteFirstYear"(p_forecast integer)
 RETURNS TABLE ("NodeId" integer) LANGUAGE plpgsql AS $$
+DECLARE
+    ppy integer := "PeriodsPerYear"(p_forecast);
+    changed integer[];
+    nodes integer[];
+    indexes integer[];
+    amounts numeric[];
 BEGIN
-    RAISE EXCEPTION 'DeleteFirstYear is not written yet (issue 11)' USING ERRCODE = 'feature_not_supported';
+    SELECT array_agg(DISTINCT COALESCE("RecordOf"(s."Id"), s."Id")) INTO changed FROM "NodeSubtree"(p_forecast) s
+    WHERE EXISTS (SELECT 1 FROM "NodeValue" v WHERE v."NodeId" = s."Id" AND v."Index" >= 0);
+
+    SELECT array_agg(v."NodeId"), array_agg(v."Index" - ppy), array_agg(v."Value") INTO nodes, indexes, amounts
+    FROM "NodeValue" v WHERE v."Index" >= ppy AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
+    DELETE FROM "NodeValue" v WHERE v."Index" >= 0 AND v."NodeId" IN (SELECT s."Id" FROM "NodeSubtree"(p_forecast) s);
+    INSERT INTO "NodeValue" ("NodeId", "Index", "Value") SELECT * FROM unnest(nodes, indexes, amounts);
+
+    UPDATE "Forecast" f SET "ForecastStartDate" = f."ForecastStartDate" + interval '1 year',
+        "CurrentActualsIndex" = GREATEST(f."CurrentActualsIndex" - ppy, -1),
+        "FirstDataPeriodIndex" = GREATEST(f."FirstDataPeriodIndex" - ppy, 0),
+        "FirstDCPeriodIndex" = GREATEST(f."FirstDCPeriodIndex" - ppy, 0)
+    WHERE f."NodeId" = p_forecast;
+    UPDATE "Employee" e SET "FromPeriodIndex" = GREATEST(e."FromPeriodIndex" - ppy, 0), "ToPeriodIndex" = e."ToPeriodIndex" - ppy
+    FROM "NodeSubtree"(p_forecast) s WHERE e."NodeId" = s."Id";
+    UPDATE "LoanDetails" d SET "LoanDrawdownPeriodIndex" = GREATEST(d."LoanDrawdownPeriodIndex" - ppy, 0)
+    FROM "NodeSubtree"(p_forecast) s WHERE d."NodeId" = s."Id";
+    UPDATE "AssetSoldDetails" d SET "AssetSoldPeriodIndex" = GREATEST(d."AssetSoldPeriodIndex" - ppy, 0)
+    FROM "NodeSubtree"(p_forecast) s WHERE d."NodeId" = s."Id";
+    UPDATE "Budget" b SET "StartIndex" = GREATEST(b."StartIndex" - ppy, 0), "EndIndex" = GREATEST(b."EndIndex" - ppy, 0)
+    FROM "NodeSubtree"(p_forecast) s WHERE b."NodeId" = s."Id";
+
+    RETURN QUERY SELECT p_forecast
+        UNION SELECT unnest(changed)
+        UNION SELECT x."NodeId" FROM "NodeSubtree"(p_forecast) s
+              JOIN (SELECT e."NodeId" FROM "Employee" e UNION ALL SELECT d."NodeId" FROM "LoanDetails" d
+                    UNION ALL SELECT a."NodeId" FROM "AssetSoldDetails" a UNION ALL SELECT b."NodeId" FROM "Budget" b) x
+              ON x."NodeId" = s."Id";
 END
 $$;
 
--- The minority interest a consolidation takes of a source forecast: its selected conversions of
--- that forecast (direct ones only; chains through other consolidations are issue 12).
-CREATE FUNCTION "GetMinorityInterestForecasts"(p_consolidation integer, p_budget integer, p_source integer)
-RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sql STABLE AS $$
-    SELECT fc."TargetNodeId", COALESCE(fc."MinorityInterest", 0)
+-- The consolidation tree of a forecast: its sections, departments, folders and records (down to
+-- sub-records, not the budget data below them) with their paths: by name, "¶" and the name per
+-- level; by GL code the same, a record's segment followed by "¶" and its IntegrationGlCodeId.
+CREATE FUNCTION "ForecastTreePaths"(p_forecast integer)
+RETURNS TABLE ("Id" integer, "NodeType" integer, "Name" text, "Depth" integer, "OrderIndex" integer,
+               "NodePathByName" text, "NodePathByGLCode" text, "ParentPathByGLCode" text,
+               "IntegrationGlCodeId" text, "RecordCode01" text, "RecordCode02" text, "RecordCode03" text,
+               "IsEliminated" boolean)
+LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE t AS (
+        SELECT n."Id", n."NodeType", n."Name", 1 AS depth, n."OrderIndex", '' AS pn, '' AS pg
+        FROM "Node" n WHERE n."ParentNodeId" = p_forecast AND n."NodeType" / 10000 IN (2, 3, 4, 5)
+        UNION ALL
+        SELECT c."Id", c."NodeType", c."Name", t.depth + 1, c."OrderIndex",
+               t.pn || '¶' || COALESCE(t."Name", ''),
+               t.pg || '¶' || COALESCE(t."Name", '')
+                    || COALESCE('¶' || NULLIF((SELECT r."IntegrationGlCodeId" FROM "Record" r WHERE r."NodeId" = t."Id"), ''), '')
+        FROM "Node" c JOIN t ON c."ParentNodeId" = t."Id" WHERE c."NodeType" / 10000 IN (2, 3, 4, 5))
+    SELECT t."Id", t."NodeType", t."Name", t.depth, t."OrderIndex",
+           t.pn || '¶' || COALESCE(t."Name", ''),
+           t.pg || '¶' || COALESCE(t."Name", '') || COALESCE('¶' || NULLIF(r."IntegrationGlCodeId", ''), ''),
+           t.pg, COALESCE(r."IntegrationGlCodeId", ''), r."RecordCode01", r."RecordCode02", r."RecordCode03",
+           COALESCE(r."IsEliminated", false)
+    FROM t LEFT JOIN "Record" r ON r."NodeId" = t."Id"
+$$;
+
+-- The forecasts a consolidation takes (its selected conversions), the factor their values are
+-- taken with (Multiplier, negated by NegateData) and their current budget: of type p_rolling once
+-- actuals have started, else of type p_budget.
+CREATE FUNCTION "ConsolidationSources"(p_consolidation integer, p_budget integer, p_rolling integer)
+RETURNS TABLE ("ForecastNodeId" integer, "Factor" numeric, "BudgetNodeId" integer, "OrderIndex" integer)
+LANGUAGE sql STABLE AS $$
+    SELECT fc."TargetNodeId", COALESCE(fc."Multiplier", 1) * CASE WHEN fc."NegateData" THEN -1 ELSE 1 END,
+           (SELECT b."Id" FROM "Node" b WHERE b."ParentNodeId" = f."NodeId"
+              AND b."NodeType" = CASE WHEN COALESCE(f."CurrentActualsIndex", -1) > -1 THEN p_rolling ELSE p_budget END
+            ORDER BY b."Id" DESC LIMIT 1),
+           (row_number() OVER (ORDER BY fc."NodeId"))::integer
     FROM "NodeSubtree"(p_consolidation) s
     JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
-    WHERE fc."TargetNodeId" = p_source AND fc."IsSelected"
-    ORDER BY fc."NodeId"
+    JOIN "Forecast" f ON f."NodeId" = fc."TargetNodeId"
+    WHERE fc."IsSelected" AND fc."TargetNodeId" <> p_consolidation
+$$;
+
+-- Consolidates: per record of the consolidation, the sum of the cells (opening and periods) of the
+-- current budget's results of the records of the same type and path (by GL code: records of the
+-- same code under the same path) in its forecasts; eliminated records are left out. A forecast
+-- that is itself a consolidation gives its consolidated cells. The sums replace the
+-- consolidation's cells of its current budget in "ConsolidatedResult" and are returned.
+CREATE FUNCTION "ConsolidateValues"(p_consolidation integer, p_by_glcode boolean, p_budget integer, p_rolling integer)
+RETURNS TABLE ("NodePath" text, "BudgetType" integer, "BudgetDataType" integer, "ConsolidationNodeId" integer,
+               "CurrencyNodeId" integer, "RecordNodeId" integer, "Index" integer, "Value" numeric)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE
+    v_budget integer;
+    v_budget_type integer;
+BEGIN
+    SELECT s."BudgetNodeId" INTO v_budget FROM (SELECT (SELECT b."Id" FROM "Node" b WHERE b."ParentNodeId" = f."NodeId"
+        AND b."NodeType" = CASE WHEN COALESCE(f."CurrentActualsIndex", -1) > -1 THEN p_rolling ELSE p_budget END
+        ORDER BY b."Id" DESC LIMIT 1) AS "BudgetNodeId" FROM "Forecast" f WHERE f."NodeId" = p_consolidation) s;
+    SELECT n."NodeType" INTO v_budget_type FROM "Node" n WHERE n."Id" = v_budget;
+    DELETE FROM "ConsolidatedResult" c WHERE c."BudgetNodeId" = COALESCE(v_budget, 0)
+        AND c."RecordNodeId" IN (SELECT t."Id" FROM "ForecastTreePaths"(p_consolidation) t);
+    RETURN QUERY
+    WITH cons AS (SELECT t.*, r."CurrencyNodeId" FROM "ForecastTreePaths"(p_consolidation) t JOIN "Record" r ON r."NodeId" = t."Id"),
+    pairs AS (
+        SELECT c."Id" AS cid, c."CurrencyNodeId" AS currency,
+               CASE WHEN p_by_glcode THEN c."NodePathByGLCode" ELSE c."NodePathByName" END AS path,
+               t."Id" AS sid, s."Factor" AS factor, s."BudgetNodeId" AS budget
+        FROM "ConsolidationSources"(p_consolidation, p_budget, p_rolling) s
+        CROSS JOIN LATERAL "ForecastTreePaths"(s."ForecastNodeId") t
+        JOIN cons c ON c."NodeType" = t."NodeType" AND CASE WHEN NOT p_by_glcode THEN c."NodePathByName" = t."NodePathByName"
+            WHEN c."IntegrationGlCodeId" <> '' THEN lower(c."ParentPathByGLCode") = lower(t."ParentPathByGLCode")
+                AND c."IntegrationGlCodeId" = t."IntegrationGlCodeId"
+            ELSE lower(c."NodePathByGLCode") = lower(t."NodePathByGLCode") END
+        WHERE NOT t."IsEliminated"),
+    cells AS (
+        SELECT p.cid, p.currency, p.path, bd."NodeType" AS dt, v."Index" AS idx, SUM(v."Value" * p.factor) AS val
+        FROM pairs p
+        JOIN "Node" bd ON bd."ParentNodeId" = p.sid
+        JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
+        JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p.budget
+        JOIN "NodeValue" v ON v."NodeId" = rn."Id" AND v."Index" >= -1
+        GROUP BY p.cid, p.currency, p.path, bd."NodeType", v."Index"
+        UNION ALL
+        SELECT p.cid, p.currency, p.path, cr."BudgetDataType", cr."Index", SUM(cr."Value" * p.factor)
+        FROM pairs p JOIN "ConsolidatedResult" cr ON cr."RecordNodeId" = p.sid AND cr."BudgetNodeId" = p.budget AND cr."Index" >= -1
+        GROUP BY p.cid, p.currency, p.path, cr."BudgetDataType", cr."Index"),
+    sums AS (SELECT cells.cid, cells.currency, cells.path, cells.dt, cells.idx, SUM(cells.val) AS val
+        FROM cells GROUP BY cells.cid, cells.currency, cells.path, cells.dt, cells.idx),
+    stored AS (
+        INSERT INTO "ConsolidatedResult" ("RecordNodeId", "CurrencyNodeId", "BudgetNodeId", "BudgetDataType", "Index", "Value")
+        SELECT sums.cid, COALESCE(sums.currency, 0), COALESCE(v_budget, 0), sums.dt, sums.idx, sums.val FROM sums
+        ON CONFLICT ("RecordNodeId", "CurrencyNodeId", "BudgetNodeId", "BudgetDataType", "Index") DO UPDATE SET "Value" = EXCLUDED."Value")
+    SELECT sums.path, v_budget_type, sums.dt, p_consolidation, sums.currency, sums.cid, sums.idx, sums.val
+    FROM sums ORDER BY sums.path, sums.dt, sums.idx;
+END
+$$;
+
+-- The minority interest (a percentage) a consolidation takes of a forecast: 100 less the shares
+-- (100 less MinorityInterest) multiplied along the chain of selected conversions from the
+-- consolidation, through the consolidations it takes, to the forecast; no row if the forecast is
+-- not in it. p_budget (the consolidation's current budget) does not change it.
+CREATE FUNCTION "GetMinorityInterestForecasts"(p_consolidation integer, p_budget integer, p_source integer)
+RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE chain AS (
+        SELECT fc."TargetNodeId" AS fid, (100 - COALESCE(fc."MinorityInterest", 0)) / 100 AS share, 1 AS depth
+        FROM "NodeSubtree"(p_consolidation) s JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
+        WHERE fc."IsSelected" AND fc."TargetNodeId" <> p_consolidation
+        UNION ALL
+        SELECT fc."TargetNodeId", chain.share * (100 - COALESCE(fc."MinorityInterest", 0)) / 100, chain.depth + 1
+        FROM chain CROSS JOIN LATERAL "NodeSubtree"(chain.fid) s JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
+        WHERE fc."IsSelected" AND fc."TargetNodeId" <> chain.fid AND chain.depth < 32)
+    SELECT chain.fid, 100 - 100 * chain.share FROM chain WHERE chain.fid = p_source ORDER BY chain.depth LIMIT 1
 $$;
