@@ -41,6 +41,19 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void DailyCashFlowPutsReceiptsOnTheirDayMovedOffWeekends()
+    {
+      var f = Forecast();
+      var sales = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Widgets");
+      sales.NetProfit.SetAllFromDisplay(100m, 0, 11);
+      f.DailyCashFlowStartDate = new DateTime(2027, 2, 1);
+      var daily = sales.DailyCashFlowReceipt;
+      // Receipts fall on the 20th: Saturday 20 February and 20 March move back to the Friday.
+      Assert.Equal(new[] { 18, 46, 78 }, Enumerable.Range(0, daily.EndIndex + 1).Where(i => daily[i] != 0));
+      Assert.Equal(120m, daily[78]);
+    }
+
+    [Fact]
     public void RegionsHolidaysAndPensionBandsFollowTheirRules()
     {
       var f = Forecast();
