@@ -96,6 +96,22 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void ReceiptsPaidIntoASavingsAccountEarnItsCreditInterest()
+    {
+      var f = Forecast();
+      var sales = Sales(f, "Widgets", 100m);
+      var savings = (BankAccountRecord)Section<BankAccountsSection>(f).AddRecord("Savings");
+      sales.BankNodeId = savings.NodeId;
+      savings.BankCreditInterest.CalculateCreditInterest.InterestRate.SetAllFromDisplay(12m, 0, 11);
+      sales.Calculate();
+      f.Calculate();
+      // 120 received in February earns 12% a year for a month: 1.20, shown as 1.
+      Assert.Equal(new[] { 120m, 1m, 121m }, new[] { savings.TotalReceipts.Result[1], savings.BankCreditInterest.Result[1], savings.BankBalance.Result.GetBalance(1) });
+      Assert.Equal(0m, f.MainBankAccount.TotalReceipts.Result[1]);
+      Assert.Equal(new[] { sales.NodeId.Value }, DalriliaDb.GetBankAccountRecordIds(savings.NodeId));
+    }
+
+    [Fact]
     public void AFormulaOfSalesTimesAQuarterGivesTwentyFive()
     {
       var f = Forecast();
