@@ -112,19 +112,21 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
-    public void AFormulaOfSalesTimesAQuarterGivesTwentyFive()
+    public void AFormulaIsWorkedLeftToRight()
     {
       var f = Forecast();
       var sales = Sales(f, "Widgets", 100m);
       var fees = (PnLRecord)Section<CostsSection>(f).AddRecord("Fees");
       fees.NetProfit.DerivationType = NodeType.FormulaData;
       var formula = ((FormulaData)fees.NetProfit.Derivation).FormulaDetails;
-      var operand = formula.AddItem(NodeType.FormulaDataOperand, sales, null);
+      var plus = formula.AddItem(NodeType.FormulaPlus, null, formula.AddItem(NodeType.FormulaDecimalOperand, 100m, null));
+      var operand = formula.AddItem(NodeType.FormulaDataOperand, sales, plus);
       Assert.False(formula.CanAddItem(NodeType.FormulaDecimalOperand, operand));
       Assert.True(formula.CanAddItem(NodeType.FormulaMultiply, operand));
       formula.AddItem(NodeType.FormulaDecimalOperand, 0.25m, formula.AddItem(NodeType.FormulaMultiply, null, operand));
       fees.Calculate();
-      Assert.Equal(25m, fees.NetProfit[5]);
+      // (100 + 100) * 0.25, with no precedence of * over +.
+      Assert.Equal(50m, fees.NetProfit[5]);
     }
 
     [Fact]
