@@ -44,7 +44,7 @@ namespace Dalrilia.Model
                 DailyCashFlowReceipt
             };
 
-        public virtual IEnumerable<NodeType> ReceivableDerivationTypes => new NodeType[] { NodeType.Calculation, NodeType.StockSale, NodeType.FutureIncome, NodeType.CapitalAccount };
+        public virtual IEnumerable<NodeType> ReceivableDerivationTypes => new NodeType[] { NodeType.DaysCredit, NodeType.StockSale, NodeType.FutureIncome, NodeType.CapitalAccount };
 
 
         public IEnumerable<Derivable> DataToCopy
