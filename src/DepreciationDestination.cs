@@ -45,8 +45,8 @@ namespace Dalrilia.Model
         /// </summary>
         internal void SetDefaultDepreciationDestinationNodeId()
         {
-            // Fixed Asset Register
-            var fixedAssetRegister = Forecast.Node.GetExistingChildNodesOfType(NodeType.FixedAssetRegister).FirstOrDefault();
+            // Fixed Asset Register: the forecast's depreciation section
+            var fixedAssetRegister = Forecast.Node.GetExistingChildNodesOfType(NodeType.DepreciationSection).FirstOrDefault();
             // The register takes precedence: the balance sheet lookup runs only when no register
             // exists.
             if (_defaultDepreciationDestination == null
