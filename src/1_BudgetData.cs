@@ -1020,7 +1020,7 @@ namespace Dalrilia.Model
 
         public override NodeType ResultType
         {
-            get { return NodeType.SubBudgetData; }
+            get { return NodeType.SubResult; }
         }
 
         public SubBudgetData(BudgetData budgetData) : base(budgetData) { }
