@@ -958,7 +958,7 @@ namespace Dalrilia.Model
 		}
 		public void CalculateBonuses()
 		{
-			foreach (Node item in Node.GetNodesOfType(NodeType.EmployeeGroup))
+			foreach (Node item in Node.GetNodesOfType(NodeType.EmployeesGroups))
 			{
 				((EmployeesGroups)item.Entity).CalculateBonuses();
 			}
@@ -984,7 +984,7 @@ namespace Dalrilia.Model
 					}
 				}
 			});
-			foreach (Node rec in Node.GetNodesOfType(NodeType.EmployeeRecord))
+			foreach (Node rec in Node.GetNodesOfType(NodeType.Employee))
 			{
 				((Employee)rec.Entity).Calculate(true);
 			}
@@ -1007,7 +1007,7 @@ namespace Dalrilia.Model
             });
 
             decimal? cycleRateToSet = 0;
-			foreach (Node emp in Node.GetNodesOfType(NodeType.EmployeeRecord))
+			foreach (Node emp in Node.GetNodesOfType(NodeType.Employee))
 			{
 				for (int i = 0; i < NumberOfYears; i++)
 				{

@@ -56,5 +56,30 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(12, reread.Term);
       Assert.Equal(12000m, reread.LoanBalance);
     }
+  
+    [Fact]
+    public void EmployeesGroupPaysTwoMonthlyWages()
+    {
+      var f = NewForecast();
+      // The settings' schemes and bands are copied from the region on first read, as the settings dialog does.
+      Assert.NotEmpty(f.Settings.PensionSchemeCollection);
+      Assert.NotEmpty(f.Settings.NationalInsuranceSchemeCollection);
+      Assert.NotEmpty(f.Settings.IncomeTaxRateBanding);
+      var wages = (WagesRecord)Section<CostsSection>(f).AddRecord("Staff", NodeType.WagesRecord);
+      wages.NetWages.DerivationType = NodeType.EmployeesGroups;
+      var group = (EmployeesGroups)wages.NetWages.Derivation;
+      Assert.NotNull(group.Profile);
+      var employee = group.EmployeeCollection.AddItem();
+      employee.NumberOfEmployees = 2;
+      employee.GrossWagesRateFrequency = Frequency.Monthly;
+      employee.SetCycleRateFromDisplay(0, 2000m);
+      f.CalculateBonuses();
+
+      Assert.Equal(2000m, employee.GetDisplayedGrossWagesRate(0));
+      Assert.Equal(4000m, wages.GrossWages[0]);
+      Assert.Equal(4000m, wages.GrossWages[11]);
+      Assert.Equal(wages.GrossWages[0], wages.NetWages[0] + wages.PAYE[0]);
+      Assert.True(wages.PAYE[0] > 0);
+    }
   }
 }
