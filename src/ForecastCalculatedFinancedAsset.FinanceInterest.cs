@@ -17,7 +17,7 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.CalculatedCreditInterestPerPeriodNode;
+                yield return NodeType.CalculatedCreditInterestPerPeriod;
             }
         }
 

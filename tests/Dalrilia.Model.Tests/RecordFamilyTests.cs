@@ -81,5 +81,19 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(wages.GrossWages[0], wages.NetWages[0] + wages.PAYE[0]);
       Assert.True(wages.PAYE[0] > 0);
     }
+  
+    [Fact]
+    public void FactoringAdvanceIsReceivedAndRepaid()
+    {
+      var f = NewForecast();
+      var factor = (FinancingRecord)Section<FactoringSection>(f).AddRecord("Factor", NodeType.FinancingRecord);
+      // An advance is held as a negative (owed) balance.
+      factor.AdvanceBalance.SetValueFromDisplay(0, -1000m);
+
+      Assert.Equal(1000m, factor.GrossReceipts[0]);
+      Assert.Equal(-1000m, factor.LoanBalance.GetBalance(0));
+      Assert.Equal(-1000m, factor.LoanCashOut[1]);
+      Assert.Equal(0m, factor.LoanBalance.GetBalance(1));
+    }
   }
 }
