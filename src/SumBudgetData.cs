@@ -66,7 +66,7 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				yield return NodeType.TotalComponents;
+				yield return NodeType.StockComponentAddToStock;
 			}
 		}
 

@@ -95,5 +95,22 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-1000m, factor.LoanCashOut[1]);
       Assert.Equal(0m, factor.LoanBalance.GetBalance(1));
     }
+  
+    [Fact]
+    public void StockOnHandAveragesItsComponentsCost()
+    {
+      var f = NewForecast();
+      f.Settings.StockOnHandCostPerUnitMonthTiming = StockOnHandCostPerUnitMonthTiming.Budgie;
+      var stock = (StockOnHandRecord)Section<OtherAssetsLiabilitiesSection>(f).AddRecord("Widgets", NodeType.StockOnHandRecord);
+      stock.StockUsage.SetValueFromDisplay(0, 10m);
+      stock.StockComponentCollection.AddItem().AddToStock.SetValueFromDisplay(0, 500m);
+      stock.Calculate();
+
+      Assert.Equal(500m, stock.AddToStock[stock.Currency, f.CurrentBudget][0]);
+      Assert.Equal(10m, stock.StockUnitsOnHand.GetBalance(0));
+      // Cost per unit and stock value are held negative.
+      Assert.Equal(-50m, stock.PricePerUnit[0]);
+      Assert.Equal(-500m, stock.StockBalance.GetBalance(0));
+    }
   }
 }
