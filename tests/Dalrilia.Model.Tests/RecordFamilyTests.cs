@@ -105,12 +105,11 @@ namespace Dalrilia.Model.Tests
       stock.StockUsage.SetValueFromDisplay(0, 10m);
       stock.StockComponentCollection.AddItem().AddToStock.SetValueFromDisplay(0, 500m);
       stock.Calculate();
-
-      Assert.Equal(500m, stock.AddToStock[stock.Currency, f.CurrentBudget][0]);
+      // Additions are held negative (credits to the stock line).
+      Assert.Equal(-500m, stock.AddToStock[stock.Currency, f.CurrentBudget][0]);
       Assert.Equal(10m, stock.StockUnitsOnHand.GetBalance(0));
-      // Cost per unit and stock value are held negative.
-      Assert.Equal(-50m, stock.PricePerUnit[0]);
-      Assert.Equal(-500m, stock.StockBalance.GetBalance(0));
+      Assert.Equal(50m, stock.PricePerUnit[0]);
+      Assert.Equal(500m, stock.StockBalance.GetBalance(0));
     }
   }
 }
