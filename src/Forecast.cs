@@ -958,7 +958,7 @@ namespace Dalrilia.Model
 		}
 		public void CalculateBonuses()
 		{
-			foreach (Node item in Node.GetNodesOfType(NodeType.EmployeeGroup))
+			foreach (Node item in Node.GetNodesOfType(NodeType.EmployeesGroups))
 			{
 				((EmployeesGroups)item.Entity).CalculateBonuses();
 			}
