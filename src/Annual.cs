@@ -66,7 +66,7 @@ namespace Dalrilia.Model
           Dalrilia.Common.NodeType.SiteProfits,
           Dalrilia.Common.NodeType.StaffingSales,
           Dalrilia.Common.NodeType.StaffingProfits,
-          Dalrilia.Common.NodeType.RecordLink,
+          Dalrilia.Common.NodeType.HotLink,
           this.UnitDerivationType,
           Dalrilia.Common.NodeType.LoanInterest,
           Dalrilia.Common.NodeType.StockOnHand,

@@ -145,7 +145,7 @@ public class StandardForecast : Forecast, WhatIfable, INode
         List<Record> recordsToRecalc = new List<Record>();
 
         //When forecast is read into memory, at start up, reload all the HotLinks
-        foreach (Node hlnode in Node.GetNodesOfType(NodeId, CurrentPeriodHotLink, PeriodActualHotLink, ExternalApplicationHotLink))
+        foreach (Node hlnode in Node.GetNodesOfType(NodeId, Dalrilia.Common.NodeType.HotLink, Dalrilia.Common.NodeType.HotLinkUnits))
         {
             try
             {

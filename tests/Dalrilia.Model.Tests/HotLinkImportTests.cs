@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using Dalrilia.Common;
+using Xunit;
+
+namespace Dalrilia.Model.Tests
+{
+  [Collection("Database")]
+  public class HotLinkImportTests
+  {
+    /// <summary>A one-sheet .xlsx (sheet "Data") whose row r, column c holds cells[r][c] as numbers.</summary>
+    private static string Workbook(params decimal[][] cells)
+    {
+      string path = Path.Combine(Path.GetTempPath(), "hotlink-" + Guid.NewGuid().ToString("N") + ".xlsx");
+      var sheet = new StringBuilder();
+      for (int r = 0; r < cells.Length; r++)
+        sheet.Append("<row r=\"" + (r + 1) + "\">").Append(string.Concat(cells[r].Select((v, c) =>
+          "<c r=\"" + (char)('A' + c) + (r + 1) + "\"><v>" + v + "</v></c>"))).Append("</row>");
+      const string ns = "xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"";
+      const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+      using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+        foreach (var part in new[] {
+          new[] { "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>" },
+          new[] { "_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>" },
+          new[] { "xl/workbook.xml", "<workbook " + ns + " xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Data\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>" },
+          new[] { "xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>" },
+          new[] { "xl/worksheets/sheet1.xml", "<worksheet " + ns + "><sheetData>" + sheet + "</sheetData></worksheet>" } })
+          using (var writer = new StreamWriter(zip.CreateEntry(part[0]).Open()))
+            writer.Write(part[1]);
+      return path;
+    }
+
+    private static IncomeRecord NewSales(out StandardForecast forecast)
+    {
+      forecast = new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+      return (IncomeRecord)((CustomizableSection)forecast.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Widgets");
+    }
+
+    [Fact]
+    public void AHotLinkReadsAWorkbookRowIntoSalesAndFollowsTheFileWhenItChanges()
+    {
+      var sales = NewSales(out var forecast);
+      var source = (HotLinkDataSourceExcel)forecast.HotLinkDataSourceCollection.AddItem();
+      source.DataSource = Workbook(new[] { 0m, 0m }, new[] { 0m, 120m, 130m, 140m });
+      sales.NetProfit.DerivationType = NodeType.HotLink;
+      var details = ((HotLink)sales.NetProfit.Derivation).HotLinkDetails;
+      details.HotLinkDataSource = source;
+      details.RowIndex = 1;
+      details.ColumnIndex = 1;
+      sales.NetProfit.Calculate();
+      Assert.Equal(new[] { 120m, 130m, 140m, 0m }, Enumerable.Range(0, 4).Select(i => sales.NetProfit[i]).ToArray());
+
+      string path = Workbook(new[] { 0m, 0m }, new[] { 0m, 200m });
+      File.Copy(path, source.DataSource, true);
+      File.SetLastWriteTime(source.DataSource, DateTime.Now.AddMinutes(1));
+      sales.NetProfit.Calculate();
+      Assert.Equal(new[] { 200m, 0m }, new[] { sales.NetProfit[0], sales.NetProfit[1] });
+    }
+  }
+}
