@@ -26,6 +26,7 @@ namespace Dalrilia.Model
 				yield return NodeType.CalculateFromValueAsOfNumberOfEmployees;
 				yield return NodeType.CalculateFromRevenuePercentage;
 				yield return NodeType.CalculateFromFixedPlusRevenuePercentage;
+				yield return NodeType.FormulaData;
 			}
 		}
 

@@ -192,7 +192,7 @@ namespace Dalrilia.Model
         {
             try
             {
-                Node wagesNode = forecast.Records.FirstOrDefault(r => r.Name == recordName && (r.NodeType == NodeType.Salaries || r.NodeType == NodeType.Wages));
+                Node wagesNode = forecast.Records.FirstOrDefault(r => r.Name == recordName && (r.NodeType == NodeType.WagesRecord || r.NodeType == NodeType.GrossWagesRecord));
                 if(wagesNode == null)
                 {
                     //create wages
@@ -201,8 +201,8 @@ namespace Dalrilia.Model
                     if(sectionNode!=null)
                     {
                         //wages record
-                        wagesNode = new Node(sectionNode, NodeType.Salaries) { Name = recordName };
-                        ((IWages)wagesNode.ForecastEntity).NetWages.DerivationType = NodeType.EmployeesGroup;
+                        wagesNode = new Node(sectionNode, NodeType.WagesRecord) { Name = recordName };
+                        ((IWages)wagesNode.ForecastEntity).NetWages.DerivationType = NodeType.EmployeesGroups;
                     }
                     else
                     {
@@ -213,10 +213,10 @@ namespace Dalrilia.Model
                 EmployeesGroups emp = null;
                 // Wages records hold employees under gross wages, salaries records under net
                 // wages; a record derived any other way is listed as not found and skipped.
-                if(wagesNode.NodeType == NodeType.Wages)
+                if(wagesNode.NodeType == NodeType.GrossWagesRecord)
                 {
                     var grossWages = ((IWages)wagesNode.ForecastEntity).GrossWages;
-                    if (grossWages.DerivationType != NodeType.EmployeesGroup)
+                    if (grossWages.DerivationType != NodeType.EmployeesGroups)
                     {
                         recordsNotFoundInForcast.Add(string.Format("{0} - Line {1}", recordName, index));
                         return false;
@@ -227,7 +227,7 @@ namespace Dalrilia.Model
                 else
                 {
                     var netWages = ((IWages)wagesNode.ForecastEntity).NetWages;
-                    if (netWages.DerivationType != NodeType.EmployeesGroup)
+                    if (netWages.DerivationType != NodeType.EmployeesGroups)
                     {
                         recordsNotFoundInForcast.Add(string.Format("{0} - Line {1}", recordName, index));
                         return false;
@@ -306,7 +306,7 @@ namespace Dalrilia.Model
                     toIndex = ((end.Year - forecast.ForecastStartDate.Year) * 12) + end.Month - forecast.ForecastStartDate.Month;
                 }
 
-                Node wagesNode = forecast.Records.FirstOrDefault(r => r.Name == recordName && (r.NodeType == NodeType.Salaries || r.NodeType == NodeType.Wages));
+                Node wagesNode = forecast.Records.FirstOrDefault(r => r.Name == recordName && (r.NodeType == NodeType.WagesRecord || r.NodeType == NodeType.GrossWagesRecord));
                 if (wagesNode == null)
                 {
                     recordsNotFoundInForcast.Add(string.Format("{0} - Line {1}", recordName, index));
@@ -315,10 +315,10 @@ namespace Dalrilia.Model
 
                 EmployeesGroups emp = null;
 
-                if (wagesNode.NodeType == NodeType.Wages)
+                if (wagesNode.NodeType == NodeType.GrossWagesRecord)
                 {
                     var grossWages = ((IWages)wagesNode.ForecastEntity).GrossWages;
-                    if (grossWages.DerivationType != NodeType.EmployeesGroup)
+                    if (grossWages.DerivationType != NodeType.EmployeesGroups)
                     {
                         recordsNotFoundInForcast.Add(string.Format("{0} - Line {1}", recordName, index));
                         return false;
@@ -329,7 +329,7 @@ namespace Dalrilia.Model
                 else
                 {
                     var netWages = ((IWages)wagesNode.ForecastEntity).NetWages;
-                    if (netWages.DerivationType != NodeType.EmployeesGroup)
+                    if (netWages.DerivationType != NodeType.EmployeesGroups)
                     {
                         recordsNotFoundInForcast.Add(string.Format("{0} - Line {1}", recordName, index));
                         return false;
@@ -484,7 +484,7 @@ namespace Dalrilia.Model
         /// </summary>
         public static void UpdateEmployeeMemo(Forecast forecast)
         {
-            foreach (var wagesNode in forecast.Records.Where(x => x.NodeType == NodeType.Salaries || x.NodeType == NodeType.Wages).ToList())
+            foreach (var wagesNode in forecast.Records.Where(x => x.NodeType == NodeType.WagesRecord || x.NodeType == NodeType.GrossWagesRecord).ToList())
             {
                 // The cast assumes every salaries and wages record is a WagesRecord; any other
                 // type throws.
@@ -496,10 +496,10 @@ namespace Dalrilia.Model
                     foreach (var employee in ((EmployeesGroups)wagesRecord.NetWages.Derivation).EmployeeCollection)
                     {
                         //get memo
-                       var memo =  forecast.Records.Where(x => x.NodeType == NodeType.Memo && x.Name == employee.Name).FirstOrDefault();
+                       var memo =  forecast.Records.Where(x => x.NodeType == NodeType.MemoRecord && x.Name == employee.Name).FirstOrDefault();
                         if(memo != null)
                         {
-                            employee.Commission.DerivationType = NodeType.Formula;
+                            employee.Commission.DerivationType = NodeType.FormulaData;
 
                             var memoRec = (MemoRecord)memo.ForecastEntity;
 
@@ -513,7 +513,7 @@ namespace Dalrilia.Model
                                 // combined effect carries the memo's values with their sign
                                 // reversed twice.
                                 formula.NegateValues = true;
-                                formula.AddItem(NodeType.Minus, memoRec, null, true);
+                                formula.AddItem(NodeType.FormulaMinus, memoRec, null, true);
                             }
                         }
                     }

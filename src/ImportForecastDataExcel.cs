@@ -628,7 +628,7 @@ namespace Dalrilia.Model
 
                         if (filteredrecord != null)
                         {
-                            EmployeeDetailImporter.ImportEmployeeDetailNew((Forecast)Node.GetNode(filteredrecord.Field<int>("NodeId")).ForecastEntity, EmployeeName, EmployeeJobtitle, recordExternalCode, RecordCost, FrequencyCategory, LoadingPerc, DateValue, increment);
+                            EmployeeDetailImporter.ImportEmployeeDetailNew((Forecast)Node.GetNode(filteredrecord.Field<int>("NodeId")).ForecastEntity, recordExternalCode, EmployeeJobtitle, EmployeeName, RecordCost, FrequencyCategory, LoadingPerc, DateValue, increment);
                         }
                         increment++;
                     }

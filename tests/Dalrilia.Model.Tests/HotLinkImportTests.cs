@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -58,6 +59,28 @@ namespace Dalrilia.Model.Tests
       File.SetLastWriteTime(source.DataSource, DateTime.Now.AddMinutes(1));
       sales.NetProfit.Calculate();
       Assert.Equal(new[] { 200m, 0m }, new[] { sales.NetProfit[0], sales.NetProfit[1] });
+    }
+
+    [Fact]
+    public void EmployeeDetailsFromExcelGoIntoANewSalariesRecordAndEmployeesLinkToTheirMemos()
+    {
+      var forecast = new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1), Name = "Payroll " + Guid.NewGuid() };
+      var memo = (MemoRecord)((CustomizableSection)forecast.Sections.First(s => s.Entity is MemoRecordsSection).Entity).AddRecord("Ann");
+      var sheet = new DataTable();
+      foreach (string column in new[] { "Forecast Name", "Job Title", "Employee Name", "Record External Code", "Cost", "Loading", "Frequency Category", "Date Value" })
+        sheet.Columns.Add(column);
+      sheet.Rows.Add(forecast.Name, "Overheads", "Ann", "Salaries", "24000", "", "", "1");
+      var set = new DataSet();
+      set.Tables.Add(sheet);
+
+      new ImportForecastDataExcel().ImportEmployeeDetailFromExcel(set);
+      var wages = (WagesRecord)forecast.Records.Single(r => r.Name == "Salaries").Entity;
+      var ann = ((EmployeesGroups)wages.NetWages.Derivation).EmployeeCollection.Single(e => e.Name == "Ann");
+      wages.CalculateGrossWages();
+      Assert.Equal(2000m, wages.GrossWages[0]);
+
+      EmployeeDetailImporter.UpdateEmployeeMemo(forecast);
+      Assert.IsType<FormulaMinus>(((FormulaData)ann.Commission.Derivation).FormulaDetails.FormulaOperands.Single());
     }
   }
 }
