@@ -38,7 +38,7 @@ namespace Dalrilia.Model
 
          public override bool IsConsolidation { get { return true; } }
 
-        public bool IsLoading { get { return true; } }
+        public bool IsLoading { get { return _isLoading; } }
 
         
 
@@ -53,20 +53,20 @@ namespace Dalrilia.Model
         {
             get
             {
-                // When actuals have started, the four budget types for a running forecast are
-                // exposed; otherwise the actuals, budget and what-if types are.
+                // When actuals have started, the budget, the current what-if, the original and the
+                // rolling budget are exposed; otherwise the rolling (actuals), budget and what-if.
                 if (this.ActualsStarted)
                 {
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.InitialBudget);
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.CurrentBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.ForecastBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.WhatIfBudget);
                     yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.OriginalBudget);
                     yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.RollingBudget);
                 }
                 else
                 {
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.Actuals);
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.Budget);
-                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.WhatIf);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.RollingBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.ForecastBudget);
+                    yield return this.GetBudgetOfType(Dalrilia.Common.NodeType.WhatIfBudget);
                 }
 
             }
@@ -247,6 +247,7 @@ namespace Dalrilia.Model
 
                 // The empty path stands for the consolidation root; every rollup path that is not
                 // yet mapped resolves against it, so it must be added before any row is read.
+                NodePathMap.Clear();
                 NodePathMap.Add("", Node);
                 //init the consolidation for this forecast
                 try
@@ -799,7 +800,7 @@ namespace Dalrilia.Model
                         {
                             // In GL code mode a row whose lower-cased path is not in NodePathMap
                             // throws KeyNotFoundException instead of being skipped.
-                            var key = Tuple.Create(this.NodePathMap[((string)row["NodePathByName"]).ToLower()],
+                            var key = Tuple.Create(this.NodePathMap[((string)row["NodePathByGLCode"]).ToLower()],
                                 (NodeType) (int) row["BudgetType"], (NodeType) (int) row["BudgetDataType"],
                                 (int?) row["ConsolidationNodeId"], (int?) row["CurrencyNodeId"]);
 
