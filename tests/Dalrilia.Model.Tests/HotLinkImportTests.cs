@@ -41,7 +41,7 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
-    public void AHotLinkReadsAWorkbookRowIntoSalesAndFollowsTheFileWhenItChanges()
+    public void OpeningAForecastReloadsItsHotLinksFromTheWorkbookAndRefreshingFollowsTheFile()
     {
       var sales = NewSales(out var forecast);
       var source = (HotLinkDataSourceExcel)forecast.HotLinkDataSourceCollection.AddItem();
@@ -51,13 +51,17 @@ namespace Dalrilia.Model.Tests
       details.HotLinkDataSource = source;
       details.RowIndex = 1;
       details.ColumnIndex = 1;
-      sales.NetProfit.Calculate();
+      int salesId = sales.NodeId.Value;
+
+      Database.DropCaches();
+      Forecast.Open(Node.GetNode(forecast.NodeId));
+      sales = (IncomeRecord)Node.GetNode(salesId).Entity;
       Assert.Equal(new[] { 120m, 130m, 140m, 0m }, Enumerable.Range(0, 4).Select(i => sales.NetProfit[i]).ToArray());
 
       string path = Workbook(new[] { 0m, 0m }, new[] { 0m, 200m });
       File.Copy(path, source.DataSource, true);
       File.SetLastWriteTime(source.DataSource, DateTime.Now.AddMinutes(1));
-      sales.NetProfit.Calculate();
+      sales.Forecast.RefreshAllHotlinks();
       Assert.Equal(new[] { 200m, 0m }, new[] { sales.NetProfit[0], sales.NetProfit[1] });
     }
 
