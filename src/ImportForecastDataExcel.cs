@@ -957,11 +957,11 @@ namespace Dalrilia.Model
             switch (type)
             {
 
-                case NodeType.Incomes:
-                    nodetype = NodeType.BudgetSales;
+                case NodeType.IncomeRecord:
+                    nodetype = NodeType.NetSales;
                     break;
-                case NodeType.Expenses:
-                    nodetype = NodeType.BudgetExpenses;
+                case NodeType.CostsRecord:
+                    nodetype = NodeType.NetCosts;
                     break;
                 case NodeType.AssetRecord:
                     nodetype = NodeType.BudgetAssets;

@@ -86,5 +86,23 @@ namespace Dalrilia.Model.Tests
       EmployeeDetailImporter.UpdateEmployeeMemo(forecast);
       Assert.IsType<FormulaMinus>(((FormulaData)ann.Commission.Derivation).FormulaDetails.FormulaOperands.Single());
     }
+
+    [Fact]
+    public void ForecastDataFromExcelSumsTheRowsOfARecordsGLCodesIntoItsBudget()
+    {
+      var sales = NewSales(out var forecast);
+      sales.RecordCode01 = "4000;4010";
+      var sheet = new DataTable();
+      foreach (string column in new[] { "GL Code", "Project Code", "External Code", "Jan", "Feb", "Mar" })
+        sheet.Columns.Add(column);
+      sheet.Rows.Add("4000", "", "", "100", "50", "0");
+      sheet.Rows.Add("4010", "", "", "20", "0", "5");
+      sheet.Rows.Add("9999", "", "", "7", "7", "7");
+      var set = new DataSet();
+      set.Tables.Add(sheet);
+
+      new ImportForecastDataExcel().ImportForecastDataFromExcel(set, 1, NodeType.ForecastBudget, false);
+      Assert.Equal(new[] { 0m, 120m, 50m, 5m, 0m }, Enumerable.Range(0, 5).Select(i => sales.NetProfit[i]).ToArray());
+    }
   }
 }
