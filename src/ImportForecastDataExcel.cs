@@ -304,10 +304,10 @@ namespace Dalrilia.Model
                                     }
                                     LogText("Forecast 5 Data Import to Forecast " + forecast.NodeId + " -" + forecast.Name);
                                     Console.WriteLine("Forecast 5 Data Import to Forecast " + forecast.Name);
-                                    var budget = forecast.Budgets.Where(x => x.NodeType == NodeType.BudgetActuals).FirstOrDefault();
+                                    var budget = forecast.Budgets.Where(x => x.NodeType == NodeType.RollingBudget).FirstOrDefault();
 
 
-                                    if (budget != null && budget.NodeType == NodeType.BudgetActuals)
+                                    if (budget != null && budget.NodeType == NodeType.RollingBudget)
                                     {
 
                                         //Reset Actuals data from and futher Import actual Index
@@ -476,7 +476,7 @@ namespace Dalrilia.Model
             // Income, other income and cost-of-sales sections are sign-flipped, and Subscription
             // or Grants records are flipped again; a Grants record in an Income section is flipped
             // twice and keeps its sign, e.g. 500 stays 500.
-            if (((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.Income || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.OtherIncome || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.COS)
+            if (((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.SalesSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.OtherIncomeSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.CostsSection)
             {
                 result *= -1;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
@@ -103,6 +104,27 @@ namespace Dalrilia.Model.Tests
 
       new ImportForecastDataExcel().ImportForecastDataFromExcel(set, 1, NodeType.ForecastBudget, false);
       Assert.Equal(new[] { 0m, 120m, 50m, 5m, 0m }, Enumerable.Range(0, 5).Select(i => sales.NetProfit[i]).ToArray());
+    }
+
+    [Fact]
+    public void ProntoActualsOfAGLCodeGoIntoThePeriodOfTaggedForecasts()
+    {
+      var sales = NewSales(out var forecast);
+      forecast.Tag = "north";
+      sales.RecordCode01 = "4000";
+      sales.RecordCode02 = "0001";
+      sales.RecordCode03 = "AB";
+      var pronto = new DataTable();
+      pronto.Columns.Add("FullGLCode");
+      pronto.Columns.Add("Value");
+      pronto.Rows.Add("AB00014000.01", "-150");
+      pronto.Rows.Add("AB00014000.02", "-50");
+      pronto.Rows.Add("AB00024000.01", "-7");
+      Directory.CreateDirectory("C:\\Testing"); // LogText appends to C:\Testing\logfile.txt
+
+      new ImportForecastDataExcel().ImportFromPronto(pronto, 2, new List<PLValues>(), "south;north");
+      Assert.Equal(2, forecast.CurrentActualsIndex);
+      Assert.Equal(200m, sales.NetProfit[2]);
     }
   }
 }
