@@ -49,7 +49,7 @@ namespace Dalrilia.Model
     /// Subclasses can override this to put a different units node type into ValidDerivationTypes
     /// without restating the whole list.
     /// </summary>
-    protected virtual Dalrilia.Common.NodeType UnitDerivationType => Dalrilia.Common.NodeType.OtherSalesUnits;
+    protected virtual Dalrilia.Common.NodeType UnitDerivationType => Dalrilia.Common.NodeType.CalculateFromUnits;
 
     public override System.Collections.Generic.IEnumerable<Dalrilia.Common.NodeType> ValidDerivationTypes
     {

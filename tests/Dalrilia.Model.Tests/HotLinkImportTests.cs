@@ -126,5 +126,26 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(2, forecast.CurrentActualsIndex);
       Assert.Equal(200m, sales.NetProfit[2]);
     }
+
+    [Fact]
+    public void SalesPriceAndVolumeFromExcelGoIntoTheUnitsOfTheRecordWithTheRowsCodes()
+    {
+      var sales = NewSales(out var forecast);
+      sales.FullGLCode = "4000;P01";
+      sales.NetProfit.DerivationType = NodeType.CalculateFromUnits;
+      var sheet = new DataTable();
+      foreach (string column in new[] { "GL Code", "Project", "Price 1", "Units 1", "Value 1", "Price 2", "Units 2", "Value 2" })
+        sheet.Columns.Add(column);
+      sheet.Rows.Add("4000", "p01", "10", "5", "50", "12", "10", "120");
+      sheet.Rows.Add("4999", "p01", "1", "1", "1", "1", "1", "1");
+      var set = new DataSet();
+      set.Tables.Add(sheet);
+
+      DataTable unmatched = new ImportForecastDataExcel().ImportSalesDataFromExcel(set, 3, NodeType.ForecastBudget);
+      var units = (CalculateFromUnits)sales.NetProfit.Derivation;
+      Assert.Equal("4999", unmatched.Rows.Cast<DataRow>().Single()[0]);
+      Assert.Equal(new[] { 10m, 5m, 12m, 10m }, new[] { units.Price[3], units.Unit[3], units.Price[4], units.Unit[4] });
+      Assert.Equal(new[] { 0m, 50m, 120m }, new[] { sales.NetProfit[2], sales.NetProfit[3], sales.NetProfit[4] });
+    }
   }
 }
