@@ -19,8 +19,6 @@ namespace Dalrilia.Model
                 TraceSwitchFactory.TraceWriteLineWithTime(TraceSwitchFactory.TraceSwitch.TraceInfo, "REPORT CLASS - Getting dataview : [" + Frequency + "," + index.ToString() + ", " + reload.ToString() + "]");
                 //Get the uncoverted table from the database
                 var dataTable1 = GetDataTableCache(NodeType.ProfitAndLossReport, frequency, index, reload);
-                // Both reads use the same cache key of frequency and index, so the second read
-                // returns the cached profit-and-loss view unless reload is set.
                 var dataTable2 = GetDataTableCache(NodeType.TrialBalanceReport, frequency, index, reload);
 
                 // Merging changes the table under the cached view, so later cache hits see the

@@ -23,9 +23,9 @@ namespace Dalrilia.Model
         /// Only these report types have all-zero rows removed when the forecast's HideZeroRows
         /// setting is on.
         /// </summary>
-        private List<NodeType> ReportsToCheckZeroRow = new List<NodeType> { NodeType.GeneralReport_ProfitAndLoss,
-            NodeType.GeneralReport_ProfitAndLossByDepartment, NodeType.GeneralReport_BalanceSheet, NodeType.GeneralReport_CashFlow, NodeType.GeneralReport_FundsFlow,
-            NodeType.GeneralReport_ProfitAndLossTotalAverageColumnSubReport,NodeType.GeneralReport_CashValueAnalysis };
+        private List<NodeType> ReportsToCheckZeroRow = new List<NodeType> { NodeType.ProfitAndLoss,
+            NodeType.ProfitAndLossByDepartment, NodeType.BalanceSheet, NodeType.CashFlow, NodeType.FundsFlow,
+            NodeType.GeneralReport_ProfitAndLossTotalAverageColumnSubReport,NodeType.DailyCashFlow };
         private Frequency _frequency;
         private int? _index;
         private int? _budgetNodeId;
@@ -196,7 +196,7 @@ namespace Dalrilia.Model
         #region ValidFrequencies
 
         /// <summary>
-        /// Cash value analysis allows only daily periods. All other reports offer the forecast's
+        /// The daily cash flow allows only daily periods. All other reports offer the forecast's
         /// own frequency plus each coarser one among monthly, quarterly and annually; for example,
         /// a weekly forecast gives weekly, monthly, quarterly and annually.
         /// </summary>
@@ -204,7 +204,7 @@ namespace Dalrilia.Model
         {
             get
             {
-                if (NodeType == NodeType.GeneralReport_CashValueAnalysis)
+                if (NodeType == NodeType.DailyCashFlow)
                 {
                     yield return Frequency.Daily;
                 }
@@ -271,27 +271,27 @@ namespace Dalrilia.Model
                 string label = "";
                 string NodeTable = Localization.GetLocalizedLabel(NodeType);
 
-                if (NodeType == NodeType.GeneralReport_ProfitAndLoss || NodeType == NodeType.NoteReport_ProfitAndLoss)
+                if (NodeType == NodeType.ProfitAndLoss || NodeType == NodeType.NoteReport_ProfitAndLoss || NodeType == NodeType.VarianceProfitAndLoss)
                 {
                     label += "P&L ";
                 }
-                else if (NodeType == NodeType.GeneralReport_ProfitAndLossByDepartment || NodeType == NodeType.NoteReport_ProfitAndLossByDepartment)
+                else if (NodeType == NodeType.ProfitAndLossByDepartment || NodeType == NodeType.NoteReport_ProfitAndLossByDepartment || NodeType == NodeType.VarianceProfitAndLossByDepartment)
                 {
                     label += "P&LByDept ";
                 }
-                else if (NodeType == NodeType.GeneralReport_CashFlow || NodeType == NodeType.NoteReport_CashFlow)
+                else if (NodeType == NodeType.CashFlow || NodeType == NodeType.NoteReport_CashFlow || NodeType == NodeType.VarianceCashFlow)
                 {
                     label += "CashFlow ";
                 }
-                else if (NodeType == NodeType.GeneralReport_FundsFlow || NodeType == NodeType.NoteReport_FundsFlow)
+                else if (NodeType == NodeType.FundsFlow || NodeType == NodeType.NoteReport_FundsFlow || NodeType == NodeType.VarianceFundsFlow)
                 {
                     label += "FundsFlow ";
                 }
-                else if (NodeType == NodeType.GeneralReport_BalanceSheet || NodeType == NodeType.NoteReport_BalanceSheet)
+                else if (NodeType == NodeType.BalanceSheet || NodeType == NodeType.NoteReport_BalanceSheet || NodeType == NodeType.VarianceBalanceSheet)
                 {
                     label += "BalanceSheet ";
                 }
-                else if (NodeType == NodeType.GeneralReport_EmployeeSchedulePayrollTax)
+                else if (NodeType == NodeType.EmployeeSchedule)
                 {
                     label += "Employee Sche ";
                 }
@@ -299,39 +299,39 @@ namespace Dalrilia.Model
                 {
                     label += "Employee Sche ";
                 }
-                else if (NodeType == NodeType.GeneralReport_LoanReceivedSchedule)
+                else if (NodeType == NodeType.LoansReceivedSchedule)
                 {
                     label += "Loans Received ";
                 }
-                else if (NodeType == NodeType.GeneralReport_LoanMadeSchedule)
+                else if (NodeType == NodeType.LoansMadeSchedule)
                 {
                     label += "Loans Made ";
                 }
-                else if (NodeType == NodeType.GeneralReport_SalesTaxSchedule)
+                else if (NodeType == NodeType.SalesTaxSchedule)
                 {
                     label += Forecast.SalesTaxRecord.EnglishLabel + " Schedule ";
                 }
-                else if (NodeType == NodeType.GeneralReport_RatiosAndStatisticsTable)
+                else if (NodeType == NodeType.StatisticsAndRatios)
                 {
                     label += "Stats and Ratios ";
                 }
-                else if (NodeType == NodeType.GeneralReport_AssociateInterestSchedule)
+                else if (NodeType == NodeType.AssociateInterestSchedule)
                 {
                     label += "Associate Int Sche ";
                 }
-                else if (NodeType == NodeType.GeneralReport_MinorityInterestSchedule)
+                else if (NodeType == NodeType.MinorityInterestSchedule)
                 {
                     label += "Minority Int Sche ";
                 }
-                else if (NodeType == NodeType.GeneralReport_EliminationScheduleBSItems)
+                else if (NodeType == NodeType.EliminationBalanceSheetSchedule)
                 {
                     label += "Elimination BS Sche ";
                 }
-                else if (NodeType == NodeType.GeneralReport_EliminationScheduleIncomeItems)
+                else if (NodeType == NodeType.EliminationPnLSchedule)
                 {
                     label += "Elimination PnL Sche ";
                 }
-                else if (NodeType == NodeType.GeneralReport_EliminationScheduleCashFlow)
+                else if (NodeType == NodeType.EliminationCashFlowSchedule)
                 {
                     label += "Elimination CF Sche ";
                 }

@@ -240,12 +240,171 @@ namespace Dalrilia.DataAccessLayer
 
         #region reports, actuals, lookups
 
-        /// <summary>The grid of a report. Not written yet.</summary>
+        /// <summary>
+        /// What a report shows: the forecast's sections of these types with their records, each
+        /// record by the first of Types it has, as sums per column or (Balance) balances; Lines sum
+        /// the sections by Factors (one run per line); Detail false gives the lines only. The rows
+        /// of Next follow, over the same columns.
+        /// </summary>
+        private sealed class ReportLayout
+        {
+            public NodeType[] Sections, Types;
+            public bool Balance, Detail = true;
+            public ReportLayout Next;
+            public string[] Lines = new string[0];
+            public decimal[] Factors = new decimal[0];
+        }
+
+        private static readonly NodeType[] PNL_SECTIONS = { NodeType.SalesSection, NodeType.CostsSection, NodeType.OverheadsSection,
+            NodeType.DepreciationSection, NodeType.OtherIncomeSection, NodeType.ExtraOrdinarySection, NodeType.LoansSection };
+
+        private static readonly ReportLayout PROFIT_AND_LOSS = new ReportLayout
+        {
+            Sections = PNL_SECTIONS,
+            Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
+                NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
+            Lines = new[] { "Gross Profit", "Net Profit" },
+            Factors = new[] { 1m, -1, 0, 0, 0, 0, 0, 1, -1, -1, -1, 1, -1, -1 },
+        };
+
+        private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
+        {
+            Sections = PNL_SECTIONS, Types = PROFIT_AND_LOSS.Types, Detail = false,
+            Lines = new[] { "Revenue", "Cogs", "Gross Profit", "Expenses", "Depreciation", "EBITDA", "Interest Expense", "Net Profit" },
+            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, -1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
+                0, 0, 0, 1, 0, 0, 0,  1, -1, -1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, -1, -1, -1, 1, -1, -1 },
+        };
+
+        private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
+            NodeType.OtherAssetsLiabilitiesSection, NodeType.LoansSection, NodeType.CapitalAccountsSection, NodeType.ForecastRecordsSection };
+
+        private static readonly ReportLayout BALANCE_SHEET = new ReportLayout
+        {
+            Sections = BS_SECTIONS, Balance = true,
+            Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
+                NodeType.TradeCreditors, NodeType.TotalCapitalBalance, NodeType.TotalRetainedEarnings },
+            Lines = new[] { "Net Bank", "Net Assets" },
+            Factors = new[] { 0m, 1, 0, 0, 0, 0, 1, 1, 1, 1, 0, 1 },
+        };
+
+        private static readonly ReportLayout CLOSING_BANK = new ReportLayout
+        {
+            Sections = new[] { NodeType.BankAccountsSection }, Types = new[] { NodeType.BankBalance }, Balance = true, Detail = false,
+            Lines = new[] { "Closing Bank" }, Factors = new[] { 1m },
+        };
+
+        private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
+            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.CapitalFlow };
+
+        private static readonly ReportLayout CASH_FLOW = new ReportLayout
+        {
+            Sections = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection, NodeType.OtherAssetsLiabilitiesSection,
+                NodeType.CapitalAccountsSection }).ToArray(),
+            Types = CASH_FLOW_TYPES, Next = CLOSING_BANK,
+            Lines = new[] { "Net Cash Flow" },
+            Factors = new[] { 1m, -1, -1, -1, 1, -1, 1, -1, 1, 1 },
+        };
+
+        private static readonly ReportLayout BANK_AND_MOVEMENT = new ReportLayout
+        {
+            Sections = CASH_FLOW.Sections, Types = CASH_FLOW_TYPES, Next = CLOSING_BANK, Detail = false,
+            Lines = CASH_FLOW.Lines, Factors = CASH_FLOW.Factors,
+        };
+
+        private static ReportLayout Layout(params object[] parts)
+        {
+            return new ReportLayout { Sections = parts.OfType<NodeType[]>().First(), Types = parts.OfType<NodeType[]>().Last(), Balance = parts.Contains(true) };
+        }
+
+        private static ReportLayout LayoutOf(NodeType reportType)
+        {
+            switch (reportType)
+            {
+                case NodeType.ProfitAndLoss: case NodeType.ProfitAndLossByDepartment: case NodeType.ProfitAndLossByTracking:
+                case NodeType.ProfitAndLossReport: case NodeType.VarianceProfitAndLoss: case NodeType.VarianceProfitAndLossByDepartment:
+                case NodeType.EliminationPnLSchedule: case NodeType.AssociateInterestSchedule: case NodeType.MinorityInterestSchedule:
+                    return PROFIT_AND_LOSS;
+                case NodeType.CustomReportPnl: case NodeType.StatisticsAndRatios:
+                    return PROFIT_AND_LOSS_SUMMARY;
+                case NodeType.BalanceSheet: case NodeType.TrialBalanceReport: case NodeType.VarianceBalanceSheet:
+                case NodeType.EliminationBalanceSheetSchedule:
+                    return BALANCE_SHEET;
+                case NodeType.SalesTaxSchedule:
+                    return Layout(new[] { NodeType.ForecastRecordsSection }, new[] { NodeType.TotalSalesTaxNetReceiptsPayments });
+                case NodeType.EmployeeSchedule: case NodeType.EmployeeSchedule_V1:
+                    return Layout(PNL_SECTIONS, new[] { NodeType.GrossWages });
+                case NodeType.LoansReceivedSchedule: case NodeType.LoansMadeSchedule:
+                    return Layout(new[] { NodeType.LoansSection, NodeType.OtherAssetsLiabilitiesSection }, new[] { NodeType.LoanBalance }, true);
+                case NodeType.FixedAssetSchedule:
+                    return Layout(new[] { NodeType.FixedAssetsSection }, new[] { NodeType.NetAsset }, true);
+                case NodeType.ExchangeMovementsSchedule:
+                    return Layout(new[] { NodeType.BankAccountsSection }, new[] { NodeType.ExchangeMovement });
+                case NodeType.AssumptionsReport:
+                    return Layout(new[] { NodeType.AssumptionsSection }, new[] { NodeType.AccountAssumptions });
+                case NodeType.ClosingBankAndMovement:
+                    return BANK_AND_MOVEMENT;
+                default:
+                    return CASH_FLOW;
+            }
+        }
+
+        /// <summary>
+        /// The grid of a report for the first budget (variance reports: per row the selected
+        /// column range of each budget and their difference, in columns "#", "# Budget", "# Variance").
+        /// Columns RowNum, ParentRowNum, NodeType, Name, then one per column index at the frequency
+        /// ("-1" the opening, balance reports only), or only the index asked for.
+        /// </summary>
         public static DataView GetReportDataView(NodeType reportType, Frequency frequency, int? index, int? bankNodeId,
             string recordCode02, string recordCode03, int?[] budgetNodeIds)
         {
-            // Issue 8 (reports): period columns named by index, NodeType, RowNum, ParentRowNum per report type.
-            throw new NotImplementedException("DalriliaDb.GetReportDataView is not written yet (issue 8).");
+            ReportLayout layout = LayoutOf(reportType);
+            DataTable forecast = Query("SELECT f.\"NodeId\", f.\"NumberOfYears\", f.\"PeriodFrequency\" FROM \"Forecast\" f"
+                + " WHERE f.\"NodeId\" = \"ForecastOf\"(@b)", budgetNodeIds[0]);
+            DataRow row = forecast.Rows[0];
+            Frequency periodFrequency = Frequency.FromValue((int)row[2]);
+            int per = Math.Max(1, periodFrequency.FrequencyPerYear / frequency.FrequencyPerYear);
+            int columns = (int)row[1] * periodFrequency.FrequencyPerYear / per;
+            int first = index ?? (layout.Balance ? -1 : 0), last = index ?? columns - 1;
+            bool variance = budgetNodeIds.Length > 1;
+
+            var table = new DataTable();
+            table.Columns.Add("RowNum", typeof(int));
+            table.Columns.Add("ParentRowNum", typeof(int));
+            table.Columns.Add("NodeType", typeof(int));
+            table.Columns.Add("Name", typeof(string));
+            foreach (string name in variance ? new[] { "#", "# Budget", "# Variance" }
+                : Enumerable.Range(first, last - first + 1).Select(c => c.ToString(CultureInfo.InvariantCulture)))
+                table.Columns.Add(name, typeof(decimal));
+            for (int b = 0; b < (variance ? 2 : 1); b++)
+            {
+                int offset = 0;
+                for (ReportLayout part = layout; part != null; part = part.Next)
+                {
+                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors)",
+                        row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
+                        per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
+                        new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
+                        new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors });
+                    foreach (DataRow cell in cells.Rows)
+                    {
+                        int rowNum = offset + Convert.ToInt32(cell["RowNum"]);
+                        if (table.Rows.Count < rowNum)
+                            table.Rows.Add(rowNum, cell["ParentRowNum"] is DBNull ? (object)DBNull.Value : offset + Convert.ToInt32(cell["ParentRowNum"]),
+                                cell["NodeType"], cell["Name"]);
+                        DataRow target = table.Rows[rowNum - 1];
+                        decimal value = (decimal)cell["Value"];
+                        if (!variance)
+                            target[Convert.ToInt32(cell["Column"]).ToString(CultureInfo.InvariantCulture)] = value;
+                        else if (!part.Balance || Convert.ToInt32(cell["Column"]) == last)
+                            target[b + 4] = (target[b + 4] is DBNull ? 0m : (decimal)target[b + 4]) + value;
+                    }
+                    offset = offset + cells.Rows.Cast<DataRow>().Select(c => Convert.ToInt32(c["RowNum"])).DefaultIfEmpty(0).Max();
+                }
+            }
+            if (variance)
+                foreach (DataRow r in table.Rows)
+                    r[6] = (decimal)r[4] - (decimal)r[5];
+            return table.DefaultView;
         }
 
         /// <summary>Resets the actuals of a budget from a period on. Not written yet.</summary>

@@ -562,3 +562,70 @@ RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sq
     WHERE fc."TargetNodeId" = p_source AND fc."IsSelected"
     ORDER BY fc."NodeId"
 $$;
+
+-- The rows of a report (DalriliaDb.GetReportDataView) in long form, one row per report row and
+-- column. Report rows: each child section of the forecast whose type is in p_sections (in the
+-- forecast's order) with its folders and records below it (p_detail), each the sum of its records'
+-- values; a record's value is its result for p_budget of the first budget data type in p_types it
+-- has (its own currency first), records filtered by bank and tracking codes (NULL or '': all).
+-- Columns p_first..p_last hold p_per periods each: their sum, or with p_balance the balance at the
+-- column's end (cells -1 on); column -1 is the opening (cell -1). Then one line per name of p_lines,
+-- summing the sections by its factors (p_factors, one run of cardinality(p_sections) per line),
+-- placed after the last section it uses.
+CREATE FUNCTION "ReportRows"(p_forecast integer, p_budget integer, p_sections integer[], p_types integer[],
+                             p_per integer, p_first integer, p_last integer, p_balance boolean, p_bank integer,
+                             p_code02 text, p_code03 text, p_detail boolean, p_lines text[], p_factors numeric[])
+RETURNS TABLE ("RowNum" bigint, "ParentRowNum" bigint, "NodeType" integer, "Name" text, "Column" integer, "Value" numeric)
+LANGUAGE sql STABLE AS $$
+    WITH RECURSIVE
+    sec AS (SELECT n."Id", n."OrderIndex" AS ord, array_position(p_sections, n."NodeType") AS pos
+            FROM "Node" n WHERE n."ParentNodeId" = p_forecast AND n."NodeType" = ANY(p_sections)),
+    tree AS (SELECT n."Id", NULL::integer AS parent, n."NodeType", n."Name", sec."Id" AS sec, ARRAY[n."Id"] AS ids,
+                    ARRAY[n."OrderIndex", n."Id"] AS path
+             FROM sec JOIN "Node" n ON n."Id" = sec."Id"
+             UNION ALL
+             SELECT c."Id", c."ParentNodeId", c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"]
+             FROM tree JOIN "Node" c ON c."ParentNodeId" = tree."Id" AND c."NodeType" >= 40000 AND c."NodeType" < 60000),
+    recs AS (SELECT tree."Id", tree.ids, r."CurrencyNodeId" FROM tree JOIN "Record" r ON r."NodeId" = tree."Id"
+             WHERE (p_bank IS NULL OR r."BankNodeId" = p_bank)
+               AND (COALESCE(p_code02, '') = '' OR r."RecordCode02" = p_code02)
+               AND (COALESCE(p_code03, '') = '' OR r."RecordCode03" = p_code03)),
+    res AS (SELECT DISTINCT ON (recs."Id") recs."Id", br."NodeId" AS result
+            FROM recs JOIN "Node" bd ON bd."ParentNodeId" = recs."Id" AND bd."NodeType" = ANY(p_types)
+            JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
+            JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p_budget
+            ORDER BY recs."Id", array_position(p_types, bd."NodeType"),
+                     br."CurrencyNodeId" IS NOT DISTINCT FROM recs."CurrencyNodeId" DESC, br."NodeId"),
+    cols AS (SELECT generate_series(p_first, p_last) AS col),
+    cells AS (SELECT res."Id", cols.col, SUM(v."Value") AS val
+              FROM res CROSS JOIN cols JOIN "NodeValue" v ON v."NodeId" = res.result
+               AND CASE WHEN cols.col < 0 THEN v."Index" = -1
+                        WHEN p_balance THEN v."Index" BETWEEN -1 AND (cols.col + 1) * p_per - 1
+                        ELSE v."Index" BETWEEN cols.col * p_per AND (cols.col + 1) * p_per - 1 END
+              GROUP BY res."Id", cols.col),
+    sums AS (SELECT tree."Id", cols.col, COALESCE(SUM(cells.val), 0) AS val
+             FROM tree CROSS JOIN cols
+             LEFT JOIN recs ON tree."Id" = ANY(recs.ids)
+             LEFT JOIN cells ON cells."Id" = recs."Id" AND cells.col = cols.col
+             GROUP BY tree."Id", cols.col),
+    lines AS (SELECT l.i::integer AS i, l.name,
+                     (SELECT max(sec.ord) FROM sec WHERE p_factors[(l.i - 1) * cardinality(p_sections) + sec.pos] <> 0) AS ord
+              FROM unnest(p_lines) WITH ORDINALITY AS l(name, i)),
+    linevals AS (SELECT lines.i, cols.col, COALESCE(SUM(p_factors[(lines.i - 1) * cardinality(p_sections) + sec.pos] * s.val), 0) AS val
+                 FROM lines CROSS JOIN cols CROSS JOIN sec
+                 LEFT JOIN sums s ON s."Id" = sec."Id" AND s.col = cols.col
+                 GROUP BY lines.i, cols.col),
+    all_rows AS (SELECT tree."Id" AS node, NULL::integer AS line, tree.parent, tree."NodeType", tree."Name",
+                        sec.ord, 0 AS kind, tree.path
+                 FROM tree JOIN sec ON sec."Id" = tree.sec WHERE p_detail
+                 UNION ALL
+                 SELECT NULL, lines.i, NULL, NULL, lines.name, COALESCE(lines.ord, 2147483647), 1, ARRAY[lines.i]
+                 FROM lines),
+    numbered AS (SELECT a.*, row_number() OVER (ORDER BY a.ord, a.kind, a.path) AS rn FROM all_rows a)
+    SELECT a.rn, p.rn, a."NodeType", a."Name", cols.col, COALESCE(s.val, lv.val, 0)
+    FROM numbered a CROSS JOIN cols
+    LEFT JOIN numbered p ON p.node = a.parent
+    LEFT JOIN sums s ON s."Id" = a.node AND s.col = cols.col
+    LEFT JOIN linevals lv ON lv.i = a.line AND lv.col = cols.col
+    ORDER BY a.rn, cols.col
+$$;

@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.Linq;
+using Dalrilia.Common;
+using Xunit;
+
+namespace Dalrilia.Model.Tests
+{
+  [Collection("Database")]
+  public class ReportTests
+  {
+    private readonly StandardForecast f = new StandardForecast((ForecastEntity)null);
+    private readonly PnLRecord widgets, parts;
+
+    /// <summary>A year from January 2027: sales of 100 a month (Widgets) and direct costs of 40 (Parts).</summary>
+    public ReportTests()
+    {
+      f.ForecastStartDate = new DateTime(2027, 1, 1);
+      widgets = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Widgets");
+      parts = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is CostsSection).Entity).AddRecord("Parts");
+      widgets.NetProfit.SetAllFromDisplay(100m, widgets.NetProfit.StartIndex, widgets.NetProfit.EndIndex);
+      parts.NetProfit.SetAllFromDisplay(40m, parts.NetProfit.StartIndex, parts.NetProfit.EndIndex);
+    }
+
+    private static DataRow Row(DataView view, string name) => view.Table.Rows.Cast<DataRow>().Single(r => (string)r["Name"] == name);
+
+    private static decimal[] Periods(DataView view, string name) => Row(view, name).ItemArray.Skip(4).Cast<decimal>().ToArray();
+
+    [Fact]
+    public void ProfitAndLossGivesGrossProfitOf60AMonthAnd720AYear()
+    {
+      f.Calculate();
+      Report report = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget];
+
+      DataView monthly = report[Frequency.Monthly, null];
+      Assert.Equal(Enumerable.Repeat(60m, 12), Periods(monthly, "Gross Profit"));
+      Assert.Equal("Jan 27", monthly.Table.Columns[4].ColumnName);
+      Assert.Equal(Row(monthly, "Sales")["RowNum"], Row(monthly, "Widgets")["ParentRowNum"]);
+      Assert.Equal("P&L ", report.OtrLabel);
+
+      DataView annual = report[Frequency.Annually, null];
+      Assert.Equal(new[] { 1200m }, Periods(annual, "Sales"));
+      Assert.Equal(new[] { 480m }, Periods(annual, "Direct Costs"));
+      Assert.Equal(new[] { 720m }, Periods(annual, "Gross Profit"));
+      Assert.Equal(new[] { 720m }, Periods(annual, "Net Profit"));
+    }
+
+    [Fact]
+    public void ZeroRowsAreHiddenOnlyWhenTheSettingIsOn()
+    {
+      ((CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
+      Report report = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget];
+
+      Assert.DoesNotContain(report[Frequency.Quarterly, null].Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Rent");
+      f.Settings.HideZeroRows = false;
+      Assert.Equal(new[] { 0m, 0, 0, 0 }, Periods(report[Frequency.Quarterly, null, true], "Rent"));
+      Assert.Equal(new[] { 180m, 180, 180, 180 }, Periods(report[Frequency.Quarterly, null], "Net Profit"));
+    }
+
+    [Fact]
+    public void TrackingReportTakesOnlyTheRecordsOfItsCodes()
+    {
+      widgets.RecordCode02 = "North";
+      Assert.Equal(new[] { "North" }, f.AllRecordCode02);
+
+      DataView view = f.DefaultReportCollection[NodeType.ProfitAndLossByTracking, f.Budget, null, "North", ""][Frequency.Annually, null];
+      Assert.Equal(new[] { 1200m }, Periods(view, "Gross Profit"));
+      Assert.Equal(new[] { 0m }, Periods(view, "Direct Costs"));
+    }
+
+    [Fact]
+    public void VarianceReportComparesTheSelectedPeriodOfTwoBudgets()
+    {
+      DataView view = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget][Frequency.Monthly, 2];
+
+      DataRow gross = Row(view, "Gross Profit");
+      Assert.Equal(new object[] { 60m, 60m, 0m }, gross.ItemArray.Skip(4).ToArray());
+      Assert.Equal("Mar 27", view.Table.Columns[4].ColumnName);
+    }
+
+    [Fact]
+    public void BalanceSheetCarriesTheOpeningBankBalanceThroughEveryQuarter()
+    {
+      f.MainBankAccount.BankBalance[f.LocalCurrency, f.Budget].Opening = 500m;
+
+      DataView view = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal("Opening", view.Table.Columns[4].ColumnName);
+      Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Net Bank"));
+      Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Main Bank Account"));
+    }
+
+    [Fact]
+    public void CashFlowEndsEachPeriodWithTheClosingBank()
+    {
+      f.MainBankAccount.BankBalance[f.LocalCurrency, f.Budget].Opening = 500m;
+
+      DataView view = f.DefaultReportCollection[NodeType.ClosingBankAndMovementChartReport, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, view.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+      Assert.Equal(new[] { 500m, 500, 500, 500 }, Periods(view, "Closing Bank"));
+    }
+
+    [Fact]
+    public void ChartsReadTheirOwnQueries()
+    {
+      Assert.Equal(new[] { 720m }, Periods(f.DefaultReportCollection[NodeType.SalesChartDataReport, f.Budget][Frequency.Annually, null], "Gross Profit"));
+
+      // The net bank chart merges the profit and loss query with the trial balance query.
+      DataView netBank = f.DefaultReportCollection[NodeType.NetBankChartReport, f.Budget][Frequency.Annually, null];
+      Assert.Single(netBank.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Bank");
+      Assert.Single(netBank.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Profit");
+    }
+  }
+}
