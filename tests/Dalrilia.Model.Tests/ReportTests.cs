@@ -97,6 +97,11 @@ namespace Dalrilia.Model.Tests
       DataView view = f.DefaultReportCollection[NodeType.ClosingBankAndMovementChartReport, f.Budget][Frequency.Quarterly, null];
       Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, view.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
       Assert.Equal(new[] { 500m, 500, 500, 500 }, Periods(view, "Closing Bank"));
+
+      // The daily cash flow: only daily, over the 90 days of January to March 2027.
+      Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];
+      Assert.Equal(new[] { Frequency.Daily }, daily.ValidFrequencies);
+      Assert.Equal(90, Periods(daily[Frequency.Daily, null], "Net Cash Flow").Length);
     }
 
     [Fact]

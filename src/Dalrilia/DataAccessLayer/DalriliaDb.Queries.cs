@@ -267,6 +267,13 @@ namespace Dalrilia.DataAccessLayer
             Factors = new[] { 1m, -1, 0, 0, 0, 0, 0, 1, -1, -1, -1, 1, -1, -1 },
         };
 
+        private static readonly ReportLayout PROFIT_AND_LOSS_BY_DEPARTMENT = new ReportLayout
+        {
+            Sections = PNL_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
+            Lines = PROFIT_AND_LOSS.Lines,
+            Factors = new[] { 1m, -1, 0, 0, 0, 0, 0, 0, 1, -1, -1, -1, 1, -1, -1, -1 },
+        };
+
         private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
         {
             Sections = PNL_SECTIONS, Types = PROFIT_AND_LOSS.Types, Detail = false,
@@ -305,23 +312,33 @@ namespace Dalrilia.DataAccessLayer
             Factors = new[] { 1m, -1, -1, -1, 1, -1, 1, -1, 1, 1 },
         };
 
+        private static readonly ReportLayout DAILY_CASH_FLOW = new ReportLayout
+        {
+            Sections = CASH_FLOW.Sections, Types = new[] { NodeType.DailyCashFlowReceipts, NodeType.DailyCashFlowPayments },
+            Lines = CASH_FLOW.Lines, Factors = CASH_FLOW.Factors,
+            Next = new ReportLayout { Sections = CLOSING_BANK.Sections, Types = new[] { NodeType.DailyCashFlowBankBalance }, Balance = true,
+                Detail = false, Lines = CLOSING_BANK.Lines, Factors = CLOSING_BANK.Factors },
+        };
+
         private static readonly ReportLayout BANK_AND_MOVEMENT = new ReportLayout
         {
             Sections = CASH_FLOW.Sections, Types = CASH_FLOW_TYPES, Next = CLOSING_BANK, Detail = false,
             Lines = CASH_FLOW.Lines, Factors = CASH_FLOW.Factors,
         };
 
-        private static ReportLayout Layout(params object[] parts)
+        private static ReportLayout Layout(NodeType[] sections, NodeType[] types, bool balance = false)
         {
-            return new ReportLayout { Sections = parts.OfType<NodeType[]>().First(), Types = parts.OfType<NodeType[]>().Last(), Balance = parts.Contains(true) };
+            return new ReportLayout { Sections = sections, Types = types, Balance = balance };
         }
 
         private static ReportLayout LayoutOf(NodeType reportType)
         {
             switch (reportType)
             {
-                case NodeType.ProfitAndLoss: case NodeType.ProfitAndLossByDepartment: case NodeType.ProfitAndLossByTracking:
-                case NodeType.ProfitAndLossReport: case NodeType.VarianceProfitAndLoss: case NodeType.VarianceProfitAndLossByDepartment:
+                case NodeType.ProfitAndLossByDepartment: case NodeType.VarianceProfitAndLossByDepartment:
+                    return PROFIT_AND_LOSS_BY_DEPARTMENT;
+                case NodeType.ProfitAndLoss: case NodeType.ProfitAndLossByTracking:
+                case NodeType.ProfitAndLossReport: case NodeType.VarianceProfitAndLoss:
                 case NodeType.EliminationPnLSchedule: case NodeType.AssociateInterestSchedule: case NodeType.MinorityInterestSchedule:
                     return PROFIT_AND_LOSS;
                 case NodeType.CustomReportPnl: case NodeType.StatisticsAndRatios:
@@ -343,6 +360,8 @@ namespace Dalrilia.DataAccessLayer
                     return Layout(new[] { NodeType.AssumptionsSection }, new[] { NodeType.AccountAssumptions });
                 case NodeType.ClosingBankAndMovement:
                     return BANK_AND_MOVEMENT;
+                case NodeType.DailyCashFlow:
+                    return DAILY_CASH_FLOW;
                 default:
                     return CASH_FLOW;
             }
@@ -358,12 +377,18 @@ namespace Dalrilia.DataAccessLayer
             string recordCode02, string recordCode03, int?[] budgetNodeIds)
         {
             ReportLayout layout = LayoutOf(reportType);
-            DataTable forecast = Query("SELECT f.\"NodeId\", f.\"NumberOfYears\", f.\"PeriodFrequency\" FROM \"Forecast\" f"
-                + " WHERE f.\"NodeId\" = \"ForecastOf\"(@b)", budgetNodeIds[0]);
+            DataTable forecast = Query("SELECT f.\"NodeId\", f.\"NumberOfYears\", f.\"PeriodFrequency\", f.\"ForecastStartDate\", f.\"FirstDCPeriodIndex\""
+                + " FROM \"Forecast\" f WHERE f.\"NodeId\" = \"ForecastOf\"(@b)", budgetNodeIds[0]);
             DataRow row = forecast.Rows[0];
             Frequency periodFrequency = Frequency.FromValue((int)row[2]);
             int per = Math.Max(1, periodFrequency.FrequencyPerYear / frequency.FrequencyPerYear);
             int columns = (int)row[1] * periodFrequency.FrequencyPerYear / per;
+            if (frequency.Value == Frequency.Daily.Value)
+            {
+                // The daily cash flow's days: three months from the first daily period (Forecast.NumberOfPeriodsInDays).
+                DateTime start = (row[3] as DateTime? ?? DateTime.Today).AddMonths((row[4] as int? ?? 0) * 12 / periodFrequency.FrequencyPerYear);
+                columns = (start.AddMonths(3) - start).Days;
+            }
             int first = index ?? (layout.Balance ? -1 : 0), last = index ?? columns - 1;
             bool variance = budgetNodeIds.Length > 1;
 

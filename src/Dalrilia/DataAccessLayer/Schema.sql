@@ -565,8 +565,8 @@ $$;
 
 -- The rows of a report (DalriliaDb.GetReportDataView) in long form, one row per report row and
 -- column. Report rows: each child section of the forecast whose type is in p_sections (in the
--- forecast's order) with its folders and records below it (p_detail), each the sum of its records'
--- values; a record's value is its result for p_budget of the first budget data type in p_types it
+-- forecast's order) with its sections, folders and records below it (p_detail), each the sum of
+-- its records' values; a record's value is its result for p_budget of the first budget data type in p_types it
 -- has (its own currency first), records filtered by bank and tracking codes (NULL or '': all).
 -- Columns p_first..p_last hold p_per periods each: their sum, or with p_balance the balance at the
 -- column's end (cells -1 on); column -1 is the opening (cell -1). Then one line per name of p_lines,
@@ -585,7 +585,7 @@ LANGUAGE sql STABLE AS $$
              FROM sec JOIN "Node" n ON n."Id" = sec."Id"
              UNION ALL
              SELECT c."Id", c."ParentNodeId", c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"]
-             FROM tree JOIN "Node" c ON c."ParentNodeId" = tree."Id" AND c."NodeType" >= 40000 AND c."NodeType" < 60000),
+             FROM tree JOIN "Node" c ON c."ParentNodeId" = tree."Id" AND c."NodeType" >= 20000 AND c."NodeType" < 60000),
     recs AS (SELECT tree."Id", tree.ids, r."CurrencyNodeId" FROM tree JOIN "Record" r ON r."NodeId" = tree."Id"
              WHERE (p_bank IS NULL OR r."BankNodeId" = p_bank)
                AND (COALESCE(p_code02, '') = '' OR r."RecordCode02" = p_code02)
