@@ -71,7 +71,9 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void VarianceReportComparesTheSelectedPeriodOfTwoBudgets()
     {
-      DataView view = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget][Frequency.Monthly, 2];
+      Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
+      DataView view = report[Frequency.Monthly, 2];
+      Assert.StartsWith("P&L Var ", report.OtrLabel);
 
       DataRow gross = Row(view, "Gross Profit");
       Assert.Equal(new object[] { 60m, 60m, 0m }, gross.ItemArray.Skip(4).ToArray());

@@ -290,8 +290,8 @@ namespace Dalrilia.DataAccessLayer
             Sections = BS_SECTIONS, Balance = true,
             Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
                 NodeType.TradeCreditors, NodeType.TotalCapitalBalance, NodeType.TotalRetainedEarnings },
-            Lines = new[] { "Net Bank", "Net Assets" },
-            Factors = new[] { 0m, 1, 0, 0, 0, 0, 1, 1, 1, 1, 0, 1 },
+            Lines = new[] { "Net Bank" },
+            Factors = new[] { 0m, 1, 0, 0, 0, 0 },
         };
 
         private static readonly ReportLayout CLOSING_BANK = new ReportLayout
