@@ -107,6 +107,18 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void EmployeeScheduleListsTheWagesRecords()
+    {
+      var staff = (WagesRecord)((CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Staff", NodeType.WagesRecord);
+      staff.NetProfit.SetAllFromDisplay(200m, staff.NetProfit.StartIndex, staff.NetProfit.EndIndex);
+
+      DataView view = f.DefaultReportCollection[NodeType.EmployeeSchedule, f.Budget][Frequency.Annually, null];
+      Assert.Equal(new[] { 2400m }, Periods(view, "Staff"));
+      Assert.DoesNotContain(view.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Widgets");
+      Assert.Equal(new[] { 720m - 2400 }, Periods(f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Annually, null], "Net Profit"));
+    }
+
+    [Fact]
     public void ChartsReadTheirOwnQueries()
     {
       Assert.Equal(new[] { 720m }, Periods(f.DefaultReportCollection[NodeType.SalesChartDataReport, f.Budget][Frequency.Annually, null], "Gross Profit"));

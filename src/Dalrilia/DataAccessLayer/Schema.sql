@@ -566,8 +566,9 @@ $$;
 -- The rows of a report (DalriliaDb.GetReportDataView) in long form, one row per report row and
 -- column. Report rows: each child section of the forecast whose type is in p_sections (in the
 -- forecast's order) with its sections, folders and records below it (p_detail), each the sum of
--- its records' values; a record's value is its result for p_budget of the first budget data type in p_types it
--- has (its own currency first), records filtered by bank and tracking codes (NULL or '': all).
+-- its records' values; a record's value is its result for p_budget of the first budget data type
+-- in p_types it has (its own currency first); records without one, or not of the bank or
+-- tracking codes asked for (NULL or '': all), are left out.
 -- Columns p_first..p_last hold p_per periods each: their sum, or with p_balance the balance at the
 -- column's end (cells -1 on); column -1 is the opening (cell -1). Then one line per name of p_lines,
 -- summing the sections by its factors (p_factors, one run of cardinality(p_sections) per line),
@@ -617,7 +618,8 @@ LANGUAGE sql STABLE AS $$
                  GROUP BY lines.i, cols.col),
     all_rows AS (SELECT tree."Id" AS node, NULL::integer AS line, tree.parent, tree."NodeType", tree."Name",
                         sec.ord, 0 AS kind, tree.path
-                 FROM tree JOIN sec ON sec."Id" = tree.sec WHERE p_detail
+                 FROM tree JOIN sec ON sec."Id" = tree.sec
+                 WHERE p_detail AND (tree."Id" IN (SELECT res."Id" FROM res) OR NOT EXISTS (SELECT 1 FROM "Record" r WHERE r."NodeId" = tree."Id"))
                  UNION ALL
                  SELECT NULL, lines.i, NULL, NULL, lines.name, COALESCE(lines.ord, 2147483647), 1, ARRAY[lines.i]
                  FROM lines),
