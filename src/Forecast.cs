@@ -531,17 +531,17 @@ namespace Dalrilia.Model
 		{
 			get
 			{
-				return Node.GetNodesOfType(NodeType.ProfitAndLossSystemRecord
-					, NodeType.AccountingBoxSystemRecord
-					, NodeType.CapitalSystemRecord
-					, NodeType.RetainedEarningsSystemRecord
-					, NodeType.GoodwillSystemRecord
-					, NodeType.DividendSystemRecord
-					, NodeType.IncomeTaxProvisionSystemRecord
-					, NodeType.BadDebtsSystemRecord
-					, NodeType.SalesTaxSystemRecord
-					, NodeType.ObsoleteStockSystemRecord
-					, NodeType.GeneralProvisionSystemRecord
+				return Node.GetNodesOfType(NodeType.ProfitAndLossRecord
+					, NodeType.TradeDebtorsRecord, NodeType.TradeCreditorsRecord
+					, NodeType.CapitalRecord
+					, NodeType.RetainedEarningsRecord
+					, NodeType.GoodwillRecord
+					, NodeType.DividendRecord
+					, NodeType.IncomeTaxProvisionRecord
+					, NodeType.BadDebtsRecord
+					, NodeType.SalesTaxRecord
+					, NodeType.ObsoleteStockRecord
+					, NodeType.GeneralProvisionRecord
 					, NodeType.PAYERecord);
 			}
 		}
@@ -984,7 +984,7 @@ namespace Dalrilia.Model
 					}
 				}
 			});
-			foreach (Node rec in Node.GetNodesOfType(NodeType.EmployeeRecord))
+			foreach (Node rec in Node.GetNodesOfType(NodeType.Employee))
 			{
 				((Employee)rec.Entity).Calculate(true);
 			}
@@ -1007,7 +1007,7 @@ namespace Dalrilia.Model
             });
 
             decimal? cycleRateToSet = 0;
-			foreach (Node emp in Node.GetNodesOfType(NodeType.EmployeeRecord))
+			foreach (Node emp in Node.GetNodesOfType(NodeType.Employee))
 			{
 				for (int i = 0; i < NumberOfYears; i++)
 				{
