@@ -12,7 +12,7 @@ namespace Dalrilia.Model.Tests
     private readonly StandardForecast f = new StandardForecast((ForecastEntity)null);
     private readonly PnLRecord widgets, parts;
 
-    /// <summary>A year from January 2027: sales of 100 a month (Widgets) and direct costs of 40 (Parts).</summary>
+    /// <summary>A year from January 2027: sales of 100 a month (Widgets) and direct costs of 40 (Parts, kept negative).</summary>
     public ReportTests()
     {
       f.ForecastStartDate = new DateTime(2027, 1, 1);
@@ -40,7 +40,7 @@ namespace Dalrilia.Model.Tests
 
       DataView annual = report[Frequency.Annually, null];
       Assert.Equal(new[] { 1200m }, Periods(annual, "Sales"));
-      Assert.Equal(new[] { 480m }, Periods(annual, "Direct Costs"));
+      Assert.Equal(new[] { -480m }, Periods(annual, "Direct Costs"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Gross Profit"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Net Profit"));
     }
@@ -92,13 +92,20 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
-    public void CashFlowEndsEachPeriodWithTheClosingBank()
+    public void CashFlowReceivesSalesWithTaxAMonthLaterAndEndsWithTheClosingBank()
     {
-      f.MainBankAccount.BankBalance[f.LocalCurrency, f.Budget].Opening = 500m;
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
 
-      DataView view = f.DefaultReportCollection[NodeType.ClosingBankAndMovementChartReport, f.Budget][Frequency.Quarterly, null];
-      Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, view.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
-      Assert.Equal(new[] { 500m, 500, 500, 500 }, Periods(view, "Closing Bank"));
+      // 100 of sales plus 20% tax received and 40 plus tax paid a month later: 72 a month from February.
+      DataView view = f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { 240m, 360, 360, 360 }, Periods(view, "Widgets"));
+      Assert.Equal(new[] { 144m, 216, 216, 216 }, Periods(view, "Net Cash Flow"));
+      Assert.Equal(new[] { 144m, 360, 576, 792 }, Periods(view, "Closing Bank"));
+
+      DataView chart = f.DefaultReportCollection[NodeType.ClosingBankAndMovementChartReport, f.Budget][Frequency.Annually, null];
+      Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, chart.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+      Assert.Equal(new[] { 792m }, Periods(chart, "Closing Bank"));
 
       // The daily cash flow: only daily, over the 90 days of January to March 2027.
       Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];

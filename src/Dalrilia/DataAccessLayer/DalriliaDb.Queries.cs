@@ -268,7 +268,8 @@ namespace Dalrilia.DataAccessLayer
 
         /// <summary>
         /// What a report shows: the forecast's sections of these types with their records, each
-        /// record by the first of Types it has, as sums per column or (Balance) balances; Lines sum
+        /// record by the first of Types it has (times its sign in Signs: credits and costs are
+        /// stored negative, some costs positive), as sums per column or (Balance) balances; Lines sum
         /// the sections by Factors (one run per line); Detail false gives the lines only. The rows
         /// of Next follow, over the same columns.
         /// </summary>
@@ -278,7 +279,7 @@ namespace Dalrilia.DataAccessLayer
             public bool Balance, Detail = true;
             public ReportLayout Next;
             public string[] Lines = new string[0];
-            public decimal[] Factors = new decimal[0];
+            public decimal[] Factors = new decimal[0], Signs = new decimal[0];
         }
 
         private static readonly NodeType[] PNL_SECTIONS = { NodeType.SalesSection, NodeType.CostsSection, NodeType.OverheadsSection,
@@ -289,23 +290,24 @@ namespace Dalrilia.DataAccessLayer
             Sections = PNL_SECTIONS,
             Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
                 NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
+            Signs = new[] { 1m, 1, -1, 1, -1, 1, -1, -1 },
             Lines = new[] { "Gross Profit", "Net Profit" },
-            Factors = new[] { 1m, -1, 0, 0, 0, 0, 0, 1, -1, -1, -1, 1, -1, -1 },
+            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_BY_DEPARTMENT = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
-            Lines = PROFIT_AND_LOSS.Lines,
-            Factors = new[] { 1m, -1, 0, 0, 0, 0, 0, 0, 1, -1, -1, -1, 1, -1, -1, -1 },
+            Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
+            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
         {
-            Sections = PNL_SECTIONS, Types = PROFIT_AND_LOSS.Types, Detail = false,
+            Sections = PNL_SECTIONS, Types = PROFIT_AND_LOSS.Types, Signs = PROFIT_AND_LOSS.Signs, Detail = false,
             Lines = new[] { "Revenue", "Cogs", "Gross Profit", "Expenses", "Depreciation", "EBITDA", "Interest Expense", "Net Profit" },
-            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, -1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
-                0, 0, 0, 1, 0, 0, 0,  1, -1, -1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, -1, -1, -1, 1, -1, -1 },
+            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
+                0, 0, 0, 1, 0, 0, 0,  1, 1, 1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
@@ -333,9 +335,9 @@ namespace Dalrilia.DataAccessLayer
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection, NodeType.OtherAssetsLiabilitiesSection,
                 NodeType.CapitalAccountsSection }).ToArray(),
-            Types = CASH_FLOW_TYPES, Next = CLOSING_BANK,
+            Types = CASH_FLOW_TYPES, Signs = new[] { 1m, 1, 1, 1, -1 }, Next = CLOSING_BANK,
             Lines = new[] { "Net Cash Flow" },
-            Factors = new[] { 1m, -1, -1, -1, 1, -1, 1, -1, 1, 1 },
+            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout DAILY_CASH_FLOW = new ReportLayout
@@ -348,7 +350,7 @@ namespace Dalrilia.DataAccessLayer
 
         private static readonly ReportLayout BANK_AND_MOVEMENT = new ReportLayout
         {
-            Sections = CASH_FLOW.Sections, Types = CASH_FLOW_TYPES, Next = CLOSING_BANK, Detail = false,
+            Sections = CASH_FLOW.Sections, Types = CASH_FLOW_TYPES, Signs = CASH_FLOW.Signs, Next = CLOSING_BANK, Detail = false,
             Lines = CASH_FLOW.Lines, Factors = CASH_FLOW.Factors,
         };
 
@@ -431,11 +433,12 @@ namespace Dalrilia.DataAccessLayer
                 int offset = 0;
                 for (ReportLayout part = layout; part != null; part = part.Next)
                 {
-                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors)",
+                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
-                        new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors });
+                        new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
+                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs });
                     foreach (DataRow cell in cells.Rows)
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);
