@@ -31,13 +31,13 @@ namespace Dalrilia.Model
             {
                 // Reads the setting from the first cost-of-sales or other-costs child; with
                 // neither child present, it reads as false.
-                Node section = Node.GetExistingChildNodesOfType(NodeType.Section_CostsOtherCosts, NodeType.Section_CostOfSales).FirstOrDefault();
+                Node section = Node.GetExistingChildNodesOfType(NodeType.OverheadsSection, NodeType.CostsSection).FirstOrDefault();
                 return section != null && ((Section)section.ForecastEntity).ShowDepartmentPercentage;
             }
             set
             {
                 // Writes the value to every matching child section so they stay in step.
-                foreach (Node parentSection in Node.GetExistingChildNodesOfType(NodeType.Section_CostsOtherCosts, NodeType.Section_CostOfSales).ToList())
+                foreach (Node parentSection in Node.GetExistingChildNodesOfType(NodeType.OverheadsSection, NodeType.CostsSection).ToList())
                 {
                     ((Section)parentSection.ForecastEntity).ShowDepartmentPercentage = value;
                 }

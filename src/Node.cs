@@ -1076,7 +1076,7 @@ namespace Dalrilia.Model
                     Sliblings[i].SaveOrderIndex();
 
                 //modify new parent
-                ParentNodeId = Sliblings[oldIndex + 1].NodeId;
+                ParentNodeId = Sliblings[oldIndex].NodeId;
                 Sliblings.Insert(0, this);
                 DalriliaDb.Save(this);
                 for (int i = 1; i < Sliblings.Count; i++)

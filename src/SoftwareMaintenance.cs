@@ -116,14 +116,14 @@ namespace Dalrilia.Model
         {
             get
             {
-                return Node.ROOT.GetExistingChildNodesOfType(NodeType.DBCONSOLIDATION).Count();
+                return Node.ROOT.GetExistingChildNodesOfType(NodeType.Consolidation).Count();
             }
         }
         public static Int32 CurrentNumberOfForecasts
         {
             get
             {
-                return Node.ROOT.GetExistingChildNodesOfType(NodeType.FORECAST).Count();
+                return Node.ROOT.GetExistingChildNodesOfType(NodeType.StandardForecast).Count();
             }
     }
     public static Boolean CanNewForecast(NodeType nodetype)

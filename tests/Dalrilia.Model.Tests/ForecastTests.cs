@@ -28,7 +28,9 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void AForecastCalculatesItsProfitAndBankAndReopensWithTheSameFigures()
     {
+      int count = SoftwareMaintenance.CurrentNumberOfForecasts;
       StandardForecast forecast = NewForecast();
+      Assert.Equal(count + 1, SoftwareMaintenance.CurrentNumberOfForecasts);
       Assert.IsType<IncomeRecord>(Enter<SalesSection>(forecast, "Widgets", 100m));
       Assert.IsType<CostsRecord>(Enter<CostsSection>(forecast, "Materials", 40m));
       Enter<OverheadsSection>(forecast, "Rent", 30m);
@@ -69,6 +71,147 @@ namespace Dalrilia.Model.Tests
       first.NetProfit.SetAllFromDisplay(200m, first.NetProfit.StartIndex, first.NetProfit.EndIndex);
       first.CalculateInclDependants(true);
       Assert.Equal(250m, forecast.ProfitAndLossRecord.FormulaData.Result[0]);
+    }
+
+    private static T Section<T>(Forecast forecast) where T : Section => (T)forecast.Sections.First(s => s.Entity.GetType() == typeof(T)).Entity;
+
+    [Fact]
+    public void AClosedForecastIsDroppedFromTheCacheAndReopensAfresh()
+    {
+      StandardForecast forecast = NewForecast();
+      int id = forecast.NodeId.Value;
+      forecast.Close();
+      Assert.True(forecast.IsClosed);
+      System.Threading.SpinWait.SpinUntil(() => forecast.IsBackgroundTasking, 2000);
+      Assert.True(System.Threading.SpinWait.SpinUntil(() => !forecast.IsBackgroundTasking, 30000));
+      Forecast reopened = Forecast.Open(Node.GetNode(id));
+      Assert.NotSame(forecast, reopened);
+      Assert.False(reopened.IsClosed);
+    }
+
+    [Fact]
+    public void QuarterlyPeriodsFollowTheStartDateAndAreReadBack()
+    {
+      StandardForecast forecast = NewForecast();
+      forecast.ForecastStartDate = new DateTime(2027, 7, 1);
+      forecast.PeriodFrequency = Frequency.Quarterly;
+      forecast.NumberOfYears = 2;
+      forecast.FirstDataPeriodIndex = 6; // beyond a year of four quarters: 6 mod 4
+      Assert.Equal(new[] { 8, 2 }, new[] { forecast.NumberOfPeriods, forecast.FirstDataPeriodIndex });
+      Assert.Equal(new DateTime(2028, 1, 1), forecast.GetDateOf(2));
+      Assert.Equal("2028 Q1", forecast.Periods[2].Label);
+
+      // A new start date starts the data again at the first period.
+      forecast.ForecastStartDate = new DateTime(2027, 8, 1);
+      Assert.Equal(0, forecast.FirstDataPeriodIndex);
+      Assert.Equal("Aug-Oct 27", forecast.Periods[0].Label);
+
+      int id = forecast.NodeId.Value;
+      Database.DropCaches();
+      var reread = (Forecast)Node.GetNode(id).Entity;
+      Assert.Equal(Frequency.Quarterly, reread.PeriodFrequency);
+      Assert.Equal(8, reread.NumberOfPeriods);
+      Assert.Equal(new DateTime(2028, 5, 1), reread.GetDateOf(3));
+    }
+
+    [Fact]
+    public void AnAddedSalesSectionCountsInTheProfitAndOptionalSectionsAreInPlace()
+    {
+      StandardForecast forecast = NewForecast();
+      Enter<SalesSection>(forecast, "Widgets", 100m);
+      SalesSection sales = Section<SalesSection>(forecast);
+      Assert.True(sales.Node.CanAddSection);
+      var services = Assert.IsType<SalesSection>(sales.AddSection("Services"));
+      Assert.Equal(sales.OrderIndex + 1, services.OrderIndex);
+      var consulting = (PnLRecord)services.AddRecord("Consulting");
+      consulting.NetProfit.SetAllFromDisplay(50m, 0, 11);
+      forecast.CalculateAllSystemRecords(true);
+      Assert.Equal(150m, forecast.ProfitAndLossRecord.FormulaData.Result[0]);
+
+      Assert.True(forecast.HasAssumptionsSection && forecast.HasFactoringSection && forecast.HasDepreciationSection);
+      Node assumptions = forecast.AddAssumptionsSection();
+      Assert.Equal(forecast.ForecastRecordsSection.OrderIndex - 1, assumptions.OrderIndex);
+      Assert.IsType<AssumptionsSection>(assumptions.Entity);
+    }
+
+    [Fact]
+    public void ADepartmentSetsThePercentageDisplayOfItsCostSections()
+    {
+      StandardForecast forecast = NewForecast();
+      CostsSection costs = Section<CostsSection>(forecast);
+      Department north = costs.AddDepartment("North");
+      Assert.Equal(costs.OrderIndex + 1, north.OrderIndex);
+      var northCosts = (CostsSection)costs.AddSection(north.Node, "North costs", NodeType.CostsSection, 0);
+      Assert.False(northCosts.Node.CanAddSection);
+      north.ShowDepartmentPercentage = true;
+      Assert.True(northCosts.ShowDepartmentPercentage);
+      northCosts.AddNewDepartment(north.NodeId, false);
+      Assert.Same(north, northCosts.Department);
+      Assert.False(north.ShowDepartmentPercentage);
+
+      // A record without a department of its own takes the forecast's default one.
+      Record rent = Enter<OverheadsSection>(forecast, "Rent", 30m);
+      Assert.Same(forecast.DepartmentCollection.DefaultItem, rent.Department);
+    }
+
+    [Fact]
+    public void TheDefaultTemplatesSalesTaxRatesAreCopiedIntoAForecast()
+    {
+      ForecastTemplate template = ForecastTreeRoot.DefaultForecastTemplate;
+      Assert.Contains(Node.ROOT.Children, n => n.Id == template.NodeId);
+      Assert.Empty(template.Budgets);
+      template.Settings.SalesTaxRateCollection.DefaultItem.DefaultValue = 0.15m;
+
+      StandardForecast forecast = NewForecast();
+      forecast.Settings.SalesTaxRateCollection.Clone(template.Settings.SalesTaxRateCollection);
+      var widgets = (PnLRecord)Enter<SalesSection>(forecast, "Widgets", 100m);
+      Assert.Equal(15m, widgets.TaxInvoiced[0]);
+    }
+
+    [Fact]
+    public void SampleDataGivesAMonthlyProfitOfSevenThousandFourHundredAndFifty()
+    {
+      StandardForecast forecast = NewForecast();
+      forecast.AddSampleData();
+      forecast.CalculateAllSystemRecords(true);
+      // Sales 12000 + 3500, less costs 4800 + 600 and overheads 1500 + 350 + 800.
+      Assert.Equal(7450m, forecast.ProfitAndLossRecord.FormulaData.Result[5]);
+    }
+
+    [Fact]
+    public void ValuesAreEnteredAsTotalsPatternsAndSingleCellsInDisplayedForm()
+    {
+      StandardForecast forecast = NewForecast();
+      var sales = (PnLRecord)Section<SalesSection>(forecast).AddRecord("Widgets");
+      sales.NetProfit.SetTotalFromDisplay(1200m, 0, 11);
+      Assert.Equal(new[] { 100m, 100m }, new[] { sales.NetProfit[0], sales.NetProfit[11] });
+      sales.NetProfit.Pattern = new[] { 10m, 20m };
+      Assert.Equal(new[] { 10m, 20m, 20m }, new[] { sales.NetProfit[0], sales.NetProfit[1], sales.NetProfit[11] });
+
+      var costs = (PnLRecord)Section<CostsSection>(forecast).AddRecord("Materials");
+      costs.NetProfit.SetValueFromDisplay(1, 40m);
+      Assert.Equal(new[] { 0m, 40m }, new[] { costs.NetProfit.GetDisplayValue(0), costs.NetProfit.GetDisplayValue(1) });
+      forecast.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 10m, -20m }, new[] { forecast.ProfitAndLossRecord.FormulaData.Result[0], forecast.ProfitAndLossRecord.FormulaData.Result[1] });
+    }
+
+    [Fact]
+    public void ChangingTheTaxRateOrBankRecalculatesAndCodesAreKept()
+    {
+      StandardForecast forecast = NewForecast();
+      var sales = Enter<SalesSection>(forecast, "Widgets", 100m);
+      sales.SalesTaxRateNodeId = forecast.Settings.SalesTaxRateCollection.First(r => r is ZeroSalesTaxRate).NodeId;
+      Assert.Equal(new[] { 0m, 100m }, new[] { sales.TaxInvoiced[0], sales.GrossCashFlow[1] });
+
+      forecast.MainBankAccount.Calculate();
+      Assert.Equal(100m, forecast.MainBankAccount.TotalReceipts.Result[1]);
+      var savings = (BankAccountRecord)Section<BankAccountsSection>(forecast).AddRecord("Savings");
+      sales.BankNodeId = savings.NodeId;
+      Assert.Equal(new[] { 0m, 100m }, new[] { forecast.MainBankAccount.TotalReceipts.Result[1], savings.TotalReceipts.Result[1] });
+
+      sales.RecordCode01 = "4000";
+      Database.DropCaches();
+      Assert.Equal("4000", ((Record)Node.GetNode(sales.NodeId).Entity).RecordCode01);
     }
   }
 }

@@ -28,5 +28,34 @@ namespace Dalrilia.Model.Tests
       Database.DropCaches();
       Assert.DoesNotContain(Node.ROOT.Children, n => n.Id == forecastId);
     }
+
+    [Fact]
+    public void RecordsMoveUpIndentOutdentAndChangeParentAndKeepTheirOrder()
+    {
+      var forecast = new StandardForecast((ForecastEntity)null);
+      var sales = (SalesSection)forecast.Sections.First(s => s.Entity is SalesSection).Entity;
+      Record a = sales.AddRecord("A"), b = sales.AddRecord("B");
+      Folder folder = sales.AddFolder("F");
+      string Order(Node parent) => string.Join(",", parent.Children.Where(n => n.Entity is Record || n.Entity is Folder).Select(n => n.Name));
+      Assert.Equal("F,A,B", Order(sales.Node));
+      Assert.Equal("", Order(folder.Node)); // the tree shows the empty folder
+
+      a.Node.MoveUp();
+      Assert.Equal("A,F,B", Order(sales.Node));
+      // Indenting puts the record into the sibling below it, outdenting puts it back after that sibling.
+      a.Node.LevelDown();
+      Assert.Equal("F,B", Order(sales.Node));
+      Assert.Equal("A", Order(folder.Node));
+      Assert.True(a.Node.CanLevelUp);
+      a.Node.LevelUp();
+      Assert.Equal("F,A,B", Order(sales.Node));
+
+      Assert.Equal(new[] { sales.Node, folder.Node }, b.Node.GetValidParents());
+      b.Node.MoveRecordTo(folder.Node);
+      Database.DropCaches();
+      Node section = Node.GetNode(sales.NodeId), reread = section.Children[0];
+      Assert.Equal("F,A", Order(section));
+      Assert.Equal("B", Order(reread));
+    }
   }
 }
