@@ -155,17 +155,20 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
-    public void TheDefaultTemplatesSalesTaxRatesAreCopiedIntoAForecast()
+    public void ACurrencyOfTheDefaultTemplateIsCopiedIntoAForecast()
     {
       ForecastTemplate template = ForecastTreeRoot.DefaultForecastTemplate;
       Assert.Contains(Node.ROOT.Children, n => n.Id == template.NodeId);
       Assert.Empty(template.Budgets);
-      template.Settings.SalesTaxRateCollection.DefaultItem.DefaultValue = 0.15m;
+      Currency dollar = template.Settings.CurrencyCollection.AddItem();
+      dollar.Tla = "USD";
+      dollar.SetAllFromDisplay(2m, 0, 11);
 
       StandardForecast forecast = NewForecast();
-      forecast.Settings.SalesTaxRateCollection.Clone(template.Settings.SalesTaxRateCollection);
-      var widgets = (PnLRecord)Enter<SalesSection>(forecast, "Widgets", 100m);
-      Assert.Equal(15m, widgets.TaxInvoiced[0]);
+      Currency copy = forecast.Settings.CurrencyCollection.AddItem();
+      copy.Copy(dollar);
+      Assert.Equal("USD", copy.Tla);
+      Assert.Equal(2m, copy.GetDisplayValue(5));
     }
 
     [Fact]
