@@ -1,6 +1,9 @@
 using System;
+using System.Data;
 using System.Linq;
 using Dalrilia.Common;
+using Dalrilia.DataAccessLayer;
+using Npgsql;
 using Xunit;
 
 namespace Dalrilia.Model.Tests
@@ -172,13 +175,31 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
-    public void SampleDataGivesAMonthlyProfitOfSevenThousandFourHundredAndFifty()
+    public void SampleDataGivesAProfitOf7450AndTheCleanUpKeepsOnlyTheLaterOfTwoAlikeNodes()
     {
       StandardForecast forecast = NewForecast();
       forecast.AddSampleData();
       forecast.CalculateAllSystemRecords(true);
       // Sales 12000 + 3500, less costs 4800 + 600 and overheads 1500 + 350 + 800.
       Assert.Equal(7450m, forecast.ProfitAndLossRecord.FormulaData.Result[5]);
+
+      // The duplicate clean-up keeps every node of a sound forecast; of two alike value nodes, the later.
+      int id = forecast.NodeId.Value, nodes = DalriliaDb.LoadTree(id).Rows.Count;
+      forecast.ExecuteDeleteDuplicateScript(id);
+      Assert.Equal(nodes, DalriliaDb.LoadTree(id).Rows.Count);
+      int original = forecast.ProfitAndLossRecord.FormulaData.NodeId.Value, removed = DalriliaDb.LoadTree(original).Rows.Count + 1;
+      using (var connection = new NpgsqlConnection(DalriliaDb.DatabaseDetails.ConnectionString))
+      {
+        connection.Open();
+        var copy = new NpgsqlCommand("INSERT INTO \"Node\" (\"ParentNodeId\", \"NodeType\", \"Name\") SELECT \"ParentNodeId\", \"NodeType\", \"Name\""
+          + " FROM \"Node\" WHERE \"Id\" = @id RETURNING \"Id\"", connection);
+        copy.Parameters.AddWithValue("id", original);
+        int later = (int)copy.ExecuteScalar();
+        forecast.ExecuteDeleteDuplicateScript(id);
+        int[] left = DalriliaDb.LoadTree(id).Rows.Cast<DataRow>().Select(r => (int)r["Id"]).ToArray();
+        Assert.Equal(nodes + 1 - removed, left.Length);
+        Assert.Contains(later, left);
+      }
     }
 
     [Fact]

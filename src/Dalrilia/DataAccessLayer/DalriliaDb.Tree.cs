@@ -102,11 +102,18 @@ namespace Dalrilia.DataAccessLayer
             return QueryIds("SELECT \"NodeId\" FROM \"Record\" WHERE \"BankNodeId\" = @id AND \"NodeId\" <> @id ORDER BY 1", bankNodeId);
         }
 
-        /// <summary>Deletes the duplicated children of a forecast's nodes. Not written yet.</summary>
+        /// <summary>
+        /// Deletes the duplicated nodes under a forecast: of the budget data, derivation and collection
+        /// nodes (the children that a parent reads by their type alone), a node with a sibling of the same
+        /// type and name goes, with its subtree, unless it has the highest id, the one
+        /// Node.GetChildNodeOfType reads.
+        /// </summary>
         public static void ExecuteDuplicateDelete(int forecastNodeId)
         {
-            // Issue 7 (core forecast jobs): which node types are singletons decides what a duplicate is.
-            throw new NotImplementedException("DalriliaDb.ExecuteDuplicateDelete is not written yet (issue 7).");
+            foreach (int id in QueryIds("SELECT n.\"Id\" FROM \"NodeSubtree\"(@id) s JOIN \"Node\" n ON n.\"Id\" = s.\"Id\""
+                + " WHERE n.\"Id\" <> @id AND n.\"NodeType\" / 10000 IN (7, 8, 16) AND EXISTS (SELECT 1 FROM \"Node\" o WHERE o.\"ParentNodeId\" = n.\"ParentNodeId\""
+                + " AND o.\"NodeType\" = n.\"NodeType\" AND o.\"Name\" IS NOT DISTINCT FROM n.\"Name\" AND o.\"Id\" > n.\"Id\") ORDER BY 1", forecastNodeId))
+                DeleteTree(id);
         }
     }
 }
