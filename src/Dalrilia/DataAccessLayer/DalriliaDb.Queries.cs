@@ -534,7 +534,7 @@ namespace Dalrilia.DataAccessLayer
                 .Rows.Cast<DataRow>().Select(r => (string)r[0]).ToList();
         }
 
-        /// <summary>The forecasts (templates excepted): Name, NodeId. Every forecast for now; the user's rights are issue 15.</summary>
+        /// <summary>The forecasts (templates excepted): Name, NodeId; the user is not used to filter them.</summary>
         public static DataView GetForecastList(int? userNodeId)
         {
             return new DataView(Query("SELECT n.\"Name\", n.\"Id\" AS \"NodeId\" FROM \"Forecast\" f JOIN \"Node\" n ON n.\"Id\" = f.\"NodeId\""
