@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using Dalrilia.Common;
@@ -9,8 +10,8 @@ namespace ForecastExample
 {
   /// <summary>
   /// Builds a one-year monthly forecast with a sales, a direct-costs and an overheads record, lets
-  /// it calculate and prints what the calculator produced; then a fresh process reopens the
-  /// forecast from the database and prints the same figures. The database comes from the settings
+  /// it calculate and prints what the calculator produced and the annual profit and loss report;
+  /// then a fresh process reopens the forecast from the database and prints the same figures. The database comes from the settings
   /// DALRILIA_DB_HOST, _NAME, _USER and _PASSWORD (local defaults).
   /// </summary>
   public static class Program
@@ -73,6 +74,11 @@ namespace ForecastExample
         Console.WriteLine("{0,-10}{1,10:N0}{2,10:N0}{3,10:N0}{4,12:N0}{5,10:N0}", forecast.GetDateOf(i).ToString("MMM yyyy"),
           sales.ConvertToDisplay(sales[i]), materials.ConvertToDisplay(materials[i]), rent.ConvertToDisplay(rent[i]),
           profit.Result[i], bank.Result.GetBalance(i));
+
+      DataView report = forecast.DefaultReportCollection[NodeType.ProfitAndLoss, forecast.Budget][Frequency.Annually, null];
+      Console.WriteLine("Profit and loss report, {0}:", report.Table.Columns[4].ColumnName);
+      foreach (DataRowView row in report)
+        Console.WriteLine("{0,-22}{1,10:N0}", (row["ParentRowNum"] is DBNull ? "  " : "    ") + row["Name"], row[4]);
     }
 
     private static string Setting(string name, string fallback) =>
