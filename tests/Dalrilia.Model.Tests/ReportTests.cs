@@ -113,6 +113,52 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(90, Periods(daily[Frequency.Daily, null], "Net Cash Flow").Length);
     }
 
+    private Record LoanToBob()
+    {
+      // A loan of 600 made in January, repaid at 100 a month from February to July.
+      var loan = (CalculatedLoanMadeRecord)((CustomizableSection)f.Sections.First(s => s.NodeType == NodeType.LoansSection).Entity)
+        .AddRecord("Loan to Bob", NodeType.CalculatedLoanMadeRecord);
+      loan.LoanDetails.LoanBalance = 600m;
+      loan.LoanDetails.Term = 6;
+      return loan;
+    }
+
+    [Fact]
+    public void FundsFlowTakesBothTheLoansPaymentAndItsRepaymentsAndEndsWithTheClosingBank()
+    {
+      LoanToBob();
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      DataView view = f.DefaultReportCollection[NodeType.FundsFlow, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { -400m, 300, 100, 0 }, Periods(view, "Loan to Bob"));
+      Assert.Equal(new[] { 144m - 400, 216 + 300, 216 + 100, 216 }, Periods(view, "Net Cash Flow"));
+      Assert.Equal(new[] { -256m, 260, 576, 792 }, Periods(view, "Closing Bank"));
+    }
+
+    [Fact]
+    public void SchedulesShowTheBalancesOfFixedAssetsAndLoans()
+    {
+      // A van of 1,200 bought in January, depreciated by 100 a month.
+      f.Settings.DefaultDepreciationPercent = 1m;
+      var van = (FixedAssetRecord)((CustomizableSection)f.Sections.First(s => s.Entity is FixedAssetsSection).Entity).AddRecord("Van", NodeType.FixedAssetRecord);
+      van.AssetsAdded.SetValueFromDisplay(0, -1200m);
+      LoanToBob();
+
+      DataView assets = f.DefaultReportCollection[NodeType.FixedAssetSchedule, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { 0m, 900, 600, 300, 0 }, Periods(assets, "Van"));
+      Assert.Equal(new[] { 0m, 400, 100, 0, 0 }, Periods(f.DefaultReportCollection[NodeType.LoansMadeSchedule, f.Budget][Frequency.Quarterly, null], "Loan to Bob"));
+    }
+
+    [Fact]
+    public void AssumptionsReportListsTheAssumptions()
+    {
+      ((CustomizableSection)f.Sections.First(s => s.Entity is AssumptionsSection).Entity).AddRecord("Prices rise 3% in July");
+
+      DataView view = f.DefaultReportCollection[NodeType.AssumptionsReport, f.Budget][Frequency.Annually, null];
+      Assert.Equal(new[] { "Assumptions", "Prices rise 3% in July" }, view.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+    }
+
     [Fact]
     public void EmployeeScheduleListsTheWagesRecords()
     {

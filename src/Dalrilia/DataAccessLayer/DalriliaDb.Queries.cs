@@ -10,7 +10,6 @@ using NpgsqlTypes;
 namespace Dalrilia.DataAccessLayer
 {
     // Queries for reports, aggregates, consolidations, imports and the accounting integrations.
-    // The report grids belong to a later issue and throw NotImplementedException until then.
     public static partial class DalriliaDb
     {
         private static NpgsqlParameter IntArray(string name, IEnumerable<int?> values)
@@ -274,15 +273,15 @@ namespace Dalrilia.DataAccessLayer
 
         /// <summary>
         /// What a report shows: the forecast's sections of these types with their records, each
-        /// record by the first of Types it has (times its sign in Signs: credits and costs are
-        /// stored negative, some costs positive), as sums per column or (Balance) balances; Lines sum
-        /// the sections by Factors (one run per line); Detail false gives the lines only. The rows
-        /// of Next follow, over the same columns.
+        /// record by the first of Types it has (Each: every one it has; no Types: every record, at 0)
+        /// times its sign in Signs (credits and costs are stored negative, some costs positive),
+        /// as sums per column or (Balance) balances; Lines sum the sections by Factors (one run per
+        /// line); Detail false gives the lines only. The rows of Next follow, over the same columns.
         /// </summary>
         private sealed class ReportLayout
         {
             public NodeType[] Sections, Types;
-            public bool Balance, Detail = true;
+            public bool Balance, Detail = true, Each;
             public ReportLayout Next;
             public string[] Lines = new string[0];
             public decimal[] Factors = new decimal[0], Signs = new decimal[0];
@@ -334,21 +333,22 @@ namespace Dalrilia.DataAccessLayer
             Lines = new[] { "Closing Bank" }, Factors = new[] { 1m },
         };
 
+        // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.CapitalFlow };
+            NodeType.GrossReceipts, NodeType.GrossPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection, NodeType.OtherAssetsLiabilitiesSection,
                 NodeType.CapitalAccountsSection }).ToArray(),
-            Types = CASH_FLOW_TYPES, Signs = new[] { 1m, 1, 1, 1, -1 }, Next = CLOSING_BANK,
+            Types = CASH_FLOW_TYPES, Each = true, Next = CLOSING_BANK,
             Lines = new[] { "Net Cash Flow" },
             Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout DAILY_CASH_FLOW = new ReportLayout
         {
-            Sections = CASH_FLOW.Sections, Types = new[] { NodeType.DailyCashFlowReceipts, NodeType.DailyCashFlowPayments },
+            Sections = CASH_FLOW.Sections, Types = new[] { NodeType.DailyCashFlowReceipts, NodeType.DailyCashFlowPayments }, Each = true,
             Lines = CASH_FLOW.Lines, Factors = CASH_FLOW.Factors,
             Next = new ReportLayout { Sections = CLOSING_BANK.Sections, Types = new[] { NodeType.DailyCashFlowBankBalance }, Balance = true,
                 Detail = false, Lines = CLOSING_BANK.Lines, Factors = CLOSING_BANK.Factors },
@@ -356,7 +356,7 @@ namespace Dalrilia.DataAccessLayer
 
         private static readonly ReportLayout BANK_AND_MOVEMENT = new ReportLayout
         {
-            Sections = CASH_FLOW.Sections, Types = CASH_FLOW_TYPES, Signs = CASH_FLOW.Signs, Next = CLOSING_BANK, Detail = false,
+            Sections = CASH_FLOW.Sections, Types = CASH_FLOW_TYPES, Each = true, Next = CLOSING_BANK, Detail = false,
             Lines = CASH_FLOW.Lines, Factors = CASH_FLOW.Factors,
         };
 
@@ -391,7 +391,7 @@ namespace Dalrilia.DataAccessLayer
                 case NodeType.ExchangeMovementsSchedule:
                     return Layout(new[] { NodeType.BankAccountsSection }, new[] { NodeType.ExchangeMovement });
                 case NodeType.AssumptionsReport:
-                    return Layout(new[] { NodeType.AssumptionsSection }, new[] { NodeType.AccountAssumptions });
+                    return Layout(new[] { NodeType.AssumptionsSection }, new NodeType[0]);
                 case NodeType.ClosingBankAndMovement:
                     return BANK_AND_MOVEMENT;
                 case NodeType.DailyCashFlow:
@@ -439,12 +439,12 @@ namespace Dalrilia.DataAccessLayer
                 int offset = 0;
                 for (ReportLayout part = layout; part != null; part = part.Next)
                 {
-                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs)",
+                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
                         new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
-                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs });
+                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each);
                     foreach (DataRow cell in cells.Rows)
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);

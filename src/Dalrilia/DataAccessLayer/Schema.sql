@@ -769,9 +769,9 @@ $$;
 -- column. Report rows: each child section of the forecast whose type is in p_sections (in the
 -- forecast's order) with its sections, folders and records below it (p_detail), each the sum of
 -- its records' values; a record's value is its result for p_budget of the first budget data type
--- in p_types it has (its own currency first), times the sign p_signs gives that type (none: 1);
--- records without one, or not of the bank or tracking codes asked for (NULL or '': all), are left
--- out.
+-- in p_types it has (with p_each: of every one it has; its own currency first), times the sign
+-- p_signs gives that type (none: 1); records without one (unless p_types is empty), or not of the
+-- bank or tracking codes asked for (NULL or '': all), are left out.
 -- Columns p_first..p_last hold p_per periods each: their sum, or with p_balance the balance at the
 -- column's end (cells -1 on); column -1 is the opening (cell -1). Then one line per name of p_lines,
 -- summing the sections by its factors (p_factors, one run of cardinality(p_sections) per line),
@@ -779,7 +779,7 @@ $$;
 CREATE FUNCTION "ReportRows"(p_forecast integer, p_budget integer, p_sections integer[], p_types integer[],
                              p_per integer, p_first integer, p_last integer, p_balance boolean, p_bank integer,
                              p_code02 text, p_code03 text, p_detail boolean, p_lines text[], p_factors numeric[],
-                             p_signs numeric[])
+                             p_signs numeric[], p_each boolean)
 RETURNS TABLE ("RowNum" bigint, "ParentRowNum" bigint, "NodeType" integer, "Name" text, "Column" integer, "Value" numeric)
 LANGUAGE sql STABLE AS $$
     WITH RECURSIVE
@@ -795,12 +795,12 @@ LANGUAGE sql STABLE AS $$
              WHERE (p_bank IS NULL OR r."BankNodeId" = p_bank)
                AND (COALESCE(p_code02, '') = '' OR r."RecordCode02" = p_code02)
                AND (COALESCE(p_code03, '') = '' OR r."RecordCode03" = p_code03)),
-    res AS (SELECT DISTINCT ON (recs."Id") recs."Id", br."NodeId" AS result,
+    res AS (SELECT DISTINCT ON (recs."Id", CASE WHEN p_each THEN bd."NodeType" END) recs."Id", br."NodeId" AS result,
                    COALESCE(p_signs[array_position(p_types, bd."NodeType")], 1) AS sign
             FROM recs JOIN "Node" bd ON bd."ParentNodeId" = recs."Id" AND bd."NodeType" = ANY(p_types)
             JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
             JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p_budget
-            ORDER BY recs."Id", array_position(p_types, bd."NodeType"),
+            ORDER BY recs."Id", CASE WHEN p_each THEN bd."NodeType" END, array_position(p_types, bd."NodeType"),
                      br."CurrencyNodeId" IS NOT DISTINCT FROM recs."CurrencyNodeId" DESC, br."NodeId"),
     cols AS (SELECT generate_series(p_first, p_last) AS col),
     cells AS (SELECT res."Id", cols.col, SUM(v."Value" * res.sign) AS val
@@ -824,7 +824,7 @@ LANGUAGE sql STABLE AS $$
     all_rows AS (SELECT tree."Id" AS node, NULL::integer AS line, tree.parent, tree."NodeType", tree."Name",
                         sec.ord, 0 AS kind, tree.path
                  FROM tree JOIN sec ON sec."Id" = tree.sec
-                 WHERE p_detail AND (tree."Id" IN (SELECT res."Id" FROM res) OR NOT EXISTS (SELECT 1 FROM "Record" r WHERE r."NodeId" = tree."Id"))
+                 WHERE p_detail AND (tree."Id" IN (SELECT res."Id" FROM res) OR cardinality(p_types) = 0 OR NOT EXISTS (SELECT 1 FROM "Record" r WHERE r."NodeId" = tree."Id"))
                  UNION ALL
                  SELECT NULL, lines.i, NULL, NULL, lines.name, COALESCE(lines.ord, 2147483647), 1, ARRAY[lines.i]
                  FROM lines),
