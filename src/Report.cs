@@ -110,12 +110,12 @@ namespace Dalrilia.Model
                         switch (BudgetType)
                         {
                             // Original budgets and any What If based on them only append (Orig.)
-                            case NodeType.Budget_Original:
+                            case NodeType.OriginalBudget:
                             case NodeType.Budget_Original_WhatIf:
                                 dc.ColumnName += " (Orig.)";
                                 break;
                             // Rolling budgets and their what ifs, only appends (Actuals/Proj.) - Does not append (Orig.)
-                            case NodeType.Budget_Rolling:
+                            case NodeType.RollingBudget:
                             case NodeType.Budget_Rolling_WhatIf:
                                 // Periods dated on or before the current actuals date are marked
                                 // as actual; later periods are marked as projected.
@@ -347,12 +347,12 @@ namespace Dalrilia.Model
                 }
 
 
-                if (BudgetType == NodeType.Budget_Original)
+                if (BudgetType == NodeType.OriginalBudget)
                 {
                     label += "Orig ";
                 }
 
-                if (BudgetType == NodeType.Budget_Rolling)
+                if (BudgetType == NodeType.RollingBudget)
                 {
                     label += "Roll ";
                 }

@@ -46,6 +46,21 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void OriginalAndRollingBudgetReportsMarkTheirColumnsAndLabels()
+    {
+      f.StartActuals();
+      Report original = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.OriginalBudget];
+      DataView view = original[Frequency.Quarterly, null];
+      Assert.Equal("2027 Q1 (Orig.)", view.Table.Columns[4].ColumnName);
+      Assert.Equal(new[] { 180m, 180, 180, 180 }, Periods(view, "Gross Profit"));
+      Assert.Equal("P&L Orig ", original.OtrLabel);
+
+      Report rolling = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.RollingBudget];
+      Assert.Equal(new[] { "2027 Q1 (Actual)", "2027 Q2 (Proj.)" }, rolling[Frequency.Quarterly, null].Table.Columns.Cast<DataColumn>().Skip(4).Take(2).Select(c => c.ColumnName));
+      Assert.Equal("P&L Roll ", rolling.OtrLabel);
+    }
+
+    [Fact]
     public void ZeroRowsAreHiddenOnlyWhenTheSettingIsOn()
     {
       ((CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
@@ -89,6 +104,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal("Opening", view.Table.Columns[4].ColumnName);
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Net Bank"));
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Main Bank Account"));
+
+      // Over all periods the variance balance sheet takes the closing balance, not the sum of the columns.
+      DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new object[] { 500m, 500m, 0m }, Row(variance, "Net Bank").ItemArray.Skip(4).ToArray());
     }
 
     [Fact]
