@@ -156,6 +156,19 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void FactoringAdvanceIsInTheCashFlowAndTheBalanceSheet()
+    {
+      // An advance of 1,000 (owed, kept negative) received in January and repaid in February.
+      var factor = (FinancingRecord)((CustomizableSection)f.Sections.First(s => s.Entity is FactoringSection).Entity).AddRecord("Factor", NodeType.FinancingRecord);
+      factor.AdvanceBalance.SetValueFromDisplay(0, -1000m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      Assert.Equal(new[] { 1000m, -1000, 0 }, Periods(f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Monthly, null], "Factor").Take(3));
+      Assert.Equal(new[] { 0m, -1000, 0 }, Periods(f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Monthly, null], "Factor").Take(3));
+    }
+
+    [Fact]
     public void SchedulesShowTheBalancesOfFixedAssetsAndLoans()
     {
       // A van of 1,200 bought in January, depreciated by 100 a month.

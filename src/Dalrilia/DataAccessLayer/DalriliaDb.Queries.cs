@@ -316,7 +316,8 @@ namespace Dalrilia.DataAccessLayer
         };
 
         private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
-            NodeType.OtherAssetsLiabilitiesSection, NodeType.LoansSection, NodeType.CapitalAccountsSection, NodeType.ForecastRecordsSection };
+            NodeType.OtherAssetsLiabilitiesSection, NodeType.LoansSection, NodeType.CapitalAccountsSection, NodeType.ForecastRecordsSection,
+            NodeType.FactoringSection };
 
         private static readonly ReportLayout BALANCE_SHEET = new ReportLayout
         {
@@ -324,7 +325,7 @@ namespace Dalrilia.DataAccessLayer
             Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
                 NodeType.TradeCreditors, NodeType.TotalCapitalBalance, NodeType.TotalRetainedEarnings },
             Lines = new[] { "Net Bank" },
-            Factors = new[] { 0m, 1, 0, 0, 0, 0 },
+            Factors = new[] { 0m, 1, 0, 0, 0, 0, 0 },
         };
 
         private static readonly ReportLayout CLOSING_BANK = new ReportLayout
@@ -340,10 +341,10 @@ namespace Dalrilia.DataAccessLayer
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection, NodeType.OtherAssetsLiabilitiesSection,
-                NodeType.CapitalAccountsSection }).ToArray(),
+                NodeType.CapitalAccountsSection, NodeType.FactoringSection }).ToArray(),
             Types = CASH_FLOW_TYPES, Each = true, Next = CLOSING_BANK,
             Lines = new[] { "Net Cash Flow" },
-            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout DAILY_CASH_FLOW = new ReportLayout
