@@ -84,6 +84,23 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void ProfitAndLossByDepartmentShowsTheDepartmentsCostsBelowGrossProfit()
+    {
+      // A North department with its own costs section: rent of 30 a month.
+      var costs = (CostsSection)f.Sections.First(s => s.Entity is CostsSection).Entity;
+      Department north = costs.AddDepartment("North");
+      var northCosts = (CostsSection)costs.AddSection(north.Node, "North costs", NodeType.CostsSection, 0);
+      var rent = (PnLRecord)northCosts.AddRecord("North rent");
+      rent.NetProfit.SetAllFromDisplay(30m, rent.NetProfit.StartIndex, rent.NetProfit.EndIndex);
+
+      DataView view = f.DefaultReportCollection[NodeType.ProfitAndLossByDepartment, f.Budget][Frequency.Annually, null];
+      Assert.Equal(Row(view, "North")["RowNum"], Row(view, "North costs")["ParentRowNum"]);
+      Assert.Equal(new[] { -360m }, Periods(view, "North"));
+      Assert.Equal(new[] { 720m }, Periods(view, "Gross Profit"));
+      Assert.Equal(new[] { 720m - 360 }, Periods(view, "Net Profit"));
+    }
+
+    [Fact]
     public void VarianceReportComparesTheSelectedPeriodOfTwoBudgets()
     {
       Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
