@@ -46,6 +46,21 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void OriginalAndRollingBudgetReportsMarkTheirColumnsAndLabels()
+    {
+      f.StartActuals();
+      Report original = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.OriginalBudget];
+      DataView view = original[Frequency.Quarterly, null];
+      Assert.Equal("2027 Q1 (Orig.)", view.Table.Columns[4].ColumnName);
+      Assert.Equal(new[] { 180m, 180, 180, 180 }, Periods(view, "Gross Profit"));
+      Assert.Equal("P&L Orig ", original.OtrLabel);
+
+      Report rolling = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.RollingBudget];
+      Assert.Equal(new[] { "2027 Q1 (Actual)", "2027 Q2 (Proj.)" }, rolling[Frequency.Quarterly, null].Table.Columns.Cast<DataColumn>().Skip(4).Take(2).Select(c => c.ColumnName));
+      Assert.Equal("P&L Roll ", rolling.OtrLabel);
+    }
+
+    [Fact]
     public void ZeroRowsAreHiddenOnlyWhenTheSettingIsOn()
     {
       ((CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
@@ -69,6 +84,23 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void ProfitAndLossByDepartmentShowsTheDepartmentsCostsBelowGrossProfit()
+    {
+      // A North department with its own costs section: rent of 30 a month.
+      var costs = (CostsSection)f.Sections.First(s => s.Entity is CostsSection).Entity;
+      Department north = costs.AddDepartment("North");
+      var northCosts = (CostsSection)costs.AddSection(north.Node, "North costs", NodeType.CostsSection, 0);
+      var rent = (PnLRecord)northCosts.AddRecord("North rent");
+      rent.NetProfit.SetAllFromDisplay(30m, rent.NetProfit.StartIndex, rent.NetProfit.EndIndex);
+
+      DataView view = f.DefaultReportCollection[NodeType.ProfitAndLossByDepartment, f.Budget][Frequency.Annually, null];
+      Assert.Equal(Row(view, "North")["RowNum"], Row(view, "North costs")["ParentRowNum"]);
+      Assert.Equal(new[] { -360m }, Periods(view, "North"));
+      Assert.Equal(new[] { 720m }, Periods(view, "Gross Profit"));
+      Assert.Equal(new[] { 720m - 360 }, Periods(view, "Net Profit"));
+    }
+
+    [Fact]
     public void VarianceReportComparesTheSelectedPeriodOfTwoBudgets()
     {
       Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
@@ -89,6 +121,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal("Opening", view.Table.Columns[4].ColumnName);
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Net Bank"));
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Main Bank Account"));
+
+      // Over all periods the variance balance sheet takes the closing balance, not the sum of the columns.
+      DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new object[] { 500m, 500m, 0m }, Row(variance, "Net Bank").ItemArray.Skip(4).ToArray());
     }
 
     [Fact]
@@ -111,6 +147,65 @@ namespace Dalrilia.Model.Tests
       Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];
       Assert.Equal(new[] { Frequency.Daily }, daily.ValidFrequencies);
       Assert.Equal(90, Periods(daily[Frequency.Daily, null], "Net Cash Flow").Length);
+    }
+
+    private Record LoanToBob()
+    {
+      // A loan of 600 made in January, repaid at 100 a month from February to July.
+      var loan = (CalculatedLoanMadeRecord)((CustomizableSection)f.Sections.First(s => s.NodeType == NodeType.LoansSection).Entity)
+        .AddRecord("Loan to Bob", NodeType.CalculatedLoanMadeRecord);
+      loan.LoanDetails.LoanBalance = 600m;
+      loan.LoanDetails.Term = 6;
+      return loan;
+    }
+
+    [Fact]
+    public void FundsFlowTakesBothTheLoansPaymentAndItsRepaymentsAndEndsWithTheClosingBank()
+    {
+      LoanToBob();
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      DataView view = f.DefaultReportCollection[NodeType.FundsFlow, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { -400m, 300, 100, 0 }, Periods(view, "Loan to Bob"));
+      Assert.Equal(new[] { 144m - 400, 216 + 300, 216 + 100, 216 }, Periods(view, "Net Cash Flow"));
+      Assert.Equal(new[] { -256m, 260, 576, 792 }, Periods(view, "Closing Bank"));
+    }
+
+    [Fact]
+    public void FactoringAdvanceIsInTheCashFlowAndTheBalanceSheet()
+    {
+      // An advance of 1,000 (owed, kept negative) received in January and repaid in February.
+      var factor = (FinancingRecord)((CustomizableSection)f.Sections.First(s => s.Entity is FactoringSection).Entity).AddRecord("Factor", NodeType.FinancingRecord);
+      factor.AdvanceBalance.SetValueFromDisplay(0, -1000m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      Assert.Equal(new[] { 1000m, -1000, 0 }, Periods(f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Monthly, null], "Factor").Take(3));
+      Assert.Equal(new[] { 0m, -1000, 0 }, Periods(f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Monthly, null], "Factor").Take(3));
+    }
+
+    [Fact]
+    public void SchedulesShowTheBalancesOfFixedAssetsAndLoans()
+    {
+      // A van of 1,200 bought in January, depreciated by 100 a month.
+      f.Settings.DefaultDepreciationPercent = 1m;
+      var van = (FixedAssetRecord)((CustomizableSection)f.Sections.First(s => s.Entity is FixedAssetsSection).Entity).AddRecord("Van", NodeType.FixedAssetRecord);
+      van.AssetsAdded.SetValueFromDisplay(0, -1200m);
+      LoanToBob();
+
+      DataView assets = f.DefaultReportCollection[NodeType.FixedAssetSchedule, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { 0m, 900, 600, 300, 0 }, Periods(assets, "Van"));
+      Assert.Equal(new[] { 0m, 400, 100, 0, 0 }, Periods(f.DefaultReportCollection[NodeType.LoansMadeSchedule, f.Budget][Frequency.Quarterly, null], "Loan to Bob"));
+    }
+
+    [Fact]
+    public void AssumptionsReportListsTheAssumptions()
+    {
+      ((CustomizableSection)f.Sections.First(s => s.Entity is AssumptionsSection).Entity).AddRecord("Prices rise 3% in July");
+
+      DataView view = f.DefaultReportCollection[NodeType.AssumptionsReport, f.Budget][Frequency.Annually, null];
+      Assert.Equal(new[] { "Assumptions", "Prices rise 3% in July" }, view.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
     }
 
     [Fact]
