@@ -11,8 +11,8 @@ namespace ForecastExample
   /// <summary>
   /// Builds a one-year monthly forecast with a sales, a direct-costs and an overheads record, lets
   /// it calculate and prints what the calculator produced and the annual profit and loss report;
-  /// then a fresh process reopens the forecast from the database and prints the same figures. The database comes from the settings
-  /// DALRILIA_DB_HOST, _NAME, _USER and _PASSWORD (local defaults).
+  /// then a fresh process reopens the forecast from the database and prints the same figures. The
+  /// database comes from the settings DALRILIA_DB_HOST, _NAME, _USER and _PASSWORD (local defaults).
   /// </summary>
   public static class Program
   {
