@@ -849,8 +849,6 @@ namespace Dalrilia.Model
             {
                 // if the values to save have changed from cached ones update cache and update database
                 k = Tuple.Create(this.ValuesNodeId, index);
-                // The new value is computed from the current value before it is assigned. Line 807
-                // multiplies in place, which gives the same value.
                 newValue = this.Values[index] * value;
                 if (DalriliaDb.ValueCache.ContainsKey(k))
                 {
@@ -867,7 +865,7 @@ namespace Dalrilia.Model
                     pending.Append(
                         DalriliaDb.GetValueListUpdateScript(this.ValuesNodeId, index, newValue));
                 }
-                this.Values[index] *= value;
+                this.Values[index] = newValue;
             }
 
             // If there are any db overwrites that are required, assign them to the list of changed values
