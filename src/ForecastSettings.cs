@@ -1134,13 +1134,13 @@ namespace Dalrilia.Model
             get
             {
                 // An empty string marks the name as not yet resolved. For a non-consolidation it
-                // is filled from the IncomeTaxProvision system record on first read. A
+                // is filled from the income tax provision system record on first read. A
                 // consolidation keeps the empty string.
                 if(_incomeTaxProvisionRecordName == "" && !this.Forecast.IsConsolidation)
                 {
                     // FirstOrDefault is dereferenced directly, so this requires the forecast to
-                    // hold an IncomeTaxProvision system record.
-                    _incomeTaxProvisionRecordName = this.Forecast.SystemRecords.Where(x => x.NodeType == NodeType.IncomeTaxProvision).FirstOrDefault().Name;
+                    // hold an income tax provision system record.
+                    _incomeTaxProvisionRecordName = this.Forecast.SystemRecords.Where(x => x.NodeType == NodeType.IncomeTaxProvisionRecord).FirstOrDefault().Name;
                 }
                 return _incomeTaxProvisionRecordName;
             }
@@ -1150,7 +1150,7 @@ namespace Dalrilia.Model
                 // as the stored setting, keeping the two the same.
                 if (_incomeTaxProvisionRecordName == value || value == null) return;
                 _incomeTaxProvisionRecordName = value;
-                this.Forecast.SystemRecords.Where(x => x.NodeType == NodeType.IncomeTaxProvision).FirstOrDefault().Name = value;
+                this.Forecast.SystemRecords.Where(x => x.NodeType == NodeType.IncomeTaxProvisionRecord).FirstOrDefault().Name = value;
                 DalriliaDb.Save(() => this.IncomeTaxProvRecordName);
             }
         }
