@@ -33,7 +33,7 @@ namespace Dalrilia.Model
 	{
 		public override bool SumOpening => false;
 
-		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.TotalCapitalTransfers };
+		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.CapitalTransferInOut };
 
 		public TotalCapitalTransferBalance(ForecastEntity parent) : base(parent) { }
 		public TotalCapitalTransferBalance(Node node) : base(node) { }
@@ -44,7 +44,7 @@ namespace Dalrilia.Model
 		public override ActualsMode ActualsMode => ActualsMode.RetainedEarnings;
 		public override bool IsBalance => true;
 
-		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.TotalClosingCapitalBalance, NodeType.TotalCapitalTransfers };
+		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.CapitalCashInOut, NodeType.CapitalTransferInOut };
 
 		public TotalCapitalBalance(ForecastEntity parent) : base(parent) { }
 		public TotalCapitalBalance(Node node) : base(node) { }
@@ -78,7 +78,7 @@ namespace Dalrilia.Model
 	{
 		public override bool SumOpening => false;
 
-		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.TotalClosingCapitalBalance };
+		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.CapitalCashInOut };
 
 		public TotalCapitalCashBalance(ForecastEntity parent) : base(parent) { }
 		public TotalCapitalCashBalance(Node node) : base(node) { }

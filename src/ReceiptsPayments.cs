@@ -19,9 +19,9 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.RepeatingReceipt;
-                yield return NodeType.NoneRepeatingReceipt;
-                yield return NodeType.UserDefinedFormula;
+                yield return NodeType.ReceiveToCapital;
+                yield return NodeType.ReceiveToRetainedEarnings;
+                yield return NodeType.TransferToCapital;
             }
         }
 

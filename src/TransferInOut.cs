@@ -15,7 +15,7 @@ namespace Dalrilia.Model
         /// <summary>
         /// A new array on each read, so callers cannot change a shared list.
         /// </summary>
-        public override IEnumerable<NodeType> ValidDerivationTypes => new NodeType[] { NodeType.TransactionAmount, NodeType.TransferAmount };
+        public override IEnumerable<NodeType> ValidDerivationTypes => new NodeType[] { NodeType.TransferInFromCapital, NodeType.TransferInFromRetainedEarnings };
 
         public TransferInOut(ForecastEntity parent) : base(parent)
         {
