@@ -111,5 +111,88 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(50m, stock.PricePerUnit[0]);
       Assert.Equal(500m, stock.StockBalance.GetBalance(0));
     }
+  
+    [Fact]
+    public void ProvisionsTaxAndDividendsNetTheirWriteOffs()
+    {
+      var f = NewForecast();
+      f.ObsoleteStockRecord.NewProvisioning.SetValueFromDisplay(0, 30m);
+      f.ObsoleteStockRecord.WriteOff.SetValueFromDisplay(1, 10m);
+      f.IncomeTaxProvisionRecord.NewProvisioning.SetValueFromDisplay(0, 120m);
+      f.IncomeTaxProvisionRecord.WriteOff.SetValueFromDisplay(3, 120m);
+      f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, 200m);
+      f.DividendRecord.WriteOff.SetValueFromDisplay(2, 200m);
+
+      Assert.Equal(new[] { 30m, 20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
+      Assert.Equal(new[] { 120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
+      Assert.Equal(new[] { 200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
+      // The setting names the tax record and renames it.
+      Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
+      f.Settings.IncomeTaxProvRecordName = "Tax";
+      Assert.Equal("Tax", f.IncomeTaxProvisionRecord.Name);
+    }
+  
+    [Fact]
+    public void CapitalChangesReachCapitalReservesAndTheBank()
+    {
+      var f = NewForecast();
+      var capital = Section<CapitalAccountsSection>(f);
+      var shares = (CapitalChangesRecord)capital.AddRecord("Shares", NodeType.CapitalChangesRecord);
+      Assert.IsType<ReceiveToCapital>(shares.ReceiptsPayments.Derivation);
+      shares.ReceiptsPayments.SetValueFromDisplay(0, 1000m);
+      var drawings = (CapitalChangesRecord)capital.AddRecord("Drawings", NodeType.CapitalChangesRecord);
+      drawings.ReceiptsPayments.DerivationType = NodeType.ReceiveToRetainedEarnings;
+      drawings.ReceiptsPayments.SetValueFromDisplay(1, -200m);
+      var bonus = (CapitalChangesRecord)capital.AddRecord("Bonus issue", NodeType.CapitalChangesRecord);
+      bonus.ReceiptsPayments.DerivationType = NodeType.TransferToCapital;
+      bonus.ReceiptsPayments.SetValueFromDisplay(2, 500m);
+      var reserve = (CapitalReserveRecord)capital.AddRecord("Reserve", NodeType.CapitalReserveRecord);
+      Assert.IsType<TransferInFromCapital>(reserve.TransferInOut.Derivation);
+      // A transfer into the reserve is held negative.
+      reserve.TransferInOut.SetValueFromDisplay(3, -300m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      Assert.Equal(new[] { -200m, -500m, 0m }, new[] { drawings.RECashInOut[1], bonus.RETransferInOut[2], bonus.CapitalReceiptsPayments[2] });
+      Assert.Equal(-300m, reserve.CapitalReserves.Result.GetBalance(3));
+      // 1,000 received, 500 transferred in and 300 moved out to the reserve.
+      Assert.Equal(new[] { 1000m, 1200m }, new[] { f.CapitalRecord.TotalCapitalBalance.Result.GetBalance(0), f.CapitalRecord.TotalCapitalBalance.Result.GetBalance(3) });
+      Assert.Equal(new[] { 1000m, 800m, 800m }, Enumerable.Range(0, 3).Select(i => f.MainBankAccount.BankBalance.Result.GetBalance(i)));
+    }
+  
+    [Fact]
+    public void OtherCreditorBalanceFollowsItsReceipts()
+    {
+      var f = NewForecast();
+      var creditor = (OtherCreditorDebtorRecord)Section<OtherAssetsLiabilitiesSection>(f).AddRecord("Deposits held", NodeType.OtherCreditorDebtorRecord);
+      var formula = ((FormulaData)creditor.CapitalIn.Derivation).FormulaDetails;
+      formula.AddItem(NodeType.FormulaDecimalOperand, 100m, null);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      Assert.Equal(-1200m, creditor.Asset.Result.GetBalance(11));
+      Assert.Equal(1200m, f.MainBankAccount.BankBalance.Result.GetBalance(11));
+      // The balance sheet's first quarter follows the opening column.
+      var sheet = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(-300m, sheet.Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == "Deposits held")[5]);
+    }
+  
+    [Fact]
+    public void MemoCountsTheSelectedSalesUnits()
+    {
+      var f = NewForecast();
+      var sales = (PnLRecord)Section<SalesSection>(f).AddRecord("Widgets");
+      sales.NetProfit.DerivationType = NodeType.CalculateFromUnits;
+      ((CalculateFromUnits)sales.NetProfit.Derivation).Unit.SetAllFromDisplay(10m, 0, 11);
+      ((CalculateFromUnits)sales.NetProfit.Derivation).Price.SetAllFromDisplay(5m, 0, 11);
+      sales.Calculate();
+      var memo = (MemoRecord)Section<MemoRecordsSection>(f).AddRecord("Units sold");
+      memo.Memo.DerivationType = NodeType.MemoSalesUnits;
+      ((MemoSalesUnits)memo.Memo.Derivation).Selection.GetReferenceTo(sales.Node).IsSelected = true;
+      memo.Calculate();
+
+      Assert.Equal(new[] { 10m, 10m }, new[] { memo.Memo[0], memo.Memo[11] });
+      Assert.IsType<AssumptionRecord>(Section<AssumptionsSection>(f).AddRecord("Growth of 5%"));
+    }
   }
 }
