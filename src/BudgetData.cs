@@ -107,7 +107,7 @@ namespace Dalrilia.Model
 	public class NetProfitBeforeTax : ForecastQueryBudgetData
 	{
 		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
-			NodeType.TotalBankOverdraftInterest, NodeType.TotalLoanInterest, NodeType.TotalDepreciation};
+			NodeType.TotalBankOverdraftInterest, NodeType.TotalLoanInterest, NodeType.Depreciation};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 
