@@ -13,6 +13,12 @@ namespace Dalrilia.Model.Tests
       return (T)f.Sections.First(s => s.Entity is T).Entity;
     }
 
+    /// <summary>A report row's figure at the end of the first quarter (after the opening column of balance reports).</summary>
+    static object QuarterEnd(Forecast f, NodeType report, string name)
+    {
+      return f.DefaultReportCollection[report, f.Budget][Frequency.Quarterly, null].Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == name)[5];
+    }
+
     static StandardForecast NewForecast()
     {
       var f = new StandardForecast((ForecastEntity)null);
@@ -34,6 +40,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-100m, asset.Depreciation[11]);
       Assert.Equal(1100m, asset.Asset.GetBalance(0));
       Assert.Equal(0m, asset.Asset.GetBalance(11));
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(-100m, f.ProfitAndLossRecord.FormulaData.Result[0]);
+      Assert.Equal(900m, QuarterEnd(f, NodeType.BalanceSheet, "Van"));
     }
   
     [Fact]
@@ -94,6 +103,8 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-1000m, factor.LoanBalance.GetBalance(0));
       Assert.Equal(-1000m, factor.LoanCashOut[1]);
       Assert.Equal(0m, factor.LoanBalance.GetBalance(1));
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { 1000m, 0m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
     }
   
     [Fact]
@@ -172,9 +183,7 @@ namespace Dalrilia.Model.Tests
 
       Assert.Equal(-1200m, creditor.Asset.Result.GetBalance(11));
       Assert.Equal(1200m, f.MainBankAccount.BankBalance.Result.GetBalance(11));
-      // The balance sheet's first quarter follows the opening column.
-      var sheet = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Quarterly, null];
-      Assert.Equal(-300m, sheet.Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == "Deposits held")[5]);
+      Assert.Equal(-300m, QuarterEnd(f, NodeType.BalanceSheet, "Deposits held"));
     }
   
     [Fact]
