@@ -121,6 +121,7 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(10m, stock.StockUnitsOnHand.GetBalance(0));
       Assert.Equal(50m, stock.PricePerUnit[0]);
       Assert.Equal(500m, stock.StockBalance.GetBalance(0));
+      Assert.Equal(500m, QuarterEnd(f, NodeType.BalanceSheet, "Widgets"));
     }
   
     [Fact]
