@@ -32,7 +32,7 @@ namespace Dalrilia.Model
     {
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return Enumerable.Repeat(NodeType.SalesForecast, 1); }
+            get { return Enumerable.Repeat(NodeType.GrossSalesInvoicesGrouped, 1); }
         }
 
         public TotalGrossSalesInvoicesGrouped(ForecastEntity parent) : base(parent) { }

@@ -128,6 +128,13 @@ namespace Dalrilia.Model.Tests
     public void ProvisionsTaxAndDividendsNetTheirWriteOffs()
     {
       var f = NewForecast();
+      var sales = (PnLRecord)Section<SalesSection>(f).AddRecord("Widgets");
+      sales.NetProfit.SetAllFromDisplay(100m, 0, 11);
+      // Bad debts of 10% of the invoices of 120 (with sales tax).
+      var badDebts = (AsPercentageOfTradeDebtors)f.BadDebtsRecord.NewProvisioning.Derivation;
+      badDebts.Percentage.SetAllFromDisplay(10m, 0, 11);
+      badDebts.Selection.GetReferenceTo(sales.Node).IsSelected = true;
+      f.BadDebtsRecord.WriteOff.SetValueFromDisplay(2, 12m);
       f.ObsoleteStockRecord.NewProvisioning.SetValueFromDisplay(0, 30m);
       f.ObsoleteStockRecord.WriteOff.SetValueFromDisplay(1, 10m);
       f.IncomeTaxProvisionRecord.NewProvisioning.SetValueFromDisplay(0, 120m);
@@ -135,6 +142,7 @@ namespace Dalrilia.Model.Tests
       f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, 200m);
       f.DividendRecord.WriteOff.SetValueFromDisplay(2, 200m);
 
+      Assert.Equal(new[] { 12m, 24m }, new[] { f.BadDebtsRecord.NewProvisioning[0], f.BadDebtsRecord.NetProvisioning.Result.GetBalance(2) });
       Assert.Equal(new[] { 30m, 20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
       Assert.Equal(new[] { 120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
       Assert.Equal(new[] { 200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
