@@ -186,6 +186,7 @@ namespace Dalrilia.Model.Tests
       var f = NewForecast();
       var creditor = (OtherCreditorDebtorRecord)Section<OtherAssetsLiabilitiesSection>(f).AddRecord("Deposits held", NodeType.OtherCreditorDebtorRecord);
       var formula = ((FormulaData)creditor.CapitalIn.Derivation).FormulaDetails;
+      // 100 received a month and owed: a credit, held negative.
       formula.AddItem(NodeType.FormulaDecimalOperand, 100m, null);
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
