@@ -2261,8 +2261,9 @@ namespace Dalrilia.Model
 
                     decimal dd2 = originalAssetVal - ba[i];
                     dd[i] = dd2;
-                    // Once accumulated depreciation reaches the cost, depreciation stops.
-                    if (originalAssetVal - ba[i] <= 0)
+                    // Once accumulated depreciation (the opening and this calculation's earlier
+                    // periods) reaches the cost, depreciation stops.
+                    if (originalAssetVal + val2 <= 0)
                     {
                         balances2[i] = 0;
                     }

@@ -40,6 +40,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-100m, asset.Depreciation[11]);
       Assert.Equal(1100m, asset.Asset.GetBalance(0));
       Assert.Equal(0m, asset.Asset.GetBalance(11));
+      // Calculating again gives the same last period: depreciation stops only once the cost is spent.
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(-100m, asset.Depreciation[11]);
       f.CalculateAllSystemRecords(true);
       Assert.Equal(-100m, f.ProfitAndLossRecord.FormulaData.Result[0]);
       Assert.Equal(900m, QuarterEnd(f, NodeType.BalanceSheet, "Van"));
