@@ -7,7 +7,7 @@ using Dalrilia.DataAccessLayer;
 namespace Dalrilia.Model
 {
     /// <summary>
-    /// The records' grouped gross cost invoices summed with a calculated opening, shown as a deduction.
+    /// Costs-forecast lines summed with a calculated opening, shown as a deduction.
     /// </summary>
     public class TotalGrossCostsInvoicesGrouped : ForecastQueryBudgetDataCalculatedOpening
     {
@@ -18,7 +18,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return Enumerable.Repeat(NodeType.GrossCostsInvoicesGrouped, 1); }
+            get { return Enumerable.Repeat(NodeType.CostsForecast, 1); }
         }
 
         public TotalGrossCostsInvoicesGrouped(ForecastEntity parent) : base(parent) { }
@@ -26,7 +26,7 @@ namespace Dalrilia.Model
     }
 
     /// <summary>
-    /// The records' grouped gross sales invoices summed with a calculated opening, using the inherited display.
+    /// Sales-forecast lines summed with a calculated opening, using the inherited display.
     /// </summary>
     public class TotalGrossSalesInvoicesGrouped : ForecastQueryBudgetDataCalculatedOpening
     {

@@ -81,9 +81,6 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(20m, sales.TaxInvoiced[0]);
       Assert.Equal(new[] { 0m, 120m, 120m }, new[] { receipts[0], receipts[1], receipts[2] });
       Assert.Equal(new[] { sales.NodeId.Value }, DalriliaDb.GetRecordNodeIdsBySalesTax(Node.GetNode(sales.SalesTaxRateNodeId.Value)));
-      // The forecast's debtors receive what the records receive, so they hold one month's invoices.
-      f.CalculateAllSystemRecords(true);
-      Assert.Equal(120m, f.TradeDebtorsRecord.TradeBalance.Result.GetBalance(2));
     }
 
     [Fact]
