@@ -67,7 +67,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.InputVATReceivedNet, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceivedForecast, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts}; }
+            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceivedForecast, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts}; }
         }
 
         public TotalReceipts(ForecastEntity parent) : base(parent) { }

@@ -16,7 +16,7 @@ namespace Dalrilia.Model
                 NetReceiptsPayments
             };
 
-        public IEnumerable<NodeType> ReceivableDerivationTypes => new NodeType[] { NodeType.TempTradeBalances, NodeType.TempTradeCashFlow, NodeType.FuturePurchase, NodeType.StockPurchase, NodeType.FutureSale, NodeType.StockSale };
+        public IEnumerable<NodeType> ReceivableDerivationTypes => DueProfile.ValidTypes;
 
         public override IEnumerable<BudgetData> MoreDisplayedBudgetData =>
             new BudgetData[]

@@ -18,7 +18,7 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return Common.NodeType.TaxOnPurchases;
+                yield return Common.NodeType.TaxInvoicedCosts;
             }
         }
 

@@ -18,7 +18,7 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return Common.NodeType.TaxOnSales;
+                yield return Common.NodeType.TaxInvoicedSales;
                 yield return Common.NodeType.TaxReceived;
             }
         }

@@ -32,9 +32,9 @@ namespace Dalrilia.Model
                 }
                 else
                 {
-                    yield return Common.NodeType.TaxOnSales;
+                    yield return Common.NodeType.TaxInvoicedSales;
                     yield return Common.NodeType.TaxReceived;
-                    yield return Common.NodeType.TaxOnPurchases;
+                    yield return Common.NodeType.TaxInvoicedCosts;
                 }
             }
         }

@@ -81,6 +81,11 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(20m, sales.TaxInvoiced[0]);
       Assert.Equal(new[] { 0m, 120m, 120m }, new[] { receipts[0], receipts[1], receipts[2] });
       Assert.Equal(new[] { sales.NodeId.Value }, DalriliaDb.GetRecordNodeIdsBySalesTax(Node.GetNode(sales.SalesTaxRateNodeId.Value)));
+      // The sales tax record owes the 20 a month (kept negative) and pays it in quarters ending
+      // January, April...: January's in February, February to April's in May.
+      f.CalculateAllSystemRecords(true);
+      var vat = f.SalesTaxRecord.NetReceiptsPayments;
+      Assert.Equal(new[] { -20m, -20m, 0m, -60m }, new[] { f.SalesTaxRecord.TotalSalesTaxOnSales.Result[0], vat.Result[1], vat.Result[2], vat.Result[4] });
     }
 
     [Fact]

@@ -40,9 +40,10 @@ namespace Dalrilia.Model.Tests
         BudgetData profit = f.ProfitAndLossRecord.FormulaData, bank = f.MainBankAccount.BankBalance;
         Assert.Equal(12, f.NumberOfPeriods);
         Assert.All(Enumerable.Range(0, 12), i => Assert.Equal(30m, profit.Result[i]));
-        // Receipts of 120 and payments of 84 (20% sales tax) arrive a month after the invoices.
+        // Receipts of 120 and payments of 84 (20% sales tax) arrive a month after the invoices; the
+        // net tax of 6 a month is paid quarterly (6 in February, 18 in May, August and November).
         Assert.Equal(0m, bank.Result.GetBalance(0));
-        Assert.Equal(36m * 11, bank.Result.GetBalance(11));
+        Assert.Equal(36m * 11 - 60, bank.Result.GetBalance(11));
       }
       Check(forecast);
       int id = forecast.NodeId.Value;

@@ -97,15 +97,16 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
 
-      // 100 of sales plus 20% tax received and 40 plus tax paid a month later: 72 a month from February.
+      // 100 of sales plus 20% tax received and 40 plus tax paid a month later: 72 a month from February,
+      // less the net tax of 12 a month paid quarterly (12 in February, 36 in May, August and November).
       DataView view = f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Quarterly, null];
       Assert.Equal(new[] { 240m, 360, 360, 360 }, Periods(view, "Widgets"));
-      Assert.Equal(new[] { 144m, 216, 216, 216 }, Periods(view, "Net Cash Flow"));
-      Assert.Equal(new[] { 144m, 360, 576, 792 }, Periods(view, "Closing Bank"));
+      Assert.Equal(new[] { 132m, 180, 180, 180 }, Periods(view, "Net Cash Flow"));
+      Assert.Equal(new[] { 132m, 312, 492, 672 }, Periods(view, "Closing Bank"));
 
       DataView chart = f.DefaultReportCollection[NodeType.ClosingBankAndMovementChartReport, f.Budget][Frequency.Annually, null];
       Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, chart.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
-      Assert.Equal(new[] { 792m }, Periods(chart, "Closing Bank"));
+      Assert.Equal(new[] { 672m }, Periods(chart, "Closing Bank"));
 
       // The daily cash flow: only daily, over the 90 days of January to March 2027.
       Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];

@@ -335,15 +335,15 @@ namespace Dalrilia.DataAccessLayer
         };
 
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.CapitalFlow };
+            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.CapitalFlow, NodeType.TotalSalesTaxNetReceiptsPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection, NodeType.OtherAssetsLiabilitiesSection,
-                NodeType.CapitalAccountsSection }).ToArray(),
-            Types = CASH_FLOW_TYPES, Signs = new[] { 1m, 1, 1, 1, -1 }, Next = CLOSING_BANK,
+                NodeType.CapitalAccountsSection, NodeType.ForecastRecordsSection }).ToArray(),
+            Types = CASH_FLOW_TYPES, Signs = new[] { 1m, 1, 1, 1, -1, 1 }, Next = CLOSING_BANK,
             Lines = new[] { "Net Cash Flow" },
-            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout DAILY_CASH_FLOW = new ReportLayout
