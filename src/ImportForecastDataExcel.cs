@@ -656,9 +656,9 @@ namespace Dalrilia.Model
                         unitCost = row.ItemArray.Length - 1;
                     }
                     DataTable filteredrecord = new DataTable();
-                    // Unit-cost rows match records by name, case-insensitively, and only records
-                    // whose NodeType is UnitCosts.
-                    filteredrecord = AllRecordListView.AsEnumerable().Where(records => records.Field<string>("Name").ToLower() == row[0].ToString().ToLower() && records.Field<int>("NodeType").ToString() == ((int)NodeType.UnitCosts).ToString()).AsDataView().ToTable();
+                    // Unit-cost rows match records by name, case-insensitively, and only costs
+                    // records.
+                    filteredrecord = AllRecordListView.AsEnumerable().Where(records => records.Field<string>("Name").ToLower() == row[0].ToString().ToLower() && records.Field<int>("NodeType").ToString() == ((int)NodeType.CostsRecord).ToString()).AsDataView().ToTable();
 
 
                     if (filteredrecord.Rows.Count > 0)
@@ -678,7 +678,7 @@ namespace Dalrilia.Model
 
                                         using (var record1 = forecast.Records.Where(x => x.NodeId == RecordNodeId).FirstOrDefault())
                                         {
-                                            if (record1 != null && record1.ForecastEntity is Record && record1.NodeType == NodeType.UnitCosts)
+                                            if (record1 != null && record1.ForecastEntity is Record && record1.NodeType == NodeType.CostsRecord)
                                             {
                                                 var budgetType = GetNodeType(record1.NodeType);
                                                 if (budgetType != NodeType.Unknown)
@@ -691,7 +691,7 @@ namespace Dalrilia.Model
                                                             {
                                                                 for (int i = 0; i < unitCost; i++)
                                                                 {
-                                                                    ((ValueList)((SalesUnits)budgetData.Derivation).Children.Where(x => x.NodeType == NodeType.ValueList).FirstOrDefault().ForecastEntity)[startIndex + i] = decimal.Parse(row[i + 1].ToString());
+                                                                    ((ValueList)((SalesUnits)budgetData.Derivation).Children.Where(x => x.NodeType == NodeType.Price).FirstOrDefault().ForecastEntity)[startIndex + i] = decimal.Parse(row[i + 1].ToString());
                                                                 }
                                                             }
                                                             budgetData[forecast.LocalCurrency, budget].Calculate(calculateParent: true);

@@ -67,6 +67,24 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void AHotLinkToAnotherForecastTakesTheValuesOfItsRecord()
+    {
+      var source = NewSales(out _);
+      source.NetProfit.SetAllFromDisplay(70m, 0, 11);
+      var sales = NewSales(out var forecast);
+      sales.NetProfit.DerivationType = NodeType.HotLink;
+      var details = ((HotLink)sales.NetProfit.Derivation).HotLinkDetails;
+      details.HotLinkDataSource = new HotLinkDataSourceForecast(forecast.HotLinkDataSourceCollection);
+      details.TargetNodeId = source.NodeId;
+      sales.Calculate();
+      Assert.Equal(new[] { 70m, 70m }, new[] { sales.NetProfit[0], sales.NetProfit[11] });
+
+      source.NetProfit.SetAllFromDisplay(80m, 0, 11);
+      forecast.RefreshAllHotlinks();
+      Assert.Equal(80m, sales.NetProfit[5]);
+    }
+
+    [Fact]
     public void EmployeeDetailsFromExcelGoIntoANewSalariesRecordAndEmployeesLinkToTheirMemos()
     {
       var forecast = new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1), Name = "Payroll " + Guid.NewGuid() };
@@ -146,6 +164,29 @@ namespace Dalrilia.Model.Tests
       Assert.Equal("4999", unmatched.Rows.Cast<DataRow>().Single()[0]);
       Assert.Equal(new[] { 10m, 5m, 12m, 10m }, new[] { units.Price[3], units.Unit[3], units.Price[4], units.Unit[4] });
       Assert.Equal(new[] { 0m, 50m, 120m }, new[] { sales.NetProfit[2], sales.NetProfit[3], sales.NetProfit[4] });
+    }
+
+    [Fact]
+    public void UnitCostsFromExcelGoIntoTheCostPerUnitOfTheCostsRecordOfTheRowsName()
+    {
+      var sales = NewSales(out var forecast);
+      sales.NetProfit.DerivationType = NodeType.CalculateFromUnits;
+      ((CalculateFromUnits)sales.NetProfit.Derivation).Unit.SetAllFromDisplay(10m, 0, 11);
+      sales.Calculate();
+      var costs = (CostsRecord)((CustomizableSection)forecast.Sections.First(s => s.Entity is CostsSection).Entity).AddRecord("Parts " + Guid.NewGuid());
+      costs.NetProfit.DerivationType = NodeType.CostsUnits;
+      ((CostsUnits)costs.NetProfit.Derivation).Selection.GetReferenceTo(sales.Node).IsSelected = true;
+      var sheet = new DataTable();
+      foreach (string column in new[] { "Name", "Jan", "Feb" })
+        sheet.Columns.Add(column);
+      sheet.Rows.Add(costs.Name.ToUpper(), "2", "3");
+      sheet.Rows.Add("No such record", "1", "1");
+      var set = new DataSet();
+      set.Tables.Add(sheet);
+
+      DataTable unmatched = new ImportForecastDataExcel().ImportCostDataFromExcel(set, 1, NodeType.ForecastBudget);
+      Assert.Equal("No such record", unmatched.Rows.Cast<DataRow>().Single()[0]);
+      Assert.Equal(new[] { 0m, 20m, 30m, 0m }, Enumerable.Range(0, 4).Select(i => costs.NetProfit[i]).ToArray());
     }
   }
 }
