@@ -336,15 +336,15 @@ namespace Dalrilia.DataAccessLayer
 
         // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments };
+            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection, NodeType.OtherAssetsLiabilitiesSection,
-                NodeType.CapitalAccountsSection, NodeType.FactoringSection }).ToArray(),
+                NodeType.CapitalAccountsSection, NodeType.FactoringSection, NodeType.ForecastRecordsSection }).ToArray(),
             Types = CASH_FLOW_TYPES, Each = true, Next = CLOSING_BANK,
             Lines = new[] { "Net Cash Flow" },
-            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout DAILY_CASH_FLOW = new ReportLayout
