@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Text;
 using Dalrilia.Common;
 using Xunit;
@@ -104,6 +105,23 @@ namespace Dalrilia.Model.Tests
 
       EmployeeDetailImporter.UpdateEmployeeMemo(forecast);
       Assert.IsType<FormulaMinus>(((FormulaData)ann.Commission.Derivation).FormulaDetails.FormulaOperands.Single());
+    }
+
+    [Fact]
+    public void EmployeeDetailsFromTheClipboardGoIntoTheirSalariesRecord()
+    {
+      // The clipboard of Windows Forms, which needs a display (xvfb-run in CI).
+      var writer = new Thread(() => System.Windows.Forms.Clipboard.SetText("Overheads\tSalaries\tBob\t12000\t0\t\t2" + Environment.NewLine));
+      writer.SetApartmentState(ApartmentState.STA);
+      writer.Start();
+      writer.Join();
+      var forecast = new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+
+      Assert.True(EmployeeDetailImporter.CanImportFromClipboard());
+      Assert.NotNull(EmployeeDetailImporter.ImportFromClipboard(forecast));
+      var wages = (WagesRecord)forecast.Records.Single(r => r.Name == "Salaries").Entity;
+      // Two employees at 12,000 a year.
+      Assert.Equal(2000m, wages.GrossWages[0]);
     }
 
     [Fact]
