@@ -1174,10 +1174,10 @@ namespace Dalrilia.Model
                 if (xInterestDue[lastPaymentIndex] != 0) xInterestDue[lastPaymentIndex] -= capitalRemaining;
             }
 
-            // With Display.LoanBalance every series is sign-flipped so the balance shows as a
-            // positive liability. Any other display keeps the raw signs, where the drawn balance
-            // is negative.
-            int sign = Display == Display.LoanBalance ? -1 : 1;
+            // A loan taken or financed (balance-sheet display) has every series sign-flipped, so
+            // the drawdown is received, payments are paid and the balance is held negative as a
+            // liability. A loan made keeps the raw signs, where the lent balance is positive.
+            int sign = Display == Display.BalanceSheet ? -1 : 1;
             Loan.LoanCapitalIn.Copy(xLoanCapitalOut.Multiply(-sign));
 
             Loan.Interest.Copy(xInterest.Multiply(sign));

@@ -110,9 +110,9 @@ namespace Dalrilia.Model
         {
             base.Calculate(currency, budget);
 
-            // Outside value display the balance is walked period by period so it can never go
-            // negative.
-            if (Display != Display.Value)
+            // A loan made is walked period by period so its balance can never go negative; a loan
+            // taken (balance-sheet display) is held negative and kept from going positive below.
+            if (Display != Display.BalanceSheet)
             {
                 int firstIndex = Asset[currency, budget].Forecast.FirstDataPeriodIndex;
                 int lastIndex = Asset[currency, budget].EndIndex;
@@ -138,7 +138,7 @@ namespace Dalrilia.Model
             }
             else
             {
-                Calculator.AdjustBalance(Asset[currency, budget], CapitalOut[currency, budget], Display == Display.Value);
+                Calculator.AdjustBalance(Asset[currency, budget], CapitalOut[currency, budget], Display == Display.BalanceSheet);
             }
 
             // Interest depends on the adjusted balance, so it is derived only after the clamping
