@@ -31,8 +31,8 @@ namespace Dalrilia.Model
             Common.NodeType.Dividends,
             Common.NodeType.Other,
             Common.NodeType.CumulativeCashFlow,
-            Common.NodeType.OtherTransfers,
-            Common.NodeType.NetCashFlowFromOperations
+            Common.NodeType.RETransferInOut,
+            Common.NodeType.RECashInOut
         };
 
         public override IEnumerable<Common.NodeType> BudgetDataToSum => NodeTypes;

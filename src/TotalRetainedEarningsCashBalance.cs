@@ -24,7 +24,7 @@ namespace Dalrilia.Model
                 yield return Common.NodeType.OperatingCosts;
                 yield return Common.NodeType.BadDebtsWrittenOff;
                 yield return Common.NodeType.TaxPaid;
-                yield return Common.NodeType.NetCashFlowFromOperations;
+                yield return Common.NodeType.RECashInOut;
             }
         }
 

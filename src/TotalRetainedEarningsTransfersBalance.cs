@@ -18,7 +18,7 @@ namespace Dalrilia.Model
                 yield return Common.NodeType.Dividends;
                 yield return Common.NodeType.Other;
                 yield return Common.NodeType.CumulativeCashFlow;
-                yield return Common.NodeType.OtherTransfers;
+                yield return Common.NodeType.RETransferInOut;
             }
         }
 
