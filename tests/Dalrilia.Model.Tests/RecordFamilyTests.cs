@@ -54,9 +54,12 @@ namespace Dalrilia.Model.Tests
       loan.LoanDetails.Term = 12;
 
       Assert.Equal(1000m, loan.LoanDetails.Payment);
-      Assert.Equal(1000m, loan.LoanCashOut[1]);
-      Assert.Equal(12000m, loan.LoanBalance.GetBalance(0));
+      // A loan taken is received, paid back and owed as a credit, held negative.
+      Assert.Equal(new[] { 12000m, -1000m }, new[] { loan.LoanCapitalIn[0], loan.LoanCashOut[1] });
+      Assert.Equal(-12000m, loan.LoanBalance.GetBalance(0));
       Assert.Equal(0m, loan.LoanBalance.GetBalance(12));
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { 12000m, 11000m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
       Assert.Equal(1066.19, Math.Round(Calculator.TermPayment(12000m, 0.01m, 12), 2));
 
       int id = loan.LoanDetails.NodeId.Value;
@@ -178,6 +181,8 @@ namespace Dalrilia.Model.Tests
       // 1,000 received, 500 transferred in and 300 moved out to the reserve.
       Assert.Equal(new[] { 1000m, 1200m }, new[] { f.CapitalRecord.TotalCapitalBalance.Result.GetBalance(0), f.CapitalRecord.TotalCapitalBalance.Result.GetBalance(3) });
       Assert.Equal(new[] { 1000m, 800m, 800m }, Enumerable.Range(0, 3).Select(i => f.MainBankAccount.BankBalance.Result.GetBalance(i)));
+      // Drawings of 200 and the bonus issue of 500 come out of retained earnings.
+      Assert.Equal(new[] { -200m, -700m }, new[] { f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(1), f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(2) });
     }
   
     [Fact]
