@@ -96,7 +96,7 @@ namespace Dalrilia.Model
 			get
 			{
 				yield return NodeType.TotalBankOverdraftInterest;
-				yield return NodeType.TotalLoanInterest;
+				yield return NodeType.Interest;
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace Dalrilia.Model
 	public class NetProfitBeforeTax : ForecastQueryBudgetData
 	{
 		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
-			NodeType.TotalBankOverdraftInterest, NodeType.TotalLoanInterest, NodeType.Depreciation};
+			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.Depreciation};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 

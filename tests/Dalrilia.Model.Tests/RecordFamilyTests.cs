@@ -10,7 +10,7 @@ namespace Dalrilia.Model.Tests
   {
     static T Section<T>(Forecast f) where T : Section
     {
-      return (T)f.Sections.First(s => s.Entity is T).Entity;
+      return (T)f.Sections.First(s => s.Entity.GetType() == typeof(T)).Entity;
     }
 
     /// <summary>A report row's figure at the end of the first quarter (after the opening column of balance reports).</summary>
@@ -58,8 +58,13 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 12000m, -1000m }, new[] { loan.LoanCapitalIn[0], loan.LoanCashOut[1] });
       Assert.Equal(-12000m, loan.LoanBalance.GetBalance(0));
       Assert.Equal(0m, loan.LoanBalance.GetBalance(12));
+      // A second loan at 12% a year is charged 1% of 12,000 in its first month, in the profit and loss.
+      var dearer = ((CalculatedLoanTakenRecord)Section<LoansSection>(f).AddRecord("Dearer loan", NodeType.CalculatedLoanTakenRecord)).LoanDetails;
+      dearer.InterestRate = 12m; dearer.LoanBalance = 12000m; dearer.Term = 12;
       f.CalculateAllBudgetRecords();
-      Assert.Equal(new[] { 12000m, 11000m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 24000m, 21934m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
+      Assert.Equal(-120m, f.ProfitAndLossRecord.FormulaData.Result[1]);
       Assert.Equal(1066.19, Math.Round(Calculator.TermPayment(12000m, 0.01m, 12), 2));
 
       int id = loan.LoanDetails.NodeId.Value;

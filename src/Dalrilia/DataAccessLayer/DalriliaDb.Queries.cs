@@ -295,7 +295,7 @@ namespace Dalrilia.DataAccessLayer
             Sections = PNL_SECTIONS,
             Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
                 NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
-            Signs = new[] { 1m, 1, -1, 1, -1, 1, -1, -1 },
+            Signs = new[] { 1m, 1, -1, 1, -1, 1, -1, 1 },
             Lines = new[] { "Gross Profit", "Net Profit" },
             Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
         };
