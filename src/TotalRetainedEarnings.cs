@@ -28,7 +28,7 @@ namespace Dalrilia.Model
             Common.NodeType.BadDebtsWrittenOff,
             Common.NodeType.GainLossOnSale,
             Common.NodeType.TaxPaid,
-            Common.NodeType.Dividends,
+            Common.NodeType.NewDividendAccrual,
             Common.NodeType.Other,
             Common.NodeType.CumulativeCashFlow,
             Common.NodeType.RETransferInOut,

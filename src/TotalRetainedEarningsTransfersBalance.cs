@@ -15,7 +15,7 @@ namespace Dalrilia.Model
             {
                 // Only transfer items are summed; trading items are totalled in the cash balance
                 // line.
-                yield return Common.NodeType.Dividends;
+                yield return Common.NodeType.NewDividendAccrual;
                 yield return Common.NodeType.Other;
                 yield return Common.NodeType.CumulativeCashFlow;
                 yield return Common.NodeType.RETransferInOut;

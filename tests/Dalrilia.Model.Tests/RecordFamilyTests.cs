@@ -148,15 +148,20 @@ namespace Dalrilia.Model.Tests
       f.BadDebtsRecord.WriteOff.SetValueFromDisplay(2, 12m);
       f.ObsoleteStockRecord.NewProvisioning.SetValueFromDisplay(0, 30m);
       f.ObsoleteStockRecord.WriteOff.SetValueFromDisplay(1, 10m);
-      f.IncomeTaxProvisionRecord.NewProvisioning.SetValueFromDisplay(0, 120m);
-      f.IncomeTaxProvisionRecord.WriteOff.SetValueFromDisplay(3, 120m);
-      f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, 200m);
-      f.DividendRecord.WriteOff.SetValueFromDisplay(2, 200m);
+      // Tax and dividends are charged and paid as negative amounts, as their own derivations give them.
+      f.IncomeTaxProvisionRecord.NewProvisioning.SetValueFromDisplay(0, -120m);
+      f.IncomeTaxProvisionRecord.WriteOff.SetValueFromDisplay(3, -120m);
+      f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, -200m);
+      f.DividendRecord.WriteOff.SetValueFromDisplay(2, -200m);
 
       Assert.Equal(new[] { 12m, 24m }, new[] { f.BadDebtsRecord.NewProvisioning[0], f.BadDebtsRecord.NetProvisioning.Result.GetBalance(2) });
       Assert.Equal(new[] { 30m, 20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
-      Assert.Equal(new[] { 120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
-      Assert.Equal(new[] { 200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
+      Assert.Equal(new[] { -120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
+      Assert.Equal(new[] { -200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
+      // The bank pays the dividends and the tax when they are paid; retained earnings lose the dividends declared and the tax paid.
+      Assert.Equal(new[] { -200m, -120m }, new[] { f.MainBankAccount.TotalPayments.Result[2], f.MainBankAccount.TotalPayments.Result[3] });
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(-320m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
       // The setting names the tax record and renames it.
       Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
       f.Settings.IncomeTaxProvRecordName = "Tax";

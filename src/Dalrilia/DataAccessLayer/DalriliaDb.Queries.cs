@@ -336,7 +336,7 @@ namespace Dalrilia.DataAccessLayer
 
         // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments };
+            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
