@@ -67,7 +67,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceiptsPayments, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts, NodeType.TaxPaid, NodeType.DividendPaid}; }
+            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceiptsPayments, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts, NodeType.TaxPaid, NodeType.DividendPaid, NodeType.NetWages, NodeType.TotalPAYEPayments}; }
         }
 
         public TotalReceipts(ForecastEntity parent) : base(parent) { }

@@ -12,7 +12,7 @@ namespace Dalrilia.Model
 	/// </summary>
 	public class NetProfitBeforeInterestAndTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome};
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 
@@ -106,7 +106,7 @@ namespace Dalrilia.Model
 
 	public class NetProfitBeforeTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
 			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.Depreciation};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;

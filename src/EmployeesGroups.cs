@@ -109,12 +109,12 @@ namespace Dalrilia.Model
             }
 
             // The employee count is written without currency or budget keys, while the wage lines
-            // are written per currency and budget.
+            // are written per currency and budget, held negative as the record's costs.
             TotalEmployeeCount.Copy(totalEmployeeCount);
-            WagesRecord.GrossWages[currency, budget].Copy(grossWages);
+            WagesRecord.GrossWages[currency, budget].Copy(grossWages.Multiply(-1));
             
-            WagesRecord.PAYE[currency, budget].Copy(paye);
-            WagesRecord.NetWages[currency, budget].Copy(netWages);
+            WagesRecord.PAYE[currency, budget].Copy(paye.Multiply(-1));
+            WagesRecord.NetWages[currency, budget].Copy(netWages.Multiply(-1));
         }
         #endregion
 

@@ -101,7 +101,7 @@ namespace Dalrilia.Model.Tests
       var wages = (WagesRecord)forecast.Records.Single(r => r.Name == "Salaries").Entity;
       var ann = ((EmployeesGroups)wages.NetWages.Derivation).EmployeeCollection.Single(e => e.Name == "Ann");
       wages.CalculateGrossWages();
-      Assert.Equal(2000m, wages.GrossWages[0]);
+      Assert.Equal(-2000m, wages.GrossWages[0]);
 
       EmployeeDetailImporter.UpdateEmployeeMemo(forecast);
       Assert.IsType<FormulaMinus>(((FormulaData)ann.Commission.Derivation).FormulaDetails.FormulaOperands.Single());
@@ -121,7 +121,7 @@ namespace Dalrilia.Model.Tests
       Assert.NotNull(EmployeeDetailImporter.ImportFromClipboard(forecast));
       var wages = (WagesRecord)forecast.Records.Single(r => r.Name == "Salaries").Entity;
       // Two employees at 12,000 a year.
-      Assert.Equal(2000m, wages.GrossWages[0]);
+      Assert.Equal(-2000m, wages.GrossWages[0]);
     }
 
     [Fact]

@@ -96,10 +96,17 @@ namespace Dalrilia.Model.Tests
       f.CalculateBonuses();
 
       Assert.Equal(2000m, employee.GetDisplayedGrossWagesRate(0));
-      Assert.Equal(4000m, wages.GrossWages[0]);
-      Assert.Equal(4000m, wages.GrossWages[11]);
+      // Wages are held negative on the record, as costs.
+      Assert.Equal(new[] { -4000m, -4000m }, new[] { wages.GrossWages[0], wages.GrossWages[11] });
+      Assert.Equal(4000m, wages.GrossWages.GetDisplayValue(0));
       Assert.Equal(wages.GrossWages[0], wages.NetWages[0] + wages.PAYE[0]);
-      Assert.True(wages.PAYE[0] > 0);
+      Assert.True(wages.PAYE[0] < 0);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(-4000m, f.ProfitAndLossRecord.FormulaData.Result[0]);
+      // The PAYE is owed until the record pays it a month later; the bank pays the net wages at once.
+      Assert.Equal(wages.PAYE[0], f.PAYERecord.PayableBalance.GetChild<OtherCreditors>().Result.GetBalance(0));
+      Assert.Equal(new[] { wages.NetWages[0], -4000m }, new[] { f.MainBankAccount.TotalPayments.Result[0], f.MainBankAccount.TotalPayments.Result[1] });
     }
   
     [Fact]
@@ -145,17 +152,18 @@ namespace Dalrilia.Model.Tests
       var badDebts = (AsPercentageOfTradeDebtors)f.BadDebtsRecord.NewProvisioning.Derivation;
       badDebts.Percentage.SetAllFromDisplay(10m, 0, 11);
       badDebts.Selection.GetReferenceTo(sales.Node).IsSelected = true;
-      f.BadDebtsRecord.WriteOff.SetValueFromDisplay(2, 12m);
+      // The derivation holds bad debts positive, so they are written off as shown negative.
+      f.BadDebtsRecord.WriteOff.SetValueFromDisplay(2, -12m);
       f.ObsoleteStockRecord.NewProvisioning.SetValueFromDisplay(0, 30m);
       f.ObsoleteStockRecord.WriteOff.SetValueFromDisplay(1, 10m);
-      // Tax and dividends are charged and paid as negative amounts, as their own derivations give them.
-      f.IncomeTaxProvisionRecord.NewProvisioning.SetValueFromDisplay(0, -120m);
-      f.IncomeTaxProvisionRecord.WriteOff.SetValueFromDisplay(3, -120m);
-      f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, -200m);
-      f.DividendRecord.WriteOff.SetValueFromDisplay(2, -200m);
+      // Tax and dividends are shown positive and held negative, as their own derivations give them.
+      f.IncomeTaxProvisionRecord.NewProvisioning.SetValueFromDisplay(0, 120m);
+      f.IncomeTaxProvisionRecord.WriteOff.SetValueFromDisplay(3, 120m);
+      f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, 200m);
+      f.DividendRecord.WriteOff.SetValueFromDisplay(2, 200m);
 
       Assert.Equal(new[] { 12m, 24m }, new[] { f.BadDebtsRecord.NewProvisioning[0], f.BadDebtsRecord.NetProvisioning.Result.GetBalance(2) });
-      Assert.Equal(new[] { 30m, 20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
+      Assert.Equal(new[] { -30m, -20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
       Assert.Equal(new[] { -120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
       Assert.Equal(new[] { -200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
       // The bank pays the dividends and the tax when they are paid; retained earnings lose the dividends declared and the tax paid.

@@ -216,7 +216,7 @@ namespace Dalrilia.Model.Tests
       staff.NetProfit.SetAllFromDisplay(200m, staff.NetProfit.StartIndex, staff.NetProfit.EndIndex);
 
       DataView view = f.DefaultReportCollection[NodeType.EmployeeSchedule, f.Budget][Frequency.Annually, null];
-      Assert.Equal(new[] { 2400m }, Periods(view, "Staff"));
+      Assert.Equal(new[] { -2400m }, Periods(view, "Staff"));
       Assert.DoesNotContain(view.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Widgets");
       Assert.Equal(new[] { 720m - 2400 }, Periods(f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Annually, null], "Net Profit"));
     }

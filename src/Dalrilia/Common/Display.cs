@@ -15,7 +15,6 @@ namespace Dalrilia.Common
     BalanceSheet,
     Balancesheet,
     Both,
-    Cashflow,
     ClosingBalance,
     CreditPositive,
     Debit,
@@ -56,5 +55,7 @@ namespace Dalrilia.Common
     Value,
     WholeYear,
     WithCurrency,
+    // Cash-flow records (wages, PAYE, provisions, separately invoiced costs) hold their amounts negative and show them positive.
+    Cashflow = OpeningMinus,
   }
 }

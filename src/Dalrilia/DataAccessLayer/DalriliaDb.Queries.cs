@@ -295,7 +295,7 @@ namespace Dalrilia.DataAccessLayer
             Sections = PNL_SECTIONS,
             Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
                 NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
-            Signs = new[] { 1m, 1, -1, 1, -1, 1, -1, 1 },
+            Signs = new[] { 1m, 1, 1, 1, -1, 1, -1, 1 },
             Lines = new[] { "Gross Profit", "Net Profit" },
             Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
         };
@@ -336,7 +336,8 @@ namespace Dalrilia.DataAccessLayer
 
         // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid };
+            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid,
+            NodeType.NetWages, NodeType.TotalPAYEPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
