@@ -106,6 +106,7 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-4000m, f.ProfitAndLossRecord.FormulaData.Result[0]);
       // The PAYE is owed until the record pays it a month later; the bank pays the net wages at once.
       Assert.Equal(wages.PAYE[0], f.PAYERecord.PayableBalance.GetChild<OtherCreditors>().Result.GetBalance(0));
+      Assert.Equal(wages.PAYE[2], QuarterEnd(f, NodeType.BalanceSheet, f.PAYERecord.Name));
       Assert.Equal(new[] { wages.NetWages[0], -4000m }, new[] { f.MainBankAccount.TotalPayments.Result[0], f.MainBankAccount.TotalPayments.Result[1] });
     }
   
@@ -170,6 +171,8 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -200m, -120m }, new[] { f.MainBankAccount.TotalPayments.Result[2], f.MainBankAccount.TotalPayments.Result[3] });
       f.CalculateAllSystemRecords(true);
       Assert.Equal(-320m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
+      // At the end of March the tax is still owed.
+      Assert.Equal(-120m, QuarterEnd(f, NodeType.BalanceSheet, f.IncomeTaxProvisionRecord.Name));
       // The setting names the tax record and renames it.
       Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
       f.Settings.IncomeTaxProvRecordName = "Tax";

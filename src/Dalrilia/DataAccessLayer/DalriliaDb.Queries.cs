@@ -323,7 +323,8 @@ namespace Dalrilia.DataAccessLayer
         {
             Sections = BS_SECTIONS, Balance = true,
             Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
-                NodeType.TradeCreditors, NodeType.TotalCapitalBalance, NodeType.TotalRetainedEarnings, NodeType.StockOnHand },
+                NodeType.TradeCreditors, NodeType.TotalCapitalBalance, NodeType.TotalRetainedEarnings, NodeType.StockOnHand,
+                NodeType.OtherDebtorsCreditors, NodeType.NetProvisioning, NodeType.NetProvisioningTax, NodeType.NetDividendAccrual },
             Lines = new[] { "Net Bank" },
             Factors = new[] { 0m, 1, 0, 0, 0, 0, 0 },
         };
