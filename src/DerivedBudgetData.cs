@@ -89,7 +89,7 @@ namespace Dalrilia.Model
 	/// </summary>
 	public class NetProfitAfterTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
 			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.TotalIncomeTax, NodeType.Depreciation};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
