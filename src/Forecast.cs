@@ -1009,6 +1009,7 @@ namespace Dalrilia.Model
             decimal? cycleRateToSet = 0;
 			foreach (Node emp in Node.GetNodesOfType(NodeType.Employee))
 			{
+				if (((Employee)emp.Entity).ToPeriodIndex == from - 1) ((Employee)emp.Entity).ToPeriodIndex = to;
 				for (int i = 0; i < NumberOfYears; i++)
 				{
 					int numberOfYearPortionAdded = (to + 1 - from) / PeriodFrequency.FrequencyPerYear;

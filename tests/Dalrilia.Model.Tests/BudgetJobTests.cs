@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dalrilia.Common;
 using Xunit;
 
 namespace Dalrilia.Model.Tests
@@ -118,12 +119,21 @@ namespace Dalrilia.Model.Tests
       var section = (CustomizableSection)f.Sections.First(s => s.Entity is CostsSection).Entity;
       var costs = (PnLRecord)section.AddRecord("Materials");
       costs.NetProfit.SetAllFromDisplay(50m, 0, 11);
+      var wages = (WagesRecord)section.AddRecord("Staff", NodeType.WagesRecord);
+      wages.NetWages.DerivationType = NodeType.EmployeesGroups;
+      var employee = ((EmployeesGroups)wages.NetWages.Derivation).EmployeeCollection.AddItem();
+      employee.GrossWagesRateFrequency = Frequency.Monthly;
+      employee.SetCycleRateFromDisplay(0, 2000m);
       f.NumberOfYears = 3;
       f.AmendCostsTo = 120;
+      f.AmendListWagesTo = 110;
       f.ExtentPeriods(12, 35, f.Node);
       Assert.Equal(100m, record.NetProfit[30]);
       Assert.Equal(60m, costs.NetProfit.GetDisplayValue(12));
       Assert.Equal(72m, costs.NetProfit.GetDisplayValue(35));
+      // The employee works on into the added years at the re-rated wages (held negative).
+      Assert.Equal(35, employee.ToPeriodIndex);
+      Assert.Equal(new[] { -2200m, -2420m }, new[] { wages.GrossWages[12], wages.GrossWages[35] });
     }
 
     [Fact]

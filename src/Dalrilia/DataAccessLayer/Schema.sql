@@ -545,10 +545,10 @@ CREATE FUNCTION "PeriodsPerYear"(p_forecast integer) RETURNS integer LANGUAGE sq
 $$;
 
 -- The value lists (nodes at or below a record) AMEND_DATA rewrites, with their outermost record:
--- all of them (type -1), or those of one kind: 0 sales prices and amounts (sales lists but the
--- units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without wages records),
--- 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the whole forecast.
--- The numbers are NodeType values: sections SalesSection 20019, CostsSection 20004,
+-- all of them and the settings' profiles (type -1), or those of one kind: 0 sales prices and amounts
+-- (sales lists but the units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without
+-- wages records), 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the
+-- whole forecast. The numbers are NodeType values: Profile 100035, sections SalesSection 20019, CostsSection 20004,
 -- OverheadsSection 20018, OtherIncomeSection 20017; SalesUnit 100041; WagesRecord 50142,
 -- GrossWagesRecord 50059.
 CREATE FUNCTION "AmendLists"(p_forecast integer, p_record integer, p_type integer)
@@ -563,7 +563,7 @@ RETURNS TABLE ("Id" integer, "RecordNodeId" integer) LANGUAGE sql STABLE AS $$
                COALESCE(t.sect, (SELECT c."NodeType" FROM "Section" s WHERE s."NodeId" = c."Id"))
         FROM "Node" c JOIN t ON c."ParentNodeId" = t."Id")
     SELECT t."Id", t.rec FROM t
-    WHERE t.rec IS NOT NULL
+    WHERE (t.rec IS NOT NULL OR (p_type = -1 AND t."NodeType" = 100035))
       AND (p_record = 0 OR t."Id" IN (SELECT s."Id" FROM "NodeSubtree"(p_record) s))
       AND CASE p_type
           WHEN -1 THEN true
