@@ -966,8 +966,12 @@ namespace Dalrilia.Model
 		public void DeleteFirstYear()
 		{
 			List<int> nodeIds = new List<int>(); string query = "DeleteFirstYear " + NodeId;
+			// The balances' closings of the first year are the new first year's openings.
+			Dictionary<int?, decimal> openings = Node.GetNodesOfType(NodeType.Result).Select(n => n.Entity).OfType<Result>().Where(r => r.HasOpening)
+				.ToDictionary(r => r.ValuesNodeId, r => r.GetBalance(PeriodsPerYear - 1));
 			DataView dataView = DalriliaDb.GetDataView(query);
 			Node.ClearValueCache(FirstDataPeriodIndex, NumberOfPeriods);
+			foreach (var opening in openings) DalriliaDb.SetValue(opening.Key, -1, opening.Value);
 			foreach (DataRow item in dataView.Table.Rows)
 			{
 				if (!(item[0] is DBNull)) nodeIds.Add((int)item[0]);

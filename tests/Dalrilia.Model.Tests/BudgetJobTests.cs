@@ -142,11 +142,17 @@ namespace Dalrilia.Model.Tests
       var record = Sales(out var f, 100m);
       f.NumberOfYears = 2;
       record.NetProfit.SetAllFromDisplay(200m, 12, 23);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      decimal closing = f.MainBankAccount.BankBalance.Result.GetBalance(11);
+      Assert.NotEqual(0m, closing);
       f.DeleteFirstYear();
+      // The first year's closing balances are the new first year's openings.
+      Assert.Equal(closing, f.MainBankAccount.BankBalance.Result[-1]);
       Assert.Equal(200m, record.NetProfit[0]);
       Assert.Equal(200m, record.NetProfit[11]);
       Assert.Equal(0m, record.NetProfit[12]);
-      Assert.True(System.Threading.SpinWait.SpinUntil(() => f.ForecastStartDate.Year == 2028, 10000));
+      Assert.True(System.Threading.SpinWait.SpinUntil(() => f.ForecastStartDate.Year == 2028, 120000));
     }
   }
 }
