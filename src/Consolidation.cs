@@ -13,7 +13,23 @@ namespace Dalrilia.Model
     {
         #region Children
 
-        private readonly Dictionary<int?, Forecast> selectedForecasts = new Dictionary<int?, Forecast>();
+        private Dictionary<int?, Forecast> _selectedForecasts;
+        // The checklist, first filled from the forecasts selected (a consolidation's forecasts in its
+        // stead, as isForecastValidForConsolidation adds them), so a reopened consolidation knows them.
+        private Dictionary<int?, Forecast> selectedForecasts
+        {
+            get
+            {
+                if (_selectedForecasts == null)
+                {
+                    _selectedForecasts = new Dictionary<int?, Forecast>();
+                    foreach (Node node in ReferencedForecasts)
+                        foreach (Forecast forecast in node.ForecastEntity is Consolidation ? allDecendantForecastNodeIds(node.NodeId) : new[] { (Forecast)node.ForecastEntity })
+                            _selectedForecasts[forecast.NodeId] = forecast;
+                }
+                return _selectedForecasts;
+            }
+        }
         private bool _isLoading;
 
         #endregion

@@ -97,6 +97,10 @@ namespace Dalrilia.Model.Tests
       c.removeFromConsolidationChecklist(again);
       Assert.Equal("", c.isForecastValidForConsolidation(again));
       Assert.Equal(new[] { a.Node }, c.ReferencedForecasts);
+      // Reopened in a fresh process, the consolidation still knows the forecast it took.
+      Database.DropCaches();
+      c = (Consolidation)Node.GetNode(c.NodeId).Entity;
+      Assert.Contains("already in the consolidation", c.isForecastValidForConsolidation((ForecastConversion)c.ForecastSelection.GetReferenceTo(Node.GetNode(a.NodeId))));
     }
   }
 }
