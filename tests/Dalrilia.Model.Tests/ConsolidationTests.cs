@@ -41,11 +41,18 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void TwoForecastsConsolidateByRecordName()
     {
-      StandardForecast a = NewForecast(("Widgets", 100m)), b = NewForecast(("Widgets", 50m));
+      StandardForecast a = NewForecast(("Widgets", 100m)), b = NewForecast(("Widgets", 50m), ("Export", 50m));
+      // An export in dollars at 2 is taken once, in the consolidation's currency.
+      Currency usd = b.Settings.CurrencyCollection.AddItem();
+      usd.Tla = "USD";
+      usd.SetAllFromDisplay(2m, 0, 11);
+      ((Record)b.Records.First(n => n.Name == "Export").Entity).CurrencyNodeId = usd.NodeId;
+      b.Calculate();
       var c = Consolidate(ConsolidationType.Name, a, b);
       Forecast.Open(c.Node);
       Assert.Equal(150m, Sales(c, "Widgets")[0]);
       Assert.Equal(100m, Sales(c, "Widgets").GetReferencedResult(a.Node)[0]);
+      Assert.Equal(Sales(b, "Export")[b.LocalCurrency, b.CurrentBudget][0], Sales(c, "Export")[0]);
 
       Sales(b, "Widgets").SetAllFromDisplay(70m, 0, 11);
       Forecast.Open(c.Node);

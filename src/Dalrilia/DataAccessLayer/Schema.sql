@@ -693,7 +693,8 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- Consolidates: per record of the consolidation, the sum of the cells (opening and periods) of the
--- current budget's results of the records of the same type and path (by GL code: records of the
+-- current budget's results (in the currency of the consolidation's record, by its code; a record
+-- without one: all) of the records of the same type and path (by GL code: records of the
 -- same code under the same path) in its forecasts; eliminated records are left out. A forecast
 -- that is itself a consolidation gives its consolidated cells. The sums replace the
 -- consolidation's cells of its current budget in "ConsolidatedResult" and are returned.
@@ -731,6 +732,8 @@ BEGIN
         JOIN "Node" bd ON bd."ParentNodeId" = p.sid
         JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
         JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p.budget
+            AND (p.currency IS NULL OR (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = br."CurrencyNodeId")
+                = (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = p.currency))
         JOIN "NodeValue" v ON v."NodeId" = rn."Id" AND v."Index" >= -1
         GROUP BY p.cid, p.currency, p.path, bd."NodeType", v."Index"
         UNION ALL
