@@ -647,7 +647,7 @@ namespace Dalrilia.Model
                                         {
                                             string rowPath = row["NodePathByGLCode"].ToString().ToLower();
 
-                                            if ((conRowNodePath.ToLower() == rowPath && (((node.NodeId == (int)row["ForecastNodeId"])) && currentNodeType == (NodeType)row["NodeType"])) || (conRowNodePath.Remove(conRowNodePath.Length - 1).Trim().ToLower() == rowPath) && (((node.NodeId == (int)row["ForecastNodeId"])) && currentNodeType == (NodeType)row["NodeType"]))
+                                            if ((conRow["NodePathByGLCode"].ToString().ToLower() == rowPath && (((node.NodeId == (int)row["ForecastNodeId"])) && currentNodeType == (NodeType)row["NodeType"])) || (conRowNodePath.Remove(conRowNodePath.Length - 1).Trim().ToLower() == rowPath) && (((node.NodeId == (int)row["ForecastNodeId"])) && currentNodeType == (NodeType)row["NodeType"]))
                                             {
                                                 Tuple<Node,Node> currentConsolidationNodePair = Tuple.Create(currentConsNode, node);
 
@@ -764,7 +764,7 @@ namespace Dalrilia.Model
                         // silently.
                         if (this.NodePathMap.ContainsKey((string) row["NodePathByName"]))
                         {
-                            var key = Tuple.Create(this.NodePathMap[(string)row["NodePathByName"]], (NodeType)(int)row["BudgetType"], (NodeType)(int)row["BudgetDataType"], (int?)row["ConsolidationNodeId"], (int?)row["CurrencyNodeId"]);
+                            var key = Tuple.Create(this.NodePathMap[(string)row["NodePathByName"]], (NodeType)(int)row["BudgetType"], (NodeType)(int)row["BudgetDataType"], (int?)row["ConsolidationNodeId"], row["CurrencyNodeId"] as int?);
                             var selectedKey = Tuple.Create((int?)row["RecordNodeId"], (int?)row["ConsolidationNodeId"]);
                             try
                             {
@@ -818,7 +818,7 @@ namespace Dalrilia.Model
                             // throws KeyNotFoundException instead of being skipped.
                             var key = Tuple.Create(this.NodePathMap[((string)row["NodePathByGLCode"]).ToLower()],
                                 (NodeType) (int) row["BudgetType"], (NodeType) (int) row["BudgetDataType"],
-                                (int?) row["ConsolidationNodeId"], (int?) row["CurrencyNodeId"]);
+                                (int?) row["ConsolidationNodeId"], row["CurrencyNodeId"] as int?);
 
                             var selectedKey = Tuple.Create((int?) row["RecordNodeId"],
                                 (int?) row["ConsolidationNodeId"]);

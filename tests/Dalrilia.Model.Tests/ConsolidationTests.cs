@@ -63,13 +63,19 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void RecordsOfOneGLCodeConsolidateIntoOne()
     {
-      StandardForecast a = NewForecast(("Sales UK", 100m)), b = NewForecast(("Sales", 50m));
+      StandardForecast a = NewForecast(("Sales UK", 100m)), b = NewForecast(("Sales", 50m), ("Sales UK", 30m));
       ((Record)a.Records.First(n => n.Name == "Sales UK").Entity).IntegrationGlCodeId = "4000";
       ((Record)b.Records.First(n => n.Name == "Sales").Entity).IntegrationGlCodeId = "4000";
+      // A calculated source, and a record of a's name under another code.
+      ((Record)b.Records.First(n => n.Name == "Sales UK").Entity).IntegrationGlCodeId = "4001";
+      a.CalculateAllBudgetRecords();
+      a.CalculateAllSystemRecords(true);
       var c = Consolidate(ConsolidationType.GLCode, a, b);
       Forecast.Open(c.Node);
       Node record = Assert.Single(c.Records, n => ((Record)n.Entity).IntegrationGlCodeId == "4000");
       Assert.Equal(150m, ((PnLRecord)record.Entity).NetProfit[5]);
+      record = Assert.Single(c.Records, n => ((Record)n.Entity).IntegrationGlCodeId == "4001");
+      Assert.Equal(30m, ((PnLRecord)record.Entity).NetProfit[5]);
     }
 
     [Fact]
