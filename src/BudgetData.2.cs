@@ -93,7 +93,7 @@ namespace Dalrilia.Model
             get
             {
                 if (Forecast.IsConsolidation && Record.RecalOnConsolidation)
-                    return NodeType.ConsolidatedResult;
+                    return NodeType.ConsolidationCalculatedResult;
                 return NodeType.Result;
             }
         }

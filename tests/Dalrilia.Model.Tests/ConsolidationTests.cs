@@ -89,6 +89,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(0m, Sales(c, "Gadgets")[0]);
       Assert.Equal(40m, c.GetMinorityInterest(b.NodeId.Value));
       Assert.Equal(0m, c.GetMinorityInterest(a.NodeId.Value));
+      // Goodwill typed into the consolidation's goodwill record is kept, as in a standard forecast.
+      c.GoodwillRecord.Goodwill.SetValueFromDisplay(0, 12000m);
+      Assert.Equal(12000m, c.GoodwillRecord.Goodwill.GetDisplayValue(0));
 
       // A group holding half of c: 100 - 50% of the 60% share.
       var group = Consolidate(ConsolidationType.Name, c);

@@ -696,7 +696,8 @@ $$;
 -- current budget's results (in the currency of the consolidation's record, by its code; a record
 -- without one: all) of the records of the same type and path (by GL code: records of the
 -- same code under the same path) in its forecasts; eliminated records are left out. A forecast
--- that is itself a consolidation gives its consolidated cells. The sums replace the
+-- that is itself a consolidation gives its consolidated cells (its recalculated records'
+-- results, ConsolidationCalculatedResult 90002, keep theirs there too). The sums replace the
 -- consolidation's cells of its current budget in "ConsolidatedResult" and are returned.
 CREATE FUNCTION "ConsolidateValues"(p_consolidation integer, p_by_glcode boolean, p_budget integer, p_rolling integer)
 RETURNS TABLE ("NodePath" text, "BudgetType" integer, "BudgetDataType" integer, "ConsolidationNodeId" integer,
@@ -730,7 +731,7 @@ BEGIN
         SELECT p.cid, p.currency, p.path, bd."NodeType" AS dt, v."Index" AS idx, SUM(v."Value" * p.factor) AS val
         FROM pairs p
         JOIN "Node" bd ON bd."ParentNodeId" = p.sid
-        JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
+        JOIN "Node" rn ON rn."ParentNodeId" = bd."Id" AND rn."NodeType" <> 90002
         JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p.budget
             AND (p.currency IS NULL OR (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = br."CurrencyNodeId")
                 = (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = p.currency))
