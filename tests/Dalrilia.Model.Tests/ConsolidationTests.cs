@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using Dalrilia.Common;
 using Xunit;
@@ -53,6 +54,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(150m, Sales(c, "Widgets")[0]);
       Assert.Equal(100m, Sales(c, "Widgets").GetReferencedResult(a.Node)[0]);
       Assert.Equal(Sales(b, "Export")[b.LocalCurrency, b.CurrentBudget][0], Sales(c, "Export")[0]);
+      // The consolidation's profit and loss report shows what its records hold.
+      DataView pnl = c.DefaultReportCollection[NodeType.ProfitAndLoss, c.Budget][Frequency.Annually, null];
+      Assert.Equal(1800m, pnl.Table.Rows.Cast<DataRow>().Single(r => (string)r["Name"] == "Widgets")[4]);
 
       Sales(b, "Widgets").SetAllFromDisplay(70m, 0, 11);
       Forecast.Open(c.Node);

@@ -769,6 +769,18 @@ RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sq
     SELECT chain.fid, 100 - 100 * chain.share FROM chain WHERE chain.fid = p_source ORDER BY chain.depth LIMIT 1
 $$;
 
+-- The cells of a result: its own, or, holding none, those its record has for its budget, budget
+-- data type and currency in "ConsolidatedResult" (a consolidation's consolidated records).
+CREATE FUNCTION "ResultCells"(p_result integer) RETURNS TABLE ("Index" integer, "Value" numeric) LANGUAGE sql STABLE AS $$
+    SELECT v."Index", v."Value" FROM "NodeValue" v WHERE v."NodeId" = p_result
+    UNION ALL
+    SELECT cr."Index", cr."Value" FROM "Node" rn JOIN "Node" bd ON bd."Id" = rn."ParentNodeId"
+    JOIN "BudgetResult" br ON br."NodeId" = rn."Id"
+    JOIN "ConsolidatedResult" cr ON cr."RecordNodeId" = bd."ParentNodeId" AND cr."BudgetDataType" = bd."NodeType"
+        AND cr."BudgetNodeId" = br."BudgetNodeId" AND cr."CurrencyNodeId" = COALESCE(br."CurrencyNodeId", 0)
+    WHERE rn."Id" = p_result AND NOT EXISTS (SELECT 1 FROM "NodeValue" v WHERE v."NodeId" = p_result)
+$$;
+
 -- The rows of a report (DalriliaDb.GetReportDataView) in long form, one row per report row and
 -- column. Report rows: each child section of the forecast whose type is in p_sections (in the
 -- forecast's order) with its sections, folders and records below it (p_detail), each the sum of
@@ -808,7 +820,7 @@ LANGUAGE sql STABLE AS $$
                      br."CurrencyNodeId" IS NOT DISTINCT FROM recs."CurrencyNodeId" DESC, br."NodeId"),
     cols AS (SELECT generate_series(p_first, p_last) AS col),
     cells AS (SELECT res."Id", cols.col, SUM(v."Value" * res.sign) AS val
-              FROM res CROSS JOIN cols JOIN "NodeValue" v ON v."NodeId" = res.result
+              FROM res CROSS JOIN cols JOIN LATERAL "ResultCells"(res.result) v ON true
                AND CASE WHEN cols.col < 0 THEN v."Index" = -1
                         WHEN p_balance THEN v."Index" BETWEEN -1 AND (cols.col + 1) * p_per - 1
                         ELSE v."Index" BETWEEN cols.col * p_per AND (cols.col + 1) * p_per - 1 END
