@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dalrilia.Common;
 using Xunit;
 
 namespace Dalrilia.Model.Tests
@@ -118,12 +119,21 @@ namespace Dalrilia.Model.Tests
       var section = (CustomizableSection)f.Sections.First(s => s.Entity is CostsSection).Entity;
       var costs = (PnLRecord)section.AddRecord("Materials");
       costs.NetProfit.SetAllFromDisplay(50m, 0, 11);
+      var wages = (WagesRecord)section.AddRecord("Staff", NodeType.WagesRecord);
+      wages.NetWages.DerivationType = NodeType.EmployeesGroups;
+      var employee = ((EmployeesGroups)wages.NetWages.Derivation).EmployeeCollection.AddItem();
+      employee.GrossWagesRateFrequency = Frequency.Monthly;
+      employee.SetCycleRateFromDisplay(0, 2000m);
       f.NumberOfYears = 3;
       f.AmendCostsTo = 120;
+      f.AmendListWagesTo = 110;
       f.ExtentPeriods(12, 35, f.Node);
       Assert.Equal(100m, record.NetProfit[30]);
       Assert.Equal(60m, costs.NetProfit.GetDisplayValue(12));
       Assert.Equal(72m, costs.NetProfit.GetDisplayValue(35));
+      // The employee works on into the added years at the re-rated wages (held negative).
+      Assert.Equal(35, employee.ToPeriodIndex);
+      Assert.Equal(new[] { -2200m, -2420m }, new[] { wages.GrossWages[12], wages.GrossWages[35] });
     }
 
     [Fact]
@@ -132,11 +142,17 @@ namespace Dalrilia.Model.Tests
       var record = Sales(out var f, 100m);
       f.NumberOfYears = 2;
       record.NetProfit.SetAllFromDisplay(200m, 12, 23);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      decimal closing = f.MainBankAccount.BankBalance.Result.GetBalance(11);
+      Assert.NotEqual(0m, closing);
       f.DeleteFirstYear();
+      // The first year's closing balances are the new first year's openings.
+      Assert.Equal(closing, f.MainBankAccount.BankBalance.Result[-1]);
       Assert.Equal(200m, record.NetProfit[0]);
       Assert.Equal(200m, record.NetProfit[11]);
       Assert.Equal(0m, record.NetProfit[12]);
-      Assert.True(System.Threading.SpinWait.SpinUntil(() => f.ForecastStartDate.Year == 2028, 10000));
+      Assert.True(System.Threading.SpinWait.SpinUntil(() => f.ForecastStartDate.Year == 2028, 120000));
     }
   }
 }

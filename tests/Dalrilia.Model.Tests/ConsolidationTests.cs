@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using Dalrilia.Common;
 using Xunit;
@@ -41,11 +42,21 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void TwoForecastsConsolidateByRecordName()
     {
-      StandardForecast a = NewForecast(("Widgets", 100m)), b = NewForecast(("Widgets", 50m));
+      StandardForecast a = NewForecast(("Widgets", 100m)), b = NewForecast(("Widgets", 50m), ("Export", 50m));
+      // An export in dollars at 2 is taken once, in the consolidation's currency.
+      Currency usd = b.Settings.CurrencyCollection.AddItem();
+      usd.Tla = "USD";
+      usd.SetAllFromDisplay(2m, 0, 11);
+      ((Record)b.Records.First(n => n.Name == "Export").Entity).CurrencyNodeId = usd.NodeId;
+      b.Calculate();
       var c = Consolidate(ConsolidationType.Name, a, b);
       Forecast.Open(c.Node);
       Assert.Equal(150m, Sales(c, "Widgets")[0]);
       Assert.Equal(100m, Sales(c, "Widgets").GetReferencedResult(a.Node)[0]);
+      Assert.Equal(Sales(b, "Export")[b.LocalCurrency, b.CurrentBudget][0], Sales(c, "Export")[0]);
+      // The consolidation's profit and loss report shows what its records hold.
+      DataView pnl = c.DefaultReportCollection[NodeType.ProfitAndLoss, c.Budget][Frequency.Annually, null];
+      Assert.Equal(1800m, pnl.Table.Rows.Cast<DataRow>().Single(r => (string)r["Name"] == "Widgets")[4]);
 
       Sales(b, "Widgets").SetAllFromDisplay(70m, 0, 11);
       Forecast.Open(c.Node);
@@ -56,13 +67,19 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void RecordsOfOneGLCodeConsolidateIntoOne()
     {
-      StandardForecast a = NewForecast(("Sales UK", 100m)), b = NewForecast(("Sales", 50m));
+      StandardForecast a = NewForecast(("Sales UK", 100m)), b = NewForecast(("Sales", 50m), ("Sales UK", 30m));
       ((Record)a.Records.First(n => n.Name == "Sales UK").Entity).IntegrationGlCodeId = "4000";
       ((Record)b.Records.First(n => n.Name == "Sales").Entity).IntegrationGlCodeId = "4000";
+      // A calculated source, and a record of a's name under another code.
+      ((Record)b.Records.First(n => n.Name == "Sales UK").Entity).IntegrationGlCodeId = "4001";
+      a.CalculateAllBudgetRecords();
+      a.CalculateAllSystemRecords(true);
       var c = Consolidate(ConsolidationType.GLCode, a, b);
       Forecast.Open(c.Node);
       Node record = Assert.Single(c.Records, n => ((Record)n.Entity).IntegrationGlCodeId == "4000");
       Assert.Equal(150m, ((PnLRecord)record.Entity).NetProfit[5]);
+      record = Assert.Single(c.Records, n => ((Record)n.Entity).IntegrationGlCodeId == "4001");
+      Assert.Equal(30m, ((PnLRecord)record.Entity).NetProfit[5]);
     }
 
     [Fact]
@@ -76,6 +93,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(0m, Sales(c, "Gadgets")[0]);
       Assert.Equal(40m, c.GetMinorityInterest(b.NodeId.Value));
       Assert.Equal(0m, c.GetMinorityInterest(a.NodeId.Value));
+      // Goodwill typed into the consolidation's goodwill record is kept, as in a standard forecast.
+      c.GoodwillRecord.Goodwill.SetValueFromDisplay(0, 12000m);
+      Assert.Equal(12000m, c.GoodwillRecord.Goodwill.GetDisplayValue(0));
 
       // A group holding half of c: 100 - 50% of the 60% share.
       var group = Consolidate(ConsolidationType.Name, c);
@@ -97,6 +117,10 @@ namespace Dalrilia.Model.Tests
       c.removeFromConsolidationChecklist(again);
       Assert.Equal("", c.isForecastValidForConsolidation(again));
       Assert.Equal(new[] { a.Node }, c.ReferencedForecasts);
+      // Reopened in a fresh process, the consolidation still knows the forecast it took.
+      Database.DropCaches();
+      c = (Consolidation)Node.GetNode(c.NodeId).Entity;
+      Assert.Contains("already in the consolidation", c.isForecastValidForConsolidation((ForecastConversion)c.ForecastSelection.GetReferenceTo(Node.GetNode(a.NodeId))));
     }
   }
 }

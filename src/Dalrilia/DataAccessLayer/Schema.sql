@@ -545,10 +545,10 @@ CREATE FUNCTION "PeriodsPerYear"(p_forecast integer) RETURNS integer LANGUAGE sq
 $$;
 
 -- The value lists (nodes at or below a record) AMEND_DATA rewrites, with their outermost record:
--- all of them (type -1), or those of one kind: 0 sales prices and amounts (sales lists but the
--- units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without wages records),
--- 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the whole forecast.
--- The numbers are NodeType values: sections SalesSection 20019, CostsSection 20004,
+-- all of them and the settings' profiles (type -1), or those of one kind: 0 sales prices and amounts
+-- (sales lists but the units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without
+-- wages records), 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the
+-- whole forecast. The numbers are NodeType values: Profile 100035, sections SalesSection 20019, CostsSection 20004,
 -- OverheadsSection 20018, OtherIncomeSection 20017; SalesUnit 100041; WagesRecord 50142,
 -- GrossWagesRecord 50059.
 CREATE FUNCTION "AmendLists"(p_forecast integer, p_record integer, p_type integer)
@@ -563,7 +563,7 @@ RETURNS TABLE ("Id" integer, "RecordNodeId" integer) LANGUAGE sql STABLE AS $$
                COALESCE(t.sect, (SELECT c."NodeType" FROM "Section" s WHERE s."NodeId" = c."Id"))
         FROM "Node" c JOIN t ON c."ParentNodeId" = t."Id")
     SELECT t."Id", t.rec FROM t
-    WHERE t.rec IS NOT NULL
+    WHERE (t.rec IS NOT NULL OR (p_type = -1 AND t."NodeType" = 100035))
       AND (p_record = 0 OR t."Id" IN (SELECT s."Id" FROM "NodeSubtree"(p_record) s))
       AND CASE p_type
           WHEN -1 THEN true
@@ -693,9 +693,11 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- Consolidates: per record of the consolidation, the sum of the cells (opening and periods) of the
--- current budget's results of the records of the same type and path (by GL code: records of the
+-- current budget's results (in the currency of the consolidation's record, by its code; a record
+-- without one: all) of the records of the same type and path (by GL code: records of the
 -- same code under the same path) in its forecasts; eliminated records are left out. A forecast
--- that is itself a consolidation gives its consolidated cells. The sums replace the
+-- that is itself a consolidation gives its consolidated cells (its recalculated records'
+-- results, ConsolidationCalculatedResult 90002, keep theirs there too). The sums replace the
 -- consolidation's cells of its current budget in "ConsolidatedResult" and are returned.
 CREATE FUNCTION "ConsolidateValues"(p_consolidation integer, p_by_glcode boolean, p_budget integer, p_rolling integer)
 RETURNS TABLE ("NodePath" text, "BudgetType" integer, "BudgetDataType" integer, "ConsolidationNodeId" integer,
@@ -729,8 +731,10 @@ BEGIN
         SELECT p.cid, p.currency, p.path, bd."NodeType" AS dt, v."Index" AS idx, SUM(v."Value" * p.factor) AS val
         FROM pairs p
         JOIN "Node" bd ON bd."ParentNodeId" = p.sid
-        JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
+        JOIN "Node" rn ON rn."ParentNodeId" = bd."Id" AND rn."NodeType" <> 90002
         JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p.budget
+            AND (p.currency IS NULL OR (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = br."CurrencyNodeId")
+                = (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = p.currency))
         JOIN "NodeValue" v ON v."NodeId" = rn."Id" AND v."Index" >= -1
         GROUP BY p.cid, p.currency, p.path, bd."NodeType", v."Index"
         UNION ALL
@@ -763,6 +767,18 @@ RETURNS TABLE ("ForecastNodeId" integer, "MinorityInterest" numeric) LANGUAGE sq
         FROM chain CROSS JOIN LATERAL "NodeSubtree"(chain.fid) s JOIN "ForecastConversion" fc ON fc."NodeId" = s."Id"
         WHERE fc."IsSelected" AND fc."TargetNodeId" <> chain.fid AND chain.depth < 32)
     SELECT chain.fid, 100 - 100 * chain.share FROM chain WHERE chain.fid = p_source ORDER BY chain.depth LIMIT 1
+$$;
+
+-- The cells of a result: its own, or, holding none, those its record has for its budget, budget
+-- data type and currency in "ConsolidatedResult" (a consolidation's consolidated records).
+CREATE FUNCTION "ResultCells"(p_result integer) RETURNS TABLE ("Index" integer, "Value" numeric) LANGUAGE sql STABLE AS $$
+    SELECT v."Index", v."Value" FROM "NodeValue" v WHERE v."NodeId" = p_result
+    UNION ALL
+    SELECT cr."Index", cr."Value" FROM "Node" rn JOIN "Node" bd ON bd."Id" = rn."ParentNodeId"
+    JOIN "BudgetResult" br ON br."NodeId" = rn."Id"
+    JOIN "ConsolidatedResult" cr ON cr."RecordNodeId" = bd."ParentNodeId" AND cr."BudgetDataType" = bd."NodeType"
+        AND cr."BudgetNodeId" = br."BudgetNodeId" AND cr."CurrencyNodeId" = COALESCE(br."CurrencyNodeId", 0)
+    WHERE rn."Id" = p_result AND NOT EXISTS (SELECT 1 FROM "NodeValue" v WHERE v."NodeId" = p_result)
 $$;
 
 -- The rows of a report (DalriliaDb.GetReportDataView) in long form, one row per report row and
@@ -804,7 +820,7 @@ LANGUAGE sql STABLE AS $$
                      br."CurrencyNodeId" IS NOT DISTINCT FROM recs."CurrencyNodeId" DESC, br."NodeId"),
     cols AS (SELECT generate_series(p_first, p_last) AS col),
     cells AS (SELECT res."Id", cols.col, SUM(v."Value" * res.sign) AS val
-              FROM res CROSS JOIN cols JOIN "NodeValue" v ON v."NodeId" = res.result
+              FROM res CROSS JOIN cols JOIN LATERAL "ResultCells"(res.result) v ON true
                AND CASE WHEN cols.col < 0 THEN v."Index" = -1
                         WHEN p_balance THEN v."Index" BETWEEN -1 AND (cols.col + 1) * p_per - 1
                         ELSE v."Index" BETWEEN cols.col * p_per AND (cols.col + 1) * p_per - 1 END
