@@ -287,15 +287,14 @@ namespace Dalrilia.Model
         {
             // Init and EntityCreated run only when no stored row exists, so a brand new entity is
             // initialised and inserted once. Either way the entity is registered in the factory
-            // cache.
+            // cache first, so what Load, Init and EntityCreated reach through the node is this one.
+            EntityFactory.AddCache(Node, this);
             if (!Load())
             {
                 Init();
                 DalriliaDb.Save(this);
                 EntityCreated();
             }
-
-            EntityFactory.AddCache(Node, this);
         }
 
         internal virtual IEnumerable<Node> GetReferenceNodes()

@@ -234,6 +234,13 @@ namespace Dalrilia.Model.Tests
       sales.BankNodeId = savings.NodeId;
       Assert.Equal(new[] { 0m, 100m }, new[] { forecast.MainBankAccount.TotalReceipts.Result[1], savings.TotalReceipts.Result[1] });
 
+      // A currency chosen on the record just added is the one its values are entered in.
+      Currency dollar = forecast.Settings.CurrencyCollection.AddItem();
+      var exports = (PnLRecord)Section<SalesSection>(forecast).AddRecord("Exports");
+      exports.CurrencyNodeId = dollar.NodeId;
+      exports.NetProfit.SetValueFromDisplay(0, 100m);
+      Assert.Equal(100m, exports.NetProfit[dollar, forecast.CurrentBudget][0]);
+
       sales.RecordCode01 = "4000";
       Database.DropCaches();
       Assert.Equal("4000", ((Record)Node.GetNode(sales.NodeId).Entity).RecordCode01);
