@@ -188,8 +188,9 @@ namespace Dalrilia.Model
             foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy))
             {
                 // Properties whose names contain "Item" are skipped so that indexers, which are
-                // compiled as Item, are never read or written without arguments.
-                if (property.CanWrite && property.CanRead && !property.Name.Contains("Item"))
+                // compiled as Item, are never read or written without arguments. Id is the key of
+                // this entity's own row and is never taken from the other.
+                if (property.CanWrite && property.CanRead && !property.Name.Contains("Item") && property.Name != nameof(Id))
                     property.SetValue(this, property.GetValue(other));
             }
         }

@@ -18,6 +18,7 @@ namespace Dalrilia.Model.Tests
       f.Settings.DecimalPlaces = 2;
       f.Settings.DefaultReceiptsMethod = NodeType.PaymentProfileData;
       f.Settings.Region = newZealand;
+      f.Settings.CurrencyCollection.DefaultIndex = 1; // the local currency of the copied list
       int id = f.NodeId.Value;
 
       Database.DropCaches();
@@ -26,6 +27,7 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(2, settings.DecimalPlaces);
       Assert.Equal(NodeType.PaymentProfileData, settings.DefaultReceiptsMethod);
       Assert.Equal("New Zealand", settings.Region.Name);
+      Assert.Equal(new[] { 1, 0 }, new[] { settings.CurrencyCollection.DefaultIndex, settings.Region.CurrencyCollection.DefaultIndex });
     }
 
     [Fact]
