@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dalrilia.DataAccessLayer;
 
 namespace Dalrilia.Model
 {
@@ -16,7 +17,8 @@ namespace Dalrilia.Model
         /// Gets the user logged in; until someone logs in, and after a log-out, the default user of
         /// ForecastTreeRoot.UserCollection (the file user its Init creates first), so forecasts
         /// always find an owner and a user group. Setting a user logs that user in, after logging
-        /// out whoever was in: the user is marked in use and its LastUsed stamped. Setting null
+        /// out whoever was in: the user is marked in use and its LastUsed stamped. A user the
+        /// database marks in use already is refused (UserAlreadyInUseException). Setting null
         /// logs out.
         /// </summary>
         public static User CurrentUser
@@ -32,6 +34,9 @@ namespace Dalrilia.Model
                 {
                     if (value == _loggedInUser)
                         return;
+
+                    if (value != null && DalriliaDb.Load(value, nameof(User.IsInUse)) && value.IsInUse)
+                        throw new UserAlreadyInUseException();
 
                     LogOut();
 

@@ -25,8 +25,16 @@ namespace Dalrilia.Model.Tests
       Assert.False(UserMaintenance.HasLoggedIn || admin.IsInUse);
 
       Database.DropCaches();
-      Assert.False(ForecastTreeRoot.UserCollection.Single(u => u.Name == "Admin").IsInUse);
+      User reread = ForecastTreeRoot.UserCollection.Single(u => u.Name == "Admin");
+      Assert.False(reread.IsInUse);
       Assert.True(UserMaintenance.UserExists(admin.Guid));
+
+      // The copy read before the reload stands for another process logging Admin in: it marks the
+      // row in use, and this process refuses the user.
+      admin.IsInUse = true;
+      Assert.Throws<Dalrilia.DataAccessLayer.UserAlreadyInUseException>(() => UserMaintenance.CurrentUser = reread);
+      Assert.False(UserMaintenance.HasLoggedIn);
+      admin.IsInUse = false;
     }
 
     [Fact]
