@@ -681,8 +681,11 @@ namespace Dalrilia.Model
                     {
                         // childrenLoaded is true when these rows come from a full subtree load,
                         // which avoids querying each child again. Root children are loaded only
-                        // one level deep.
-                        Node newNode = new Node(nodeId, nodeType, name, description, custom1, custom2, custom3, loadingTree);
+                        // one level deep. A node already read by id is attached itself, so the id
+                        // keeps one instance.
+                        Node newNode;
+                        if (!NODEID_NODE_MAP.TryGetValue(nodeId, out newNode))
+                            newNode = new Node(nodeId, nodeType, name, description, custom1, custom2, custom3, loadingTree);
                         // IsLoading stops the parent id assignment inside AddChild from being
                         // treated as a user edit.
                         newNode.IsLoading = true;

@@ -34,7 +34,7 @@ namespace Dalrilia.Model.Tests
       int count = SoftwareMaintenance.CurrentNumberOfForecasts;
       StandardForecast forecast = NewForecast();
       Assert.Equal(count + 1, SoftwareMaintenance.CurrentNumberOfForecasts);
-      Assert.IsType<IncomeRecord>(Enter<SalesSection>(forecast, "Widgets", 100m));
+      var widgets = Assert.IsType<IncomeRecord>(Enter<SalesSection>(forecast, "Widgets", 100m));
       Assert.IsType<CostsRecord>(Enter<CostsSection>(forecast, "Materials", 40m));
       Enter<OverheadsSection>(forecast, "Rent", 30m);
       forecast.CalculateAllBudgetRecords();
@@ -51,8 +51,10 @@ namespace Dalrilia.Model.Tests
         Assert.Equal(36m * 11 - 60, bank.Result.GetBalance(11));
       }
       Check(forecast);
-      int id = forecast.NodeId.Value;
+      int id = forecast.NodeId.Value, widgetsId = widgets.NodeId.Value;
       Database.DropCaches();
+      // A record read by id before its forecast is opened reads its own values.
+      Assert.Equal(100m, ((PnLRecord)Node.GetNode(widgetsId).Entity).NetProfit.GetDisplayValue(3));
       Check(Forecast.Open(Node.GetNode(id)));
     }
 
