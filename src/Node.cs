@@ -1239,14 +1239,12 @@ namespace Dalrilia.Model
         }
         public static void ClearCache()
         {
-            // The root is rebuilt before the map is cleared, so the fresh root is not left in the
-            // cache afterwards. GetNode on the root id will load a second instance, and that
-            // instance still equals ROOT by id.
-            InitRoot();
+            // The root is rebuilt after the map is cleared, so GetNode on the root id finds it.
             lock (NODEID_NODE_MAP)
             {
                 NODEID_NODE_MAP.Clear();
             }
+            InitRoot();
         }
 
         public override bool Equals(object obj)

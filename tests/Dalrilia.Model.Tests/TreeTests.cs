@@ -25,6 +25,7 @@ namespace Dalrilia.Model.Tests
       Assert.Contains(Node.ROOT.Children, n => n.Id == forecastId);
 
       Node.GetNode(forecastId).ForecastEntity.Delete();
+      Assert.DoesNotContain(Node.ROOT.Children, n => n.Id == forecastId);
       Database.DropCaches();
       Assert.DoesNotContain(Node.ROOT.Children, n => n.Id == forecastId);
     }
