@@ -991,6 +991,9 @@ namespace Dalrilia.Model
             // The node is detached from its current parent before ParentNodeId changes, because
             // Sliblings follows ParentNodeId.
             this.ParentNode.Children.RemoveAt(OldIndex);
+            // The new parent's children are read before this node's row moves into it, so a
+            // folder loaded only now does not list the node a second time.
+            LoadTree(parentNode);
             this.ParentNodeId = parentNode.NodeId;
             parentNode.Children.Insert(0, this);
 
@@ -1078,7 +1081,8 @@ namespace Dalrilia.Model
                 for (int i = oldIndex; i < Sliblings.Count; i++)
                     Sliblings[i].SaveOrderIndex();
 
-                //modify new parent
+                //modify new parent (its children read before this node's row moves into it)
+                LoadTree(Sliblings[oldIndex]);
                 ParentNodeId = Sliblings[oldIndex].NodeId;
                 Sliblings.Insert(0, this);
                 DalriliaDb.Save(this);

@@ -39,11 +39,10 @@ namespace Dalrilia.Model.Tests
       Folder folder = sales.AddFolder("F");
       string Order(Node parent) => string.Join(",", parent.Children.Where(n => n.Entity is Record || n.Entity is Folder).Select(n => n.Name));
       Assert.Equal("F,A,B", Order(sales.Node));
-      Assert.Equal("", Order(folder.Node)); // the tree shows the empty folder
 
       a.Node.MoveUp();
       Assert.Equal("A,F,B", Order(sales.Node));
-      // Indenting puts the record into the sibling below it, outdenting puts it back after that sibling.
+      // Indenting puts the record into the sibling below it (a folder not shown yet), outdenting puts it back after that sibling.
       a.Node.LevelDown();
       Assert.Equal("F,B", Order(sales.Node));
       Assert.Equal("A", Order(folder.Node));
@@ -52,10 +51,12 @@ namespace Dalrilia.Model.Tests
       Assert.Equal("F,A,B", Order(sales.Node));
 
       Assert.Equal(new[] { sales.Node, folder.Node }, b.Node.GetValidParents());
-      b.Node.MoveRecordTo(folder.Node);
+      Folder other = sales.AddFolder("G");
+      b.Node.MoveRecordTo(other.Node);
+      Assert.Equal("B", Order(other.Node));
       Database.DropCaches();
       Node section = Node.GetNode(sales.NodeId), reread = section.Children[0];
-      Assert.Equal("F,A", Order(section));
+      Assert.Equal("G,F,A", Order(section));
       Assert.Equal("B", Order(reread));
     }
   }
