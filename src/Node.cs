@@ -524,9 +524,9 @@ namespace Dalrilia.Model
         public static IEnumerable<Node> GetNodesOfType(int? parentNodeId, params NodeType[] nodetypes)
         {
             return from n in NODEID_NODE_MAP.Values
-                   where nodetypes.Contains(n.NodeType) //n.NodeType belongs to item selected
-                           || (nodetypes.Contains(n.NodeTypeCategory) //although node itself does not have a valid type, but parent is not null and parent is being searched for
-                              && n.ParentNodeIds.Contains(parentNodeId)) //n.NodeType belongs to item selected
+                   where (nodetypes.Contains(n.NodeType) //n.NodeType belongs to item selected
+                           || nodetypes.Contains(n.NodeTypeCategory)) //although node itself does not have a valid type, its category is being searched for
+                              && n.ParentNodeIds.Contains(parentNodeId) //n lies under the given parent
                    orderby n.Name
                    select n;
         }

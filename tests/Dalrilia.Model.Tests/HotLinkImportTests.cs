@@ -63,6 +63,10 @@ namespace Dalrilia.Model.Tests
       string path = Workbook(new[] { 0m, 0m }, new[] { 0m, 200m });
       File.Copy(path, source.DataSource, true);
       File.SetLastWriteTime(source.DataSource, DateTime.Now.AddMinutes(1));
+      // Opening another forecast leaves this one's hot links as they are.
+      NewSales(out var other);
+      Forecast.Open(other.Node);
+      Assert.Equal(120m, sales.NetProfit[0]);
       sales.Forecast.RefreshAllHotlinks();
       Assert.Equal(new[] { 200m, 0m }, new[] { sales.NetProfit[0], sales.NetProfit[1] });
     }
