@@ -153,8 +153,9 @@ namespace Dalrilia.Model.Tests
       currency.SetAllFromDisplay(2m, 0, 11);
       export.CurrencyNodeId = currency.NodeId;
       f.Calculate();
-      Assert.Equal(100m, export.NetProfit[currency, f.CurrentBudget][0]);
-      Assert.Equal(50m, export.NetProfit[f.LocalCurrency, f.CurrentBudget][0]);
+      // The entered figures are kept as entered, now in dollars: 50 dollars are 25 pounds at 2 to the pound.
+      Assert.Equal(50m, export.NetProfit[currency, f.CurrentBudget][0]);
+      Assert.Equal(25m, export.NetProfit[f.LocalCurrency, f.CurrentBudget][0]);
       Assert.Equal(new[] { export.NodeId.Value }, DalriliaDb.GetRecordNodeIdsByCurrency(currency.Node));
     }
   }
