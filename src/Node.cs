@@ -524,9 +524,9 @@ namespace Dalrilia.Model
         public static IEnumerable<Node> GetNodesOfType(int? parentNodeId, params NodeType[] nodetypes)
         {
             return from n in NODEID_NODE_MAP.Values
-                   where nodetypes.Contains(n.NodeType) //n.NodeType belongs to item selected
-                           || (nodetypes.Contains(n.NodeTypeCategory) //although node itself does not have a valid type, but parent is not null and parent is being searched for
-                              && n.ParentNodeIds.Contains(parentNodeId)) //n.NodeType belongs to item selected
+                   where (nodetypes.Contains(n.NodeType) //n.NodeType belongs to item selected
+                           || nodetypes.Contains(n.NodeTypeCategory)) //although node itself does not have a valid type, its category is being searched for
+                              && n.ParentNodeIds.Contains(parentNodeId) //n lies under the given parent
                    orderby n.Name
                    select n;
         }
@@ -681,8 +681,11 @@ namespace Dalrilia.Model
                     {
                         // childrenLoaded is true when these rows come from a full subtree load,
                         // which avoids querying each child again. Root children are loaded only
-                        // one level deep.
-                        Node newNode = new Node(nodeId, nodeType, name, description, custom1, custom2, custom3, loadingTree);
+                        // one level deep. A node already read by id is attached itself, so the id
+                        // keeps one instance.
+                        Node newNode;
+                        if (!NODEID_NODE_MAP.TryGetValue(nodeId, out newNode))
+                            newNode = new Node(nodeId, nodeType, name, description, custom1, custom2, custom3, loadingTree);
                         // IsLoading stops the parent id assignment inside AddChild from being
                         // treated as a user edit.
                         newNode.IsLoading = true;
@@ -988,6 +991,9 @@ namespace Dalrilia.Model
             // The node is detached from its current parent before ParentNodeId changes, because
             // Sliblings follows ParentNodeId.
             this.ParentNode.Children.RemoveAt(OldIndex);
+            // The new parent's children are read before this node's row moves into it, so a
+            // folder loaded only now does not list the node a second time.
+            LoadTree(parentNode);
             this.ParentNodeId = parentNode.NodeId;
             parentNode.Children.Insert(0, this);
 
@@ -1075,7 +1081,8 @@ namespace Dalrilia.Model
                 for (int i = oldIndex; i < Sliblings.Count; i++)
                     Sliblings[i].SaveOrderIndex();
 
-                //modify new parent
+                //modify new parent (its children read before this node's row moves into it)
+                LoadTree(Sliblings[oldIndex]);
                 ParentNodeId = Sliblings[oldIndex].NodeId;
                 Sliblings.Insert(0, this);
                 DalriliaDb.Save(this);
@@ -1236,14 +1243,12 @@ namespace Dalrilia.Model
         }
         public static void ClearCache()
         {
-            // The root is rebuilt before the map is cleared, so the fresh root is not left in the
-            // cache afterwards. GetNode on the root id will load a second instance, and that
-            // instance still equals ROOT by id.
-            InitRoot();
+            // The root is rebuilt after the map is cleared, so GetNode on the root id finds it.
             lock (NODEID_NODE_MAP)
             {
                 NODEID_NODE_MAP.Clear();
             }
+            InitRoot();
         }
 
         public override bool Equals(object obj)

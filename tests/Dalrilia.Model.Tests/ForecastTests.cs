@@ -34,7 +34,7 @@ namespace Dalrilia.Model.Tests
       int count = SoftwareMaintenance.CurrentNumberOfForecasts;
       StandardForecast forecast = NewForecast();
       Assert.Equal(count + 1, SoftwareMaintenance.CurrentNumberOfForecasts);
-      Assert.IsType<IncomeRecord>(Enter<SalesSection>(forecast, "Widgets", 100m));
+      var widgets = Assert.IsType<IncomeRecord>(Enter<SalesSection>(forecast, "Widgets", 100m));
       Assert.IsType<CostsRecord>(Enter<CostsSection>(forecast, "Materials", 40m));
       Enter<OverheadsSection>(forecast, "Rent", 30m);
       forecast.CalculateAllBudgetRecords();
@@ -51,8 +51,10 @@ namespace Dalrilia.Model.Tests
         Assert.Equal(36m * 11 - 60, bank.Result.GetBalance(11));
       }
       Check(forecast);
-      int id = forecast.NodeId.Value;
+      int id = forecast.NodeId.Value, widgetsId = widgets.NodeId.Value;
       Database.DropCaches();
+      // A record read by id before its forecast is opened reads its own values.
+      Assert.Equal(100m, ((PnLRecord)Node.GetNode(widgetsId).Entity).NetProfit.GetDisplayValue(3));
       Check(Forecast.Open(Node.GetNode(id)));
     }
 
@@ -233,6 +235,13 @@ namespace Dalrilia.Model.Tests
       var savings = (BankAccountRecord)Section<BankAccountsSection>(forecast).AddRecord("Savings");
       sales.BankNodeId = savings.NodeId;
       Assert.Equal(new[] { 0m, 100m }, new[] { forecast.MainBankAccount.TotalReceipts.Result[1], savings.TotalReceipts.Result[1] });
+
+      // A currency chosen on the record just added is the one its values are entered in.
+      Currency dollar = forecast.Settings.CurrencyCollection.AddItem();
+      var exports = (PnLRecord)Section<SalesSection>(forecast).AddRecord("Exports");
+      exports.CurrencyNodeId = dollar.NodeId;
+      exports.NetProfit.SetValueFromDisplay(0, 100m);
+      Assert.Equal(100m, exports.NetProfit[dollar, forecast.CurrentBudget][0]);
 
       sales.RecordCode01 = "4000";
       Database.DropCaches();
