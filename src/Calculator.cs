@@ -2045,11 +2045,11 @@ namespace Dalrilia.Model
 
             switch (depreciationMethod)
             {
-                case NodeType.ReducingBalance:
+                case NodeType.DiminishingValue:
                     numberOfDaysPerPeriod = depreciable.Forecast.PeriodsPerCycle;
                     break;
 
-                case NodeType.ReducingBalanceMonthlyPeriods:
+                case NodeType.DiminishingMonthly:
                     numberOfDaysPerPeriod = depreciable.Forecast.PeriodsPerYear / 12;
                     break;
 
@@ -2070,7 +2070,7 @@ namespace Dalrilia.Model
                 decimal depreciationable = -Asset;
               
                 // Reducing balance depreciation method - (in this Asset these all end up being the same methods however i broke them up incase the rules change)
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     depreciation[i] = depreciationable * depreciationPercentage[i] / (decimal)depreciable.Forecast.PeriodsPerYear;
                 }
@@ -2080,7 +2080,7 @@ namespace Dalrilia.Model
                 }
 
                 // Retain the depreciation value for the next period
-                if (depreciationMethod == NodeType.ReducingBalanceMonthlyPeriods)
+                if (depreciationMethod == NodeType.DiminishingMonthly)
                 {
                     Asset += depreciation[i];
                 }
@@ -2126,7 +2126,7 @@ namespace Dalrilia.Model
                 // depreciation @33% weekly depr is depreciated by 12000 * 33%  /52 = $76.92
                 // Over 12 months, assuming the asset always remains the same value forever
                 // $76.92 * 52 weeks * (1/12 of a year) = $333
-                case NodeType.ReducingBalance:
+                case NodeType.DiminishingValue:
                     boondown = true;
                     // As weekly periods are sometimes default 365.25 eg. 364.25/12 = 30.35 
                     // The next depreciation amount here cannot be worked out if report is set monthly, as it
@@ -2134,7 +2134,7 @@ namespace Dalrilia.Model
                     depreciationAmountReqd = depreciable.Forecast.PeriodsPerCycle;
                     break;
 
-                case NodeType.ReducingBalanceMonthlyPeriods:
+                case NodeType.DiminishingMonthly:
                     boondown = true;
                     depreciationAmountReqd = depreciable.Forecast.PeriodsPerYear / 12; // This works out the next depreciation amout by the periods required
                     break;
@@ -2159,7 +2159,7 @@ namespace Dalrilia.Model
                 decimal adjustOA = sale[i] - assetsSold[i] - assetsAdded[i]; // Adjust the original asset sold or bought
                 totalOriginalAsset += originalAsset[i];
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i > 0 & mangain)
                     {
@@ -2215,7 +2215,7 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        if (depreciationMethod == NodeType.ReducingBalance && adjustOA > 0)
+                        if (depreciationMethod == NodeType.DiminishingValue && adjustOA > 0)
                         {
                             gainLossTotal += adjustOA;
                         }
@@ -2231,7 +2231,7 @@ namespace Dalrilia.Model
                     gainLossTotal = decimal.Zero;
                 }
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i <= depreciable.Forecast.CurrentActualsIndex && depreciable.Forecast.ActualsStarted)
                     {
@@ -2362,7 +2362,7 @@ namespace Dalrilia.Model
                 decimal adjustOA = sale[i] - assetsSold[i] - assetsAdded[i]; // Adjust the original asset sold or bought
                 totalOriginalAsset += originalAsset[i];
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i > 0 & mangain)
                     {
@@ -2411,7 +2411,7 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        if (depreciationMethod == NodeType.ReducingBalance && adjustOA > 0)
+                        if (depreciationMethod == NodeType.DiminishingValue && adjustOA > 0)
                         {
                             gainLossTotal += adjustOA;
                         }
@@ -2426,7 +2426,7 @@ namespace Dalrilia.Model
                     gainLossTotal = decimal.Zero;
                 }
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i <= depreciable.Forecast.CurrentActualsIndex && depreciable.Forecast.ActualsStarted)
                     {

@@ -37,9 +37,9 @@ namespace Dalrilia.Model
         /// </summary>
         public override IEnumerable<Common.NodeType> ValidDerivationTypes => new Common.NodeType[] {
             Common.NodeType.NotDerived,
-            Common.NodeType.DepreciationWDVFixedAssets,
-            Common.NodeType.DepreciationStraightLineFixedAssets,
-            Common.NodeType.DepreciationDiminishingValueFixedAssets,
+            Common.NodeType.DiminishingMonthly,
+            Common.NodeType.StraightLine,
+            Common.NodeType.DiminishingValue,
             Common.NodeType.ManuallyEntered
         };
 

@@ -46,6 +46,12 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       Assert.Equal(-100m, f.ProfitAndLossRecord.FormulaData.Result[0]);
       Assert.Equal(900m, QuarterEnd(f, NodeType.BalanceSheet, "Van"));
+      // A diminishing method chosen on the record takes 30% a year of what is left each month (60, 58.5, 57.04 in whole units).
+      f.Settings.DefaultDepreciationPercent = 0.3m;
+      var car = (FixedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Car", NodeType.FixedAssetRecord);
+      car.Depreciation.DerivationType = NodeType.DiminishingMonthly;
+      car.AssetsAdded.SetValueFromDisplay(0, -2400m);
+      Assert.Equal(new[] { -60m, -59m, -57m }, new[] { car.Depreciation[0], car.Depreciation[1], car.Depreciation[2] });
     }
   
     [Fact]
