@@ -120,7 +120,7 @@ namespace Dalrilia.Model
 
 		public virtual IEnumerable<NodeType> ReceivableDerivationTypes {
 			get {
-				return new NodeType[] { NodeType.Manual, NodeType.FromCashFlow, NodeType.PandL };
+				return new NodeType[] { NodeType.ManuallyEntered, NodeType.DaysCredit, NodeType.PandL };
 			}
 		}
 

@@ -52,6 +52,14 @@ namespace Dalrilia.Model.Tests
       car.Depreciation.DerivationType = NodeType.DiminishingMonthly;
       car.AssetsAdded.SetValueFromDisplay(0, -2400m);
       Assert.Equal(new[] { -60m, -59m, -57m }, new[] { car.Depreciation[0], car.Depreciation[1], car.Depreciation[2] });
+      // Purchases are paid and sales received a month later with sales tax; the gain on sale is in the net profit.
+      car.AssetsSold.SetValueFromDisplay(3, 700m);
+      car.GainLossOnSale.SetValueFromDisplay(3, 100m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { -1440m, -2880m, 840m }, new[] { asset.GrossPayments[1], car.GrossPayments[1], car.GrossReceipts[4] });
+      Assert.Equal(new[] { -4320m, 840m }, new[] { f.MainBankAccount.TotalPayments.Result[1], f.MainBankAccount.TotalReceipts.Result[4] });
+      Assert.Equal(asset.Depreciation[3] + car.Depreciation[3] + 100m, f.ProfitAndLossRecord.FormulaData.Result[3]);
     }
   
     [Fact]
