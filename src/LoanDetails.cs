@@ -1177,7 +1177,7 @@ namespace Dalrilia.Model
             // A loan taken or financed (balance-sheet display) has every series sign-flipped, so
             // the drawdown is received, payments are paid and the balance is held negative as a
             // liability. A loan made keeps the raw signs, where the lent balance is positive.
-            int sign = Display == Display.BalanceSheet ? -1 : 1;
+            int sign = Loan.LoanBalanceDisplay == Display.BalanceSheet ? -1 : 1;
             Loan.LoanCapitalIn.Copy(xLoanCapitalOut.Multiply(-sign));
 
             Loan.Interest.Copy(xInterest.Multiply(sign));

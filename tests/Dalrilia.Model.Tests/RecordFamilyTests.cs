@@ -83,6 +83,11 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 24000m, 21934m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
       Assert.Equal(-120m, f.ProfitAndLossRecord.FormulaData.Result[1]);
       Assert.Equal(1066.19, Math.Round(Calculator.TermPayment(12000m, 0.01m, 12), 2));
+      // A financed asset's loan is taken: it pays for the asset, so the bank pays only the sales tax, then the repayments.
+      var truck = (FinancedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Truck", NodeType.FinancedAssetRecord);
+      truck.LoanDetails.LoanBalance = 6000m; truck.LoanDetails.Term = 12;
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { 6000m, -500m, -1200m, -500m }, new[] { truck.LoanCapitalIn[0], truck.LoanCashOut[1], truck.GrossPayments[0], truck.GrossPayments[1] });
 
       int id = loan.LoanDetails.NodeId.Value;
       Database.DropCaches();
