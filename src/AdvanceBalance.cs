@@ -14,9 +14,9 @@ namespace Dalrilia.Model
         {
             get
             {
-                yield return NodeType.AdvancePayment;
+                yield return NodeType.ManuallyEntered;
                 yield return NodeType.BalanceRetention;
-                yield return NodeType.DebtorsSales;
+                yield return NodeType.AsPercentageOfAllTradeDebtors;
                 yield return NodeType.GoodsAndServicesTax;
                 yield return NodeType.SubForecast;
             }

@@ -1634,7 +1634,7 @@ namespace Dalrilia.Model
 
             decimal sumLoanFinanceChargeAndInterestForCurrentPeriod = decimal.Zero;
 
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 // Charges are taken from the previous period, so a period's financing costs hit
                 // the bank one period later.
@@ -1659,7 +1659,7 @@ namespace Dalrilia.Model
 
             int prevPeriodIndex = i - 1;
 
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 // If we are on the main bank account, add any interest for any finance records in here, as this is the account payments are made from
                 if (prevPeriodIndex >= ((FinancingRecord)node.ForecastEntity).FinanceCharges[currency, budget].StartIndex) // Make sure we are not going to try and read a period that is before the index
@@ -1679,7 +1679,7 @@ namespace Dalrilia.Model
             TempValueList receipts = new TempValueList(originalReceipts);
 
             //       This accounts for finance record drawings that should be now be deducted from the receipts, so they are not counted twice. The amounts may be external to the bank
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 FinancingRecord financingRecord = (FinancingRecord)node.ForecastEntity;
 
@@ -1707,7 +1707,7 @@ namespace Dalrilia.Model
 
             TempValueList payments = new TempValueList(originalPayments);
 
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 FinancingRecord financingRecord = (FinancingRecord)node.ForecastEntity;
 

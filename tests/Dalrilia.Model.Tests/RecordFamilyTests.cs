@@ -136,6 +136,7 @@ namespace Dalrilia.Model.Tests
       var factor = (FinancingRecord)Section<FactoringSection>(f).AddRecord("Factor", NodeType.FinancingRecord);
       // An advance is held as a negative (owed) balance.
       factor.AdvanceBalance.SetValueFromDisplay(0, -1000m);
+      ((FinanceInterest)factor.Interest).CalculateOverdraftInterest.InterestRate.SetAllFromDisplay(12m, 0, 11);
 
       Assert.Equal(1000m, factor.GrossReceipts[0]);
       Assert.Equal(-1000m, factor.LoanBalance.GetBalance(0));
@@ -143,6 +144,16 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(0m, factor.LoanBalance.GetBalance(1));
       f.CalculateAllBudgetRecords();
       Assert.Equal(new[] { 1000m, 0m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
+      // A month's interest at 12% on the advance is a cost in February, paid in March.
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { -10m, -10m }, new[] { f.ProfitAndLossRecord.FormulaData.Result[1], f.MainBankAccount.BankBalance.Result.GetBalance(2) });
+      // An advance of 80% of the trade debtors (1,200 owed of each month's sales).
+      ((PnLRecord)Section<SalesSection>(f).AddRecord("Widgets")).NetProfit.SetAllFromDisplay(1000m, 0, 11);
+      var debtors = (FinancingRecord)Section<FactoringSection>(f).AddRecord("Debtors factor", NodeType.FinancingRecord);
+      debtors.AdvanceBalance.DerivationType = NodeType.AsPercentageOfAllTradeDebtors;
+      ((AsPercentageOfAllTradeDebtors)debtors.AdvanceBalance.Derivation).Percentage.SetAllFromDisplay(80m, 0, 11);
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { -960m, 960m }, new[] { debtors.AdvanceBalance[0], debtors.GrossReceipts[0] });
     }
   
     [Fact]
