@@ -659,7 +659,7 @@ namespace Dalrilia.Model
                             // written.
                             obsoleteStockWriteOff[i] = Math.Round(-initAmt * obsoleteStockPercentage[i], decimalPlaces);
                             writeOffValue[i] = obsoleteStockWriteOff[i];
-                            stockBalance[i] = stockUsage[i] - addToStock[i] + writeOffValue[i];
+                            stockBalance[i] = stockUsage[i] - addToStock[i] + writeOffValue[i] + daysOnHand[i] * pricePerUnit[i] * -1;
                             initAmt += stockBalance[i];
                         }
                     }

@@ -90,7 +90,7 @@ namespace Dalrilia.Model
 	public class NetProfitAfterTax : ForecastQueryBudgetData
 	{
 		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
-			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.TotalIncomeTax, NodeType.Depreciation, NodeType.GainLossOnSale};
+			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.TotalIncomeTax, NodeType.Depreciation, NodeType.GainLossOnSale, NodeType.StockUsage};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 

@@ -255,8 +255,8 @@ namespace Dalrilia.Model
             int first = StockUnitsOnHand.StartIndex;
             int end = StockUnitsOnHand.EndIndex;
 
-            // Gathers stock units from every referencing record, negated. All of them count as
-            // sold; only FromStockOnHand users go to the profit transfer.
+            // Gathers stock units from every referencing record. All of them count as sold; only
+            // FromStockOnHand users go to the profit transfer.
             foreach (Node node in GetReferenceNodes())
             {
                 if (node.Entity is IUseStockOnHandUnits)
@@ -264,7 +264,7 @@ namespace Dalrilia.Model
                     IUseStockOnHandUnits r = (IUseStockOnHandUnits)node.Entity;
 
                     Derivable usageOfRecord = new TempValueList(Forecast);
-                    usageOfRecord.Copy(r.StockUnits).Multiply(-1);
+                    usageOfRecord.Copy(r.StockUnits);
 
                     dUsageRecords.Add(usageOfRecord);
 

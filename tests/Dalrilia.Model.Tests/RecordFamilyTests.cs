@@ -171,6 +171,21 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(50m, stock.PricePerUnit[0]);
       Assert.Equal(500m, stock.StockBalance.GetBalance(0));
       Assert.Equal(500m, QuarterEnd(f, NodeType.BalanceSheet, "Widgets"));
+      // Five units sold from stock on hand leave five, worth 250.
+      var sales = (PnLRecord)Section<SalesSection>(f).AddRecord("Widget sales");
+      sales.NetProfit.DerivationType = NodeType.FromStockOnHand;
+      var fromStock = (FromStockOnHand)sales.NetProfit.Derivation;
+      fromStock.Selection.GetReferenceTo(stock.Node).IsSelected = true;
+      fromStock.StockUnits.SetValueFromDisplay(0, 5m);
+      fromStock.Price.SetValueFromDisplay(0, 80m);
+      // Bought-in stock: 500 added, 200 used (held negative, as a cost) reaches the net profit.
+      var parts = (StockRecord)Section<CostsSection>(f).AddRecord("Parts", NodeType.StockRecord);
+      parts.AddToStock.SetValueFromDisplay(0, 500m);
+      parts.StockUsage.SetValueFromDisplay(0, -200m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 5m, 250m, 300m }, new[] { stock.StockUnitsOnHand.GetBalance(0), stock.StockBalance.GetBalance(0), parts.StockBalance.GetBalance(0) });
+      Assert.Equal(400m - 200m, f.ProfitAndLossRecord.FormulaData.Result[0]);
     }
   
     [Fact]
