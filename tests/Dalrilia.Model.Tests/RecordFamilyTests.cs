@@ -127,6 +127,17 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(wages.PAYE[0], f.PAYERecord.PayableBalance.GetChild<OtherCreditors>().Result.GetBalance(0));
       Assert.Equal(wages.PAYE[2], QuarterEnd(f, NodeType.BalanceSheet, f.PAYERecord.Name));
       Assert.Equal(new[] { wages.NetWages[0], -4000m }, new[] { f.MainBankAccount.TotalPayments.Result[0], f.MainBankAccount.TotalPayments.Result[1] });
+      // Rates in thirds and sevenths leave long fractions on the wage lines; the bank still sums them.
+      var weekly = group.EmployeeCollection.AddItem();
+      weekly.NumberOfEmployees = 11;
+      weekly.GrossWagesRateFrequency = Frequency.Weekly;
+      weekly.SetCycleRateFromDisplay(0, 10000m / 7m);
+      employee.NumberOfEmployees = 5;
+      employee.SetCycleRateFromDisplay(0, 10000m / 3m);
+      f.CalculateBonuses();
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(Math.Round(wages.NetWages[2] + f.PAYERecord.GrossCashFlow[2], 10), f.MainBankAccount.TotalPayments.Result[2]);
     }
   
     [Fact]

@@ -46,14 +46,14 @@ namespace Dalrilia.DataAccessLayer
             + " WHERE NOT EXISTS (SELECT 1 FROM \"Node\" c JOIN \"BudgetResult\" br ON br.\"NodeId\" = c.\"Id\" WHERE c.\"ParentNodeId\" = sub.\"Id\")"
             + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
             + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded)))"
-            + " SELECT v.\"Index\", SUM(v.\"Value\") FROM results JOIN \"NodeValue\" v ON v.\"NodeId\" = results.\"Id\""
+            + " SELECT v.\"Index\", ROUND(SUM(v.\"Value\"), 10) FROM results JOIN \"NodeValue\" v ON v.\"NodeId\" = results.\"Id\""
             + " WHERE v.\"Index\" >= @from AND v.\"Index\" <= @to"
             + " AND (@sign::integer IS NULL OR (@sign::integer > 0 AND v.\"Value\" > 0) OR (@sign::integer < 0 AND v.\"Value\" < 0) OR @sign::integer = 0)"
             + " GROUP BY v.\"Index\"";
 
         // The same over the consolidated store (ConsolidatedResult; null ids are stored as 0).
         private const string CONSOLIDATED_CELLS =
-            "SELECT c.\"Index\", SUM(c.\"Value\") FROM \"ConsolidatedResult\" c"
+            "SELECT c.\"Index\", ROUND(SUM(c.\"Value\"), 10) FROM \"ConsolidatedResult\" c"
             + " WHERE c.\"RecordNodeId\" IN (SELECT s.\"Id\" FROM unnest(@parents) p, LATERAL \"NodeSubtree\"(p) s)"
             + " AND c.\"BudgetDataType\" = ANY(@types)"
             + " AND (@currency::integer IS NULL OR c.\"CurrencyNodeId\" = @currency::integer)"
