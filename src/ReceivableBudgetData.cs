@@ -31,7 +31,7 @@ namespace Dalrilia.Model
                 // Records that define their own receivable types replace the fixed list entirely.
                 if (Record is ReceivableDerivable)
                     return ((ReceivableDerivable)Record).ReceivableDerivationTypes;
-                return new NodeType[] { NodeType.FormulaData, NodeType.InvoiceAmount, NodeType.RepeatingInvoice };
+                return new NodeType[] { NodeType.FormulaData, NodeType.ManuallyEntered, NodeType.RepeatingInvoice };
             }
         }
 

@@ -87,6 +87,7 @@ public class StandardForecast : Forecast, WhatIfable, INode
         new FactoringSection(this) { Name = "Factoring" };
         new LoansSection(this) { Name = "Loans" };
         new OtherAssetsLiabilitiesSection(this) { Name = "Other Assets/Liabilities" };
+        new JournalSection(this) { Name = "Journals" };
         new CapitalAccountsSection(this) { Name = "Capital Accounts" };
         new MemoRecordsSection(this) { Name = "Memo Records" };
         new AssumptionsSection(this) { Name = "Assumptions" };

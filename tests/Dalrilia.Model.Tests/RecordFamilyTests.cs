@@ -279,6 +279,12 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-1200m, creditor.Asset.Result.GetBalance(11));
       Assert.Equal(1200m, f.MainBankAccount.BankBalance.Result.GetBalance(11));
       Assert.Equal(-300m, QuarterEnd(f, NodeType.BalanceSheet, "Deposits held"));
+      // Lines may be entered by hand, and journals have their own section: 500 shown paid out is a debit.
+      var journal = (OtherCreditorDebtorRecord)Section<JournalSection>(f).AddRecord("Accrual", NodeType.JournalRecord);
+      journal.CapitalIn.DerivationType = NodeType.ManuallyEntered;
+      journal.CapitalIn.SetValueFromDisplay(0, 500m);
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { -500m, 500m }, new[] { journal.CapitalIn[0], journal.Asset.Result.GetBalance(0) });
     }
   
     [Fact]
