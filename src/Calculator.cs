@@ -1801,7 +1801,7 @@ namespace Dalrilia.Model
                 Result transferInOutResult = bankRecord.PayOutInterest[currency, budget];
 
                 // If we are on the main bank account, sum the value from all the child accounts
-                if (bankRecord.BankAccount != forecast.MainBankAccount)
+                if (bankRecord != forecast.MainBankAccount)
                 {
                     if (bankRecord.AllowPayOutInterest)
                     {

@@ -114,6 +114,12 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 120m, 1m, 121m }, new[] { savings.TotalReceipts.Result[1], savings.BankCreditInterest.Result[1], savings.BankBalance.Result.GetBalance(1) });
       Assert.Equal(0m, f.MainBankAccount.TotalReceipts.Result[1]);
       Assert.Equal(new[] { sales.NodeId.Value }, DalriliaDb.GetBankAccountRecordIds(savings.NodeId));
+      // Interest paid out leaves the savings account and reaches the main account.
+      savings.GetChild<PayOutInterestOption>().IsSelected = true;
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 1m, 120m }, new[] { savings.PayOutInterest.Result[1], savings.BankBalance.Result.GetBalance(1) });
+      Assert.Equal(1m, f.MainBankAccount.BankBalance.Result[1] - f.MainBankAccount.TotalReceipts.Result[1] - f.MainBankAccount.TotalPayments.Result[1]);
     }
 
     [Fact]
