@@ -107,7 +107,7 @@ namespace Dalrilia.Model
 	public class NetProfitBeforeTax : ForecastQueryBudgetData
 	{
 		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
-			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.Depreciation, NodeType.GainLossOnSale, NodeType.StockUsage};
+			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.Depreciation, NodeType.GainLossOnSale, NodeType.StockUsage, NodeType.NewProvisioning};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 

@@ -85,12 +85,12 @@ namespace Dalrilia.Model
 	}
 
 	/// <summary>
-	/// Same types as NetProfitBeforeTax plus TotalIncomeTax.
+	/// Same types as NetProfitBeforeTax plus the income tax (ProvisionalTax).
 	/// </summary>
 	public class NetProfitAfterTax : ForecastQueryBudgetData
 	{
 		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
-			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.TotalIncomeTax, NodeType.Depreciation, NodeType.GainLossOnSale, NodeType.StockUsage};
+			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.ProvisionalTax, NodeType.Depreciation, NodeType.GainLossOnSale, NodeType.StockUsage, NodeType.NewProvisioning};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 
@@ -217,7 +217,7 @@ namespace Dalrilia.Model
 	{
 		public override bool IsConsolidation => false;
 
-		public override IEnumerable<NodeType> ValidDerivationTypes => new NodeType[] { NodeType.IncomeTaxRecord, NodeType.TotalDividendAccrual2, NodeType.TotalDividendAccrualForTaxRecord, NodeType.ProvisionalTaxRecord };
+		public override IEnumerable<NodeType> ValidDerivationTypes => new NodeType[] { NodeType.ManuallyEntered, NodeType.TotalDividendAccrual2, NodeType.TotalDividendAccrualForTaxRecord, NodeType.AsPercentageOfProfit };
 
 		public ProvisionalTax(ForecastEntity parent) : base(parent) { }
 		public ProvisionalTax(Node node) : base(node) { }

@@ -1109,7 +1109,7 @@ namespace Dalrilia.Model
 		}
         public IEnumerable<Node> GetProvisionsDestinations()
         {
-            return Node.GetExistingChildNodesOfType(NodeType.AccountingBox, NodeType.ProfitAndLossRecord);
+            return Node.GetNodesOfType(NodeType.AccountingBox, NodeType.ProfitAndLossRecord);
         }
         public IEnumerable<Node> GetDepreciationDestinations()
         {

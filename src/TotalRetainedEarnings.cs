@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Dalrilia.Model
 {
     /// <summary>
-    /// Retained earnings balance, summing trading, gain or loss on sale, tax and transfer lines,
-    /// with an opening entered by the user.
+    /// Retained earnings balance, summing the profit after tax, dividends and transfer lines, with
+    /// an opening entered by the user.
     /// </summary>
     [Serializable]
     public class TotalRetainedEarnings : ForecastQueryBudgetDataEnterOpening
@@ -14,26 +15,16 @@ namespace Dalrilia.Model
         public override bool IsBalance { get { return true; } }
 
         /// <summary>
-        /// Covers both the cash and the transfer lines, plus gain or loss on sale, so this total
-        /// spans both sub totals.
+        /// Covers both the cash and the transfer lines, so this total spans both sub totals.
         /// </summary>
-        public static readonly Common.NodeType[] NodeTypes = new Common.NodeType[]
+        public static readonly Common.NodeType[] NodeTypes = NetProfitAfterTax.NodeTypes.Concat(new Common.NodeType[]
         {
-            Common.NodeType.OtherRevenue,
-            Common.NodeType.ProjectSales,
-            Common.NodeType.DirectCosts,
-            Common.NodeType.DividendsReceived,
-            Common.NodeType.AccelerometerIncome,
-            Common.NodeType.OperatingCosts,
-            Common.NodeType.BadDebtsWrittenOff,
-            Common.NodeType.GainLossOnSale,
-            Common.NodeType.TaxPaid,
             Common.NodeType.NewDividendAccrual,
             Common.NodeType.Other,
             Common.NodeType.CumulativeCashFlow,
             Common.NodeType.RETransferInOut,
             Common.NodeType.RECashInOut
-        };
+        }).ToArray();
 
         public override IEnumerable<Common.NodeType> BudgetDataToSum => NodeTypes;
 

@@ -14,16 +14,10 @@ namespace Dalrilia.Model
         {
             get
             {
-                // The trading and tax items of retained earnings; transfers are totalled in a
+                // The profit after tax of retained earnings; transfers are totalled in a
                 // separate line.
-                yield return Common.NodeType.OtherRevenue;
-                yield return Common.NodeType.ProjectSales;
-                yield return Common.NodeType.DirectCosts;
-                yield return Common.NodeType.DividendsReceived;
-                yield return Common.NodeType.AccelerometerIncome;
-                yield return Common.NodeType.OperatingCosts;
-                yield return Common.NodeType.BadDebtsWrittenOff;
-                yield return Common.NodeType.TaxPaid;
+                foreach (var nodeType in NetProfitAfterTax.NodeTypes)
+                    yield return nodeType;
                 yield return Common.NodeType.RECashInOut;
             }
         }

@@ -223,16 +223,27 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -30m, -20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
       Assert.Equal(new[] { -120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
       Assert.Equal(new[] { -200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
-      // The bank pays the dividends and the tax when they are paid; retained earnings lose the dividends declared and the tax paid.
+      // The bank pays the dividends and the tax when they are paid.
       Assert.Equal(new[] { -200m, -120m }, new[] { f.MainBankAccount.TotalPayments.Result[2], f.MainBankAccount.TotalPayments.Result[3] });
       f.CalculateAllSystemRecords(true);
-      Assert.Equal(-320m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
+      // The new provisions are charged in the net profit; retained earnings take the profit, the tax charged and the dividends declared.
+      var profit = f.ProfitAndLossRecord.FormulaData.Result;
+      Assert.Equal(100m + f.BadDebtsRecord.NewProvisioning[0] + f.ObsoleteStockRecord.NewProvisioning[0], profit[0]);
+      Assert.Equal(profit[0] + profit[1] + profit[2] + profit[3] - 120m - 200m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
       // At the end of March the tax is still owed.
       Assert.Equal(-120m, QuarterEnd(f, NodeType.BalanceSheet, f.IncomeTaxProvisionRecord.Name));
       // The setting names the tax record and renames it.
       Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
       f.Settings.IncomeTaxProvRecordName = "Tax";
       Assert.Equal("Tax", f.IncomeTaxProvisionRecord.Name);
+      Assert.Contains(f.ProfitAndLossRecord.Node, f.GetProvisionsDestinations());
+      // Tax derived as 30% of the profit before tax (February's 110: sales of 100 and the bad debts as derived).
+      var tax = f.IncomeTaxProvisionRecord.NewProvisioning;
+      tax.DerivationType = NodeType.AsPercentageOfProfit;
+      var ofProfit = (AsPercentageOfProfit)tax.Derivation;
+      ofProfit.Percentage.SetAllFromDisplay(30m, 0, 11);
+      tax.Calculate();
+      Assert.Equal(-33m, tax[1]);
     }
   
     [Fact]
