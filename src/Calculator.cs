@@ -659,7 +659,7 @@ namespace Dalrilia.Model
                             // written.
                             obsoleteStockWriteOff[i] = Math.Round(-initAmt * obsoleteStockPercentage[i], decimalPlaces);
                             writeOffValue[i] = obsoleteStockWriteOff[i];
-                            stockBalance[i] = stockUsage[i] - addToStock[i] + writeOffValue[i];
+                            stockBalance[i] = stockUsage[i] - addToStock[i] + writeOffValue[i] + daysOnHand[i] * pricePerUnit[i] * -1;
                             initAmt += stockBalance[i];
                         }
                     }
@@ -1634,7 +1634,7 @@ namespace Dalrilia.Model
 
             decimal sumLoanFinanceChargeAndInterestForCurrentPeriod = decimal.Zero;
 
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 // Charges are taken from the previous period, so a period's financing costs hit
                 // the bank one period later.
@@ -1659,7 +1659,7 @@ namespace Dalrilia.Model
 
             int prevPeriodIndex = i - 1;
 
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 // If we are on the main bank account, add any interest for any finance records in here, as this is the account payments are made from
                 if (prevPeriodIndex >= ((FinancingRecord)node.ForecastEntity).FinanceCharges[currency, budget].StartIndex) // Make sure we are not going to try and read a period that is before the index
@@ -1679,7 +1679,7 @@ namespace Dalrilia.Model
             TempValueList receipts = new TempValueList(originalReceipts);
 
             //       This accounts for finance record drawings that should be now be deducted from the receipts, so they are not counted twice. The amounts may be external to the bank
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 FinancingRecord financingRecord = (FinancingRecord)node.ForecastEntity;
 
@@ -1707,7 +1707,7 @@ namespace Dalrilia.Model
 
             TempValueList payments = new TempValueList(originalPayments);
 
-            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.Finance)).ToList())
+            foreach (Node node in forecast.Records.Where(x => (x.NodeType == NodeType.FinancingRecord)).ToList())
             {
                 FinancingRecord financingRecord = (FinancingRecord)node.ForecastEntity;
 
@@ -1801,7 +1801,7 @@ namespace Dalrilia.Model
                 Result transferInOutResult = bankRecord.PayOutInterest[currency, budget];
 
                 // If we are on the main bank account, sum the value from all the child accounts
-                if (bankRecord.BankAccount != forecast.MainBankAccount)
+                if (bankRecord != forecast.MainBankAccount)
                 {
                     if (bankRecord.AllowPayOutInterest)
                     {
@@ -2045,11 +2045,11 @@ namespace Dalrilia.Model
 
             switch (depreciationMethod)
             {
-                case NodeType.ReducingBalance:
+                case NodeType.DiminishingValue:
                     numberOfDaysPerPeriod = depreciable.Forecast.PeriodsPerCycle;
                     break;
 
-                case NodeType.ReducingBalanceMonthlyPeriods:
+                case NodeType.DiminishingMonthly:
                     numberOfDaysPerPeriod = depreciable.Forecast.PeriodsPerYear / 12;
                     break;
 
@@ -2070,7 +2070,7 @@ namespace Dalrilia.Model
                 decimal depreciationable = -Asset;
               
                 // Reducing balance depreciation method - (in this Asset these all end up being the same methods however i broke them up incase the rules change)
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     depreciation[i] = depreciationable * depreciationPercentage[i] / (decimal)depreciable.Forecast.PeriodsPerYear;
                 }
@@ -2080,7 +2080,7 @@ namespace Dalrilia.Model
                 }
 
                 // Retain the depreciation value for the next period
-                if (depreciationMethod == NodeType.ReducingBalanceMonthlyPeriods)
+                if (depreciationMethod == NodeType.DiminishingMonthly)
                 {
                     Asset += depreciation[i];
                 }
@@ -2126,7 +2126,7 @@ namespace Dalrilia.Model
                 // depreciation @33% weekly depr is depreciated by 12000 * 33%  /52 = $76.92
                 // Over 12 months, assuming the asset always remains the same value forever
                 // $76.92 * 52 weeks * (1/12 of a year) = $333
-                case NodeType.ReducingBalance:
+                case NodeType.DiminishingValue:
                     boondown = true;
                     // As weekly periods are sometimes default 365.25 eg. 364.25/12 = 30.35 
                     // The next depreciation amount here cannot be worked out if report is set monthly, as it
@@ -2134,7 +2134,7 @@ namespace Dalrilia.Model
                     depreciationAmountReqd = depreciable.Forecast.PeriodsPerCycle;
                     break;
 
-                case NodeType.ReducingBalanceMonthlyPeriods:
+                case NodeType.DiminishingMonthly:
                     boondown = true;
                     depreciationAmountReqd = depreciable.Forecast.PeriodsPerYear / 12; // This works out the next depreciation amout by the periods required
                     break;
@@ -2159,7 +2159,7 @@ namespace Dalrilia.Model
                 decimal adjustOA = sale[i] - assetsSold[i] - assetsAdded[i]; // Adjust the original asset sold or bought
                 totalOriginalAsset += originalAsset[i];
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i > 0 & mangain)
                     {
@@ -2215,7 +2215,7 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        if (depreciationMethod == NodeType.ReducingBalance && adjustOA > 0)
+                        if (depreciationMethod == NodeType.DiminishingValue && adjustOA > 0)
                         {
                             gainLossTotal += adjustOA;
                         }
@@ -2231,7 +2231,7 @@ namespace Dalrilia.Model
                     gainLossTotal = decimal.Zero;
                 }
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i <= depreciable.Forecast.CurrentActualsIndex && depreciable.Forecast.ActualsStarted)
                     {
@@ -2362,7 +2362,7 @@ namespace Dalrilia.Model
                 decimal adjustOA = sale[i] - assetsSold[i] - assetsAdded[i]; // Adjust the original asset sold or bought
                 totalOriginalAsset += originalAsset[i];
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i > 0 & mangain)
                     {
@@ -2411,7 +2411,7 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        if (depreciationMethod == NodeType.ReducingBalance && adjustOA > 0)
+                        if (depreciationMethod == NodeType.DiminishingValue && adjustOA > 0)
                         {
                             gainLossTotal += adjustOA;
                         }
@@ -2426,7 +2426,7 @@ namespace Dalrilia.Model
                     gainLossTotal = decimal.Zero;
                 }
 
-                if (depreciationMethod == NodeType.ReducingBalance || depreciationMethod == NodeType.StraightLine)
+                if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
                     if (i <= depreciable.Forecast.CurrentActualsIndex && depreciable.Forecast.ActualsStarted)
                     {

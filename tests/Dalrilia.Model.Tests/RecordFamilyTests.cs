@@ -46,6 +46,20 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       Assert.Equal(-100m, f.ProfitAndLossRecord.FormulaData.Result[0]);
       Assert.Equal(900m, QuarterEnd(f, NodeType.BalanceSheet, "Van"));
+      // A diminishing method chosen on the record takes 30% a year of what is left each month (60, 58.5, 57.04 in whole units).
+      f.Settings.DefaultDepreciationPercent = 0.3m;
+      var car = (FixedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Car", NodeType.FixedAssetRecord);
+      car.Depreciation.DerivationType = NodeType.DiminishingMonthly;
+      car.AssetsAdded.SetValueFromDisplay(0, -2400m);
+      Assert.Equal(new[] { -60m, -59m, -57m }, new[] { car.Depreciation[0], car.Depreciation[1], car.Depreciation[2] });
+      // Purchases are paid and sales received a month later with sales tax; the gain on sale is in the net profit.
+      car.AssetsSold.SetValueFromDisplay(3, 700m);
+      car.GainLossOnSale.SetValueFromDisplay(3, 100m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { -1440m, -2880m, 840m }, new[] { asset.GrossPayments[1], car.GrossPayments[1], car.GrossReceipts[4] });
+      Assert.Equal(new[] { -4320m, 840m }, new[] { f.MainBankAccount.TotalPayments.Result[1], f.MainBankAccount.TotalReceipts.Result[4] });
+      Assert.Equal(asset.Depreciation[3] + car.Depreciation[3] + 100m, f.ProfitAndLossRecord.FormulaData.Result[3]);
     }
   
     [Fact]
@@ -69,6 +83,11 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 24000m, 21934m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
       Assert.Equal(-120m, f.ProfitAndLossRecord.FormulaData.Result[1]);
       Assert.Equal(1066.19, Math.Round(Calculator.TermPayment(12000m, 0.01m, 12), 2));
+      // A financed asset's loan is taken: it pays for the asset, so the bank pays only the sales tax, then the repayments.
+      var truck = (FinancedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Truck", NodeType.FinancedAssetRecord);
+      truck.LoanDetails.LoanBalance = 6000m; truck.LoanDetails.Term = 12;
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { 6000m, -500m, -1200m, -500m }, new[] { truck.LoanCapitalIn[0], truck.LoanCashOut[1], truck.GrossPayments[0], truck.GrossPayments[1] });
 
       int id = loan.LoanDetails.NodeId.Value;
       Database.DropCaches();
@@ -108,6 +127,17 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(wages.PAYE[0], f.PAYERecord.PayableBalance.GetChild<OtherCreditors>().Result.GetBalance(0));
       Assert.Equal(wages.PAYE[2], QuarterEnd(f, NodeType.BalanceSheet, f.PAYERecord.Name));
       Assert.Equal(new[] { wages.NetWages[0], -4000m }, new[] { f.MainBankAccount.TotalPayments.Result[0], f.MainBankAccount.TotalPayments.Result[1] });
+      // Rates in thirds and sevenths leave long fractions on the wage lines; the bank still sums them.
+      var weekly = group.EmployeeCollection.AddItem();
+      weekly.NumberOfEmployees = 11;
+      weekly.GrossWagesRateFrequency = Frequency.Weekly;
+      weekly.SetCycleRateFromDisplay(0, 10000m / 7m);
+      employee.NumberOfEmployees = 5;
+      employee.SetCycleRateFromDisplay(0, 10000m / 3m);
+      f.CalculateBonuses();
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(Math.Round(wages.NetWages[2] + f.PAYERecord.GrossCashFlow[2], 10), f.MainBankAccount.TotalPayments.Result[2]);
     }
   
     [Fact]
@@ -117,6 +147,7 @@ namespace Dalrilia.Model.Tests
       var factor = (FinancingRecord)Section<FactoringSection>(f).AddRecord("Factor", NodeType.FinancingRecord);
       // An advance is held as a negative (owed) balance.
       factor.AdvanceBalance.SetValueFromDisplay(0, -1000m);
+      ((FinanceInterest)factor.Interest).CalculateOverdraftInterest.InterestRate.SetAllFromDisplay(12m, 0, 11);
 
       Assert.Equal(1000m, factor.GrossReceipts[0]);
       Assert.Equal(-1000m, factor.LoanBalance.GetBalance(0));
@@ -124,6 +155,16 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(0m, factor.LoanBalance.GetBalance(1));
       f.CalculateAllBudgetRecords();
       Assert.Equal(new[] { 1000m, 0m }, new[] { f.MainBankAccount.BankBalance.Result.GetBalance(0), f.MainBankAccount.BankBalance.Result.GetBalance(1) });
+      // A month's interest at 12% on the advance is a cost in February, paid in March.
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { -10m, -10m }, new[] { f.ProfitAndLossRecord.FormulaData.Result[1], f.MainBankAccount.BankBalance.Result.GetBalance(2) });
+      // An advance of 80% of the trade debtors (1,200 owed of each month's sales).
+      ((PnLRecord)Section<SalesSection>(f).AddRecord("Widgets")).NetProfit.SetAllFromDisplay(1000m, 0, 11);
+      var debtors = (FinancingRecord)Section<FactoringSection>(f).AddRecord("Debtors factor", NodeType.FinancingRecord);
+      debtors.AdvanceBalance.DerivationType = NodeType.AsPercentageOfAllTradeDebtors;
+      ((AsPercentageOfAllTradeDebtors)debtors.AdvanceBalance.Derivation).Percentage.SetAllFromDisplay(80m, 0, 11);
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { -960m, 960m }, new[] { debtors.AdvanceBalance[0], debtors.GrossReceipts[0] });
     }
   
     [Fact]
@@ -141,6 +182,21 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(50m, stock.PricePerUnit[0]);
       Assert.Equal(500m, stock.StockBalance.GetBalance(0));
       Assert.Equal(500m, QuarterEnd(f, NodeType.BalanceSheet, "Widgets"));
+      // Five units sold from stock on hand leave five, worth 250.
+      var sales = (PnLRecord)Section<SalesSection>(f).AddRecord("Widget sales");
+      sales.NetProfit.DerivationType = NodeType.FromStockOnHand;
+      var fromStock = (FromStockOnHand)sales.NetProfit.Derivation;
+      fromStock.Selection.GetReferenceTo(stock.Node).IsSelected = true;
+      fromStock.StockUnits.SetValueFromDisplay(0, 5m);
+      fromStock.Price.SetValueFromDisplay(0, 80m);
+      // Bought-in stock: 500 added, 200 used (held negative, as a cost) reaches the net profit.
+      var parts = (StockRecord)Section<CostsSection>(f).AddRecord("Parts", NodeType.StockRecord);
+      parts.AddToStock.SetValueFromDisplay(0, 500m);
+      parts.StockUsage.SetValueFromDisplay(0, -200m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 5m, 250m, 300m }, new[] { stock.StockUnitsOnHand.GetBalance(0), stock.StockBalance.GetBalance(0), parts.StockBalance.GetBalance(0) });
+      Assert.Equal(400m - 200m, f.ProfitAndLossRecord.FormulaData.Result[0]);
     }
   
     [Fact]
@@ -167,16 +223,27 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -30m, -20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
       Assert.Equal(new[] { -120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
       Assert.Equal(new[] { -200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
-      // The bank pays the dividends and the tax when they are paid; retained earnings lose the dividends declared and the tax paid.
+      // The bank pays the dividends and the tax when they are paid.
       Assert.Equal(new[] { -200m, -120m }, new[] { f.MainBankAccount.TotalPayments.Result[2], f.MainBankAccount.TotalPayments.Result[3] });
       f.CalculateAllSystemRecords(true);
-      Assert.Equal(-320m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
+      // The new provisions are charged in the net profit; retained earnings take the profit, the tax charged and the dividends declared.
+      var profit = f.ProfitAndLossRecord.FormulaData.Result;
+      Assert.Equal(100m + f.BadDebtsRecord.NewProvisioning[0] + f.ObsoleteStockRecord.NewProvisioning[0], profit[0]);
+      Assert.Equal(profit[0] + profit[1] + profit[2] + profit[3] - 120m - 200m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
       // At the end of March the tax is still owed.
       Assert.Equal(-120m, QuarterEnd(f, NodeType.BalanceSheet, f.IncomeTaxProvisionRecord.Name));
       // The setting names the tax record and renames it.
       Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
       f.Settings.IncomeTaxProvRecordName = "Tax";
       Assert.Equal("Tax", f.IncomeTaxProvisionRecord.Name);
+      Assert.Contains(f.ProfitAndLossRecord.Node, f.GetProvisionsDestinations());
+      // Tax derived as 30% of the profit before tax (February's 110: sales of 100 and the bad debts as derived).
+      var tax = f.IncomeTaxProvisionRecord.NewProvisioning;
+      tax.DerivationType = NodeType.AsPercentageOfProfit;
+      var ofProfit = (AsPercentageOfProfit)tax.Derivation;
+      ofProfit.Percentage.SetAllFromDisplay(30m, 0, 11);
+      tax.Calculate();
+      Assert.Equal(-33m, tax[1]);
     }
   
     [Fact]
@@ -223,6 +290,12 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-1200m, creditor.Asset.Result.GetBalance(11));
       Assert.Equal(1200m, f.MainBankAccount.BankBalance.Result.GetBalance(11));
       Assert.Equal(-300m, QuarterEnd(f, NodeType.BalanceSheet, "Deposits held"));
+      // Lines may be entered by hand, and journals have their own section: 500 shown paid out is a debit.
+      var journal = (OtherCreditorDebtorRecord)Section<JournalSection>(f).AddRecord("Accrual", NodeType.JournalRecord);
+      journal.CapitalIn.DerivationType = NodeType.ManuallyEntered;
+      journal.CapitalIn.SetValueFromDisplay(0, 500m);
+      f.CalculateAllBudgetRecords();
+      Assert.Equal(new[] { -500m, 500m }, new[] { journal.CapitalIn[0], journal.Asset.Result.GetBalance(0) });
     }
   
     [Fact]
