@@ -332,14 +332,11 @@ namespace Dalrilia.Model
 			// Operators met while bracketCount is above zero are skipped, because they belong to a
 			// group that recursion has already evaluated.
 			int bracketCount = 0;
-			if (this[i] is FormulaLeftParenthesis)
-			{
-				return result.Copy(this[i].Values);
-			}
-			else
 			if (this[i] is FormulaDataOperand || this[i] is FormulaDecimalOperand || this[i] is FormulaLeftParenthesis)
 				result.Copy(this[i].Values);
-			i++;
+			// A group's opening bracket is counted by the loop, so that its contents are skipped.
+			if (!(this[i] is FormulaLeftParenthesis))
+				i++;
 			for (; i < Count; i++)
 			{
 				if (this[i] is FormulaOperator && bracketCount <= 0)
@@ -347,20 +344,12 @@ namespace Dalrilia.Model
 					var op = (FormulaOperator)this[i];
 					if (i + 1 < Count)
 					{
-						if (this[i + 1] is FormulaLeftParenthesis)
-						{
-                            // Once a parenthesised operand is found, the combined value is
-                            // returned at once and the rest of this level is not read.
-                            return result.Copy(op.Calculate(result, GetOperatorResult(i + 1)));
-						}
-						else
-						{
-							var values = this[i + 1].Values;
-							// An operand with no values is skipped, and the running result is left
-							// unchanged.
-							if (values != null)
-								result.Copy(op.Calculate(result, values));
-						}
+						// A parenthesised operand's values are its group's result.
+						var values = this[i + 1].Values;
+						// An operand with no values is skipped, and the running result is left
+						// unchanged.
+						if (values != null)
+							result.Copy(op.Calculate(result, values));
 					}
 				}
 				else if (this[i] is FormulaLeftParenthesis)
@@ -369,6 +358,9 @@ namespace Dalrilia.Model
 				}
 				else if (this[i] is FormulaRightParenthesis)
 				{
+					// The group's own closing bracket ends it.
+					if (bracketCount == 0)
+						break;
 					bracketCount--;
 				}
 			}

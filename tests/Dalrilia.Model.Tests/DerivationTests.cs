@@ -132,6 +132,14 @@ namespace Dalrilia.Model.Tests
       fees.Calculate();
       // (100 + 100) * 0.25, with no precedence of * over +.
       Assert.Equal(50m, fees.NetProfit[5]);
+
+      // 2 * ( Widgets + 10 ) + 5: the group ends at its own bracket.
+      formula.Clear();
+      Node last = null;
+      foreach (var item in new object[] { 2m, NodeType.FormulaMultiply, NodeType.FormulaLeftParenthesis, sales, NodeType.FormulaPlus, 10m, NodeType.FormulaRightParenthesis, NodeType.FormulaPlus, 5m })
+        last = formula.AddItem(item is NodeType type ? type : item is decimal ? NodeType.FormulaDecimalOperand : NodeType.FormulaDataOperand, item, last);
+      fees.Calculate();
+      Assert.Equal(225m, fees.NetProfit[5]);
     }
 
     [Fact]
