@@ -113,19 +113,16 @@ namespace Dalrilia.Model
 
                     startIndex = forecast.CurrentActualsIndex + 1;
                 } else {
-                    // With the actuals calculation disabled, the profile is read from index 0 for
-                    // the length of the range rather than at the range's own indexes.
-                    for (int a = 0; a <= endIndex - startIndex; a++) {
+                    for (int a = startIndex; a <= endIndex; a++) {
                         divisor += profile[a];
                     }
                 }
             } else if (wagesEntity != "Wages") {
-                for (int a = 0; a <= endIndex - startIndex; a++) {
+                for (int a = startIndex; a <= endIndex; a++) {
                     divisor += profile[a];
                 }
             } else {
-                // For wages, the profile is read at the same indexes as the range being spread,
-                // and actuals are not subtracted.
+                // For wages actuals are not subtracted.
                 for (int a = startIndex; a <= endIndex; a++) {
                     divisor += profile[a];
                 }

@@ -32,12 +32,16 @@ namespace Dalrilia.Model.Tests
     public void AnAnnualTotalIsSpreadByTheDefaultProfile()
     {
       var f = Forecast();
+      f.NumberOfYears = 2;
       var sales = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Seasonal");
       var profile = f.Settings.ProfileCollection.DefaultItem;
-      for (int i = 0; i < 12; i++)
-        profile[i] = i < 6 ? 1 : 3;
+      for (int i = 0; i < 24; i++)
+        profile[i] = i < 6 || i >= 12 ? 1 : 3;
       sales.NetProfit.SetTotalFromDisplay(1200m, 0, 11);
       Assert.Equal(new[] { 50m, 150m }, new[] { sales.NetProfit[0], sales.NetProfit[11] });
+      // The second year is flat: it is divided by its own profile, not the first year's.
+      sales.NetProfit.SetTotalFromDisplay(1200m, 12, 23);
+      Assert.Equal(new[] { 100m, 100m }, new[] { sales.NetProfit[12], sales.NetProfit[23] });
     }
 
     [Fact]
