@@ -740,6 +740,10 @@ namespace Dalrilia.Model
                                 // FullGLCode exactly, ignoring case, and no summing into a single
                                 // row is done in this branch.
                                 filteredImport = currentDT.AsEnumerable().Where(importRecords => importRecords.Field<string>("GL Code") != null && importRecords.Field<string>("GL Code") != string.Empty && importRecords.Field<string>("GL Code").ToLower() == records["FullGLCode"].ToString().ToLower()).AsDataView().ToTable();
+                                foreach (DataRow item in filteredImport.Rows)
+                                {
+                                    AddRecordToUpdate(currentDT, item, int.Parse(records["ForecastNodeId"].ToString()), int.Parse(records["RecordNodeID"].ToString()));
+                                }
                             }
                             else
                             {
@@ -850,29 +854,7 @@ namespace Dalrilia.Model
                                         {
                                             if (recordCode1 != null && !String.IsNullOrEmpty(recordCode1))
                                             {
-                                                if (RecordsToUpdate.ContainsKey(forecastNodeId))
-                                                {
-                                                    var olddt = RecordsToUpdate[forecastNodeId];
-                                                    if (olddt.Select().Where(p => p.Field<string>("RecordNodeID") == recordNodeId.ToString()).Count() == 0)
-                                                    {
-                                                        olddt.Rows.Add(item.ItemArray);
-                                                        olddt.Rows[olddt.Rows.Count - 1]["RecordNodeID"] = recordNodeId;
-
-                                                        RecordsToUpdate[forecastNodeId] = olddt;
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    DataTable dt2 = new DataTable();
-                                                    foreach (DataColumn dc in currentDT.Columns)
-                                                    {
-                                                        dt2.Columns.Add(dc.ColumnName, dc.DataType);
-                                                    }
-                                                    dt2.Columns.Add("RecordNodeID");
-                                                    dt2.Rows.Add(item.ItemArray);
-                                                    dt2.Rows[0]["RecordNodeID"] = recordNodeId;
-                                                    RecordsToUpdate.Add(forecastNodeId, dt2);
-                                                }
+                                                AddRecordToUpdate(currentDT, item, forecastNodeId, recordNodeId);
                                             }
                                         }
 
@@ -951,6 +933,36 @@ namespace Dalrilia.Model
         /// Maps a record's node type to the budget-data node type that receives its imported
         /// values; types not listed give Unknown, and such records are skipped by every importer.
         /// </summary>
+        /// <summary>
+        /// Queues a matched row for the record; a record already queued keeps its first row.
+        /// </summary>
+        private void AddRecordToUpdate(DataTable currentDT, DataRow item, int forecastNodeId, int recordNodeId)
+        {
+            if (RecordsToUpdate.ContainsKey(forecastNodeId))
+            {
+                var olddt = RecordsToUpdate[forecastNodeId];
+                if (olddt.Select().Where(p => p.Field<string>("RecordNodeID") == recordNodeId.ToString()).Count() == 0)
+                {
+                    olddt.Rows.Add(item.ItemArray);
+                    olddt.Rows[olddt.Rows.Count - 1]["RecordNodeID"] = recordNodeId;
+
+                    RecordsToUpdate[forecastNodeId] = olddt;
+                }
+            }
+            else
+            {
+                DataTable dt2 = new DataTable();
+                foreach (DataColumn dc in currentDT.Columns)
+                {
+                    dt2.Columns.Add(dc.ColumnName, dc.DataType);
+                }
+                dt2.Columns.Add("RecordNodeID");
+                dt2.Rows.Add(item.ItemArray);
+                dt2.Rows[0]["RecordNodeID"] = recordNodeId;
+                RecordsToUpdate.Add(forecastNodeId, dt2);
+            }
+        }
+
         public Dalrilia.Common.NodeType GetNodeType(NodeType type)
         {
             NodeType nodetype = NodeType.Unknown;

@@ -103,8 +103,9 @@ namespace Dalrilia.Model.Tests
       wages.CalculateGrossWages();
       Assert.Equal(-2000m, wages.GrossWages[0]);
 
+      memo.Memo.SetAllFromDisplay(100m, 0, 11);
       EmployeeDetailImporter.UpdateEmployeeMemo(forecast);
-      Assert.IsType<FormulaMinus>(((FormulaData)ann.Commission.Derivation).FormulaDetails.FormulaOperands.Single());
+      Assert.Equal(100m, ann.Commission[0]);
     }
 
     [Fact]
@@ -140,6 +141,12 @@ namespace Dalrilia.Model.Tests
 
       new ImportForecastDataExcel().ImportForecastDataFromExcel(set, 1, NodeType.ForecastBudget, false);
       Assert.Equal(new[] { 0m, 120m, 50m, 5m, 0m }, Enumerable.Range(0, 5).Select(i => sales.NetProfit[i]).ToArray());
+
+      // With full GL codes a row goes to the record whose full code it carries.
+      sales.FullGLCode = "4000." + Guid.NewGuid();
+      sheet.Rows.Add(sales.FullGLCode.ToUpper(), "", "", "30", "40", "60");
+      new ImportForecastDataExcel().ImportForecastDataFromExcel(set, 1, NodeType.ForecastBudget, true);
+      Assert.Equal(new[] { 30m, 40m, 60m }, Enumerable.Range(1, 3).Select(i => sales.NetProfit[i]).ToArray());
     }
 
     [Fact]
