@@ -509,11 +509,8 @@ namespace Dalrilia.Model
                             // untouched.
                             if(formula.FormulaOperands.Count() == 0)
                             {
-                                // The memo is added as a minus operand with negated values, so the
-                                // combined effect carries the memo's values with their sign
-                                // reversed twice.
-                                formula.NegateValues = true;
-                                formula.AddItem(NodeType.FormulaMinus, memoRec, null, true);
+                                // The commission takes the memo's values.
+                                formula.AddItem(NodeType.FormulaDataOperand, memoRec, null, true);
                             }
                         }
                     }
