@@ -198,12 +198,13 @@ namespace Dalrilia.Model
 				if (IsLoading)
 					return;
 
+				// Every rate is divided by the new local currency's rates as they were, which makes
+				// the local rate 1; for example, rates 1 and 1.25 become 0.8 and 1 once the second
+				// is local.
+				var rates = new TempValueList(this[value]);
 				for (int i = 0; i < Count; i++)
 				{
-					// Every rate is divided by the new local currency's rate, which makes the
-					// local rate 1; for example, rates 1 and 1.25 become 0.8 and 1 once the second
-					// is local.
-					this[i].Divide(this[value]);
+					this[i].Divide(rates);
 				}
 
 				// A consolidation is notified only after it has finished loading, while a standard

@@ -164,6 +164,13 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(100m, export.NetProfit[currency, f.CurrentBudget][0]);
       Assert.Equal(50m, export.NetProfit[f.LocalCurrency, f.CurrentBudget][0]);
       Assert.Equal(new[] { export.NodeId.Value }, DalriliaDb.GetRecordNodeIdsByCurrency(currency.Node));
+
+      // Making USD the local currency rebases every rate by USD's 2, the currencies after it too.
+      var euro = f.Settings.CurrencyCollection.AddItem();
+      euro.SetAllFromDisplay(1.25m, 0, 11);
+      var pound = f.LocalCurrency;
+      f.Settings.CurrencyCollection.DefaultItem = currency;
+      Assert.Equal(new[] { 0.5m, 1m, 0.625m }, new[] { pound[0], currency[0], euro[0] });
     }
   }
 }
