@@ -21,13 +21,14 @@ namespace Dalrilia.Model
 		#endregion
 
 		/// <summary>
-		/// Debit-displayed lines flip the sign, so a positive sum shows as an outflow.
+		/// Lines held negative and shown positive (costs) flip the sign, so a positive sum is held
+		/// as an outflow.
 		/// </summary>
 		protected virtual int ResultSign
 		{
 			get
 			{
-				if (BudgetData.Values.Display == Display.Debit)
+				if (BudgetData.Values.Display == Display.NonPostableCredit)
 				{
 					return -1;
 				}

@@ -28,7 +28,7 @@ namespace Dalrilia.Model
 
         public virtual bool allowMultiSelect { get { return true; } }
 
-        protected virtual int ResultSign { get { return BudgetData.Values.Display == Display.Liability_Revenue ? -1 : 1; } }
+        protected virtual int ResultSign { get { return BudgetData.Values.Display == Display.NonPostableCredit ? -1 : 1; } }
 
         public virtual IEnumerable<Option> DerivationOptions { get { return new Option[] { }; } }
 

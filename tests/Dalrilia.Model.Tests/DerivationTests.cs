@@ -31,7 +31,11 @@ namespace Dalrilia.Model.Tests
       derivation.Percentage.SetAllFromDisplay(40m, 0, 11);
       derivation.Selection.GetReferenceTo(sales.Node).IsSelected = true;
       costs.Calculate();
-      Assert.Equal(new[] { 40m, 40m }, new[] { costs.NetProfit[0], costs.NetProfit[11] });
+      // Costs are held negative and shown positive; the profit falls by them.
+      Assert.Equal(new[] { -40m, -40m }, new[] { costs.NetProfit[0], costs.NetProfit[11] });
+      Assert.Equal(40m, costs.NetProfit.ConvertToDisplay(costs.NetProfit[0]));
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(60m, f.ProfitAndLossRecord.FormulaData.Result[0]);
     }
 
     [Fact]
@@ -66,7 +70,7 @@ namespace Dalrilia.Model.Tests
       costUnits.Multiplier.SetAllFromDisplay(2m, 0, 11);
       costUnits.Selection.GetReferenceTo(sales.Node).IsSelected = true;
       costs.Calculate();
-      Assert.Equal(new[] { 50m, 20m }, new[] { sales.NetProfit[4], costs.NetProfit[4] });
+      Assert.Equal(new[] { 50m, -20m }, new[] { sales.NetProfit[4], costs.NetProfit[4] });
     }
 
     [Fact]

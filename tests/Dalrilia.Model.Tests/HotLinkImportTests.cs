@@ -211,7 +211,7 @@ namespace Dalrilia.Model.Tests
 
       DataTable unmatched = new ImportForecastDataExcel().ImportCostDataFromExcel(set, 1, NodeType.ForecastBudget);
       Assert.Equal("No such record", unmatched.Rows.Cast<DataRow>().Single()[0]);
-      Assert.Equal(new[] { 0m, 20m, 30m, 0m }, Enumerable.Range(0, 4).Select(i => costs.NetProfit[i]).ToArray());
+      Assert.Equal(new[] { 0m, -20m, -30m, 0m }, Enumerable.Range(0, 4).Select(i => costs.NetProfit[i]).ToArray());
     }
   }
 }
