@@ -3,13 +3,14 @@ using Dalrilia.DataAccessLayer;
 namespace Dalrilia.Model
 {
     /// <summary>
-    /// Opening entry backed by the TradeDebtors child of the parent record, which must be a Record.
+    /// Opening entry backed by the TradeDebtorsSeparateInvoice child (the trade balance) of the parent
+    /// record, which must be a Record.
     /// </summary>
     public class TradeDebtorsOpeningEntry : OpeningEntry
     {
         public override ValueList ValueList
         {
-            get { return ((Record) ParentEntity).GetChild<TradeDebtors>(); }
+            get { return ((Record) ParentEntity).GetChild<TradeDebtorsSeparateInvoice>(); }
         }
 
         public TradeDebtorsOpeningEntry(ForecastEntity parent) : base(parent) { }

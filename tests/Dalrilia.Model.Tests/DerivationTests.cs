@@ -102,6 +102,15 @@ namespace Dalrilia.Model.Tests
       sales.Calculate();
       Assert.Equal(new[] { 500m, 500m }, new[] { sales.TradeBalance[f.LocalCurrency, f.OriginalBudget][-1], sales.TradeBalance[f.LocalCurrency, f.RollingBudget][-1] });
       Assert.Equal(new[] { 500m, 120m }, new[] { sales.GrossCashFlow[0], sales.GrossCashFlow[1] });
+
+      // A separately invoiced income record's opening debtors go into its trade balance.
+      var invoiced = Sales(f, "Invoiced", 100m);
+      invoiced.Node.NodeType = NodeType.SeparatelyInvoicedIncomeRecord;
+      var record = (SeparatelyInvoicedIncomeRecord)invoiced.Node.Entity;
+      ((TradeDebtorsOpeningEntry)record.RecordOptions.Single()).Value = 400m;
+      record.Calculate();
+      // April: 400 and four months' invoices of 120.
+      Assert.Equal(new[] { 400m, 880m }, new[] { record.TradeBalance.Result.GetBalance(-1), record.TradeBalance.Result.GetBalance(3) });
     }
 
     [Fact]
