@@ -56,9 +56,9 @@ namespace Dalrilia.Model
         #endregion
 
         /// <summary>
-        /// After the base setup, loads the default days from settings according to the balance
-        /// type: payment days for cost of goods sold and creditors, receipt days for sales and
-        /// debtors, days on hand for cash. Other types keep the base default.
+        /// After the base setup, loads the default days from settings according to the budget
+        /// data: payment days for payments, receipt days for receipts, days on hand for cash.
+        /// Other types keep the base default.
         /// </summary>
         protected override void Init() {
             base.Init();
@@ -66,13 +66,13 @@ namespace Dalrilia.Model
             if (BudgetData != null)
             {
 
-                if (BudgetData.NodeType == NodeType.CostOfGoodsSoldBalance
-                    || BudgetData.NodeType == NodeType.CreditorsBalance)
+                if (BudgetData.NodeType == NodeType.GrossPayments
+                    || BudgetData.NodeType == NodeType.GrossPaymentsGrouped)
                 {
                    Copy(Forecast.Settings.ParameterDefaultsPaymentsDaysCredit);
                 }
-                else if (BudgetData.NodeType == NodeType.SalesBalance
-                    || BudgetData.NodeType == NodeType.DebtorsBalance)
+                else if (BudgetData.NodeType == NodeType.GrossReceipts
+                    || BudgetData.NodeType == NodeType.GrossReceiptsGrouped)
                 {
                     Copy(Forecast.Settings.ParameterDefaultsReceiptsDaysCredit);
                 }

@@ -38,6 +38,9 @@ namespace ForecastExample
       forecast.ForecastStartDate = new DateTime(2027, 1, 1);
       forecast.PeriodFrequency = Frequency.Monthly;
       forecast.NumberOfYears = 1;
+      // A month's credit on receipts and payments (the region's default is 20 days).
+      forecast.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      forecast.Settings.ParameterDefaultsPaymentsDaysCredit.SetAllFromDisplay(30m, 0, 11);
 
       Enter<SalesSection>(forecast, "Widgets", 1000m);
       Enter<CostsSection>(forecast, "Materials", 400m);

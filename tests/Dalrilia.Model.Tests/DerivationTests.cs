@@ -9,7 +9,14 @@ namespace Dalrilia.Model.Tests
   [Collection("Database")]
   public class DerivationTests
   {
-    private static StandardForecast Forecast() => new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+    private static StandardForecast Forecast()
+    {
+      var f = new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+      // A month's credit on receipts and payments (the region's default is 20 days).
+      f.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      f.Settings.ParameterDefaultsPaymentsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      return f;
+    }
 
     private static CustomizableSection Section<T>(Forecast f) => (CustomizableSection)f.Sections.First(s => s.Entity is T).Entity;
 

@@ -17,6 +17,9 @@ namespace Dalrilia.Model.Tests
       forecast.ForecastStartDate = new DateTime(2027, 1, 1);
       forecast.PeriodFrequency = Frequency.Monthly;
       forecast.NumberOfYears = 1;
+      // A month's credit on receipts and payments (the region's default is 20 days).
+      forecast.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      forecast.Settings.ParameterDefaultsPaymentsDaysCredit.SetAllFromDisplay(30m, 0, 11);
       return forecast;
     }
 

@@ -16,6 +16,9 @@ namespace Dalrilia.Model.Tests
     public ReportTests()
     {
       f.ForecastStartDate = new DateTime(2027, 1, 1);
+      // A month's credit on receipts and payments (the region's default is 20 days).
+      f.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      f.Settings.ParameterDefaultsPaymentsDaysCredit.SetAllFromDisplay(30m, 0, 11);
       widgets = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Widgets");
       parts = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is CostsSection).Entity).AddRecord("Parts");
       widgets.NetProfit.SetAllFromDisplay(100m, widgets.NetProfit.StartIndex, widgets.NetProfit.EndIndex);

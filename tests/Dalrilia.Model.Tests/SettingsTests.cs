@@ -15,6 +15,10 @@ namespace Dalrilia.Model.Tests
     {
       var f = Forecast();
       var newZealand = ForecastTreeRoot.RegionCollection.First(r => r.Name == "New Zealand");
+      // A new record's days credit start at the settings' defaults.
+      f.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(45m, 0, 11);
+      var sales = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Widgets");
+      Assert.Equal(45m, ((ValueList)((DaysCredit)sales.GrossCashFlow.Derivation).Days)[0]);
       f.Settings.DecimalPlaces = 2;
       f.Settings.DefaultReceiptsMethod = NodeType.PaymentProfileData;
       f.Settings.Region = newZealand;
