@@ -310,8 +310,9 @@ namespace Dalrilia.Model
                                     if (budget != null && budget.NodeType == NodeType.RollingBudget)
                                     {
 
-                                        //Reset Actuals data from and futher Import actual Index
-                                        DalriliaDb.ResetActualsDataView(periodIndex, budget.NodeId, resetLowerHierarchy: true, populatePlan: false);
+                                        // Resets the actuals from the import's index on, and fills
+                                        // those periods again from the plan.
+                                        DalriliaDb.ResetActualsDataView(periodIndex, budget.NodeId, resetLowerHierarchy: true, populatePlan: true);
 
                                         foreach (DataRow records in currentdt.Rows)
                                         {
@@ -473,10 +474,10 @@ namespace Dalrilia.Model
 
         private decimal GetIntegrationResultValue(int? budgetDataNodeId, decimal result)
         {
-            // Income, other income and cost-of-sales sections are sign-flipped, and Subscription
-            // or Grants records are flipped again; a Grants record in an Income section is flipped
-            // twice and keeps its sign, e.g. 500 stays 500.
-            if (((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.SalesSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.OtherIncomeSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.CostsSection)
+            // Income, other income and costs sections (overheads among them) are sign-flipped, and
+            // Subscription or Grants records are flipped again; a Grants record in an Income
+            // section is flipped twice and keeps its sign, e.g. 500 stays 500.
+            if (((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.SalesSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.OtherIncomeSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section is CostsSection)
             {
                 result *= -1;
             }

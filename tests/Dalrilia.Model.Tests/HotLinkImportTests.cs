@@ -157,17 +157,24 @@ namespace Dalrilia.Model.Tests
       sales.RecordCode01 = "4000";
       sales.RecordCode02 = "0001";
       sales.RecordCode03 = "AB";
+      sales.NetProfit.SetAllFromDisplay(100m, 0, 11);
+      var rent = (PnLRecord)((CustomizableSection)forecast.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
+      rent.RecordCode01 = "6000";
+      rent.RecordCode02 = "0001";
+      rent.RecordCode03 = "AB";
       var pronto = new DataTable();
       pronto.Columns.Add("FullGLCode");
       pronto.Columns.Add("Value");
       pronto.Rows.Add("AB00014000.01", "-150");
       pronto.Rows.Add("AB00014000.02", "-50");
       pronto.Rows.Add("AB00024000.01", "-7");
+      pronto.Rows.Add("AB00016000.01", "30");
       Directory.CreateDirectory("C:\\Testing"); // LogText appends to C:\Testing\logfile.txt
 
       new ImportForecastDataExcel().ImportFromPronto(pronto, 2, new List<PLValues>(), "south;north");
       Assert.Equal(2, forecast.CurrentActualsIndex);
-      Assert.Equal(200m, sales.NetProfit[2]);
+      // The ledger's debit of rent is a cost, held negative; the plan goes on after the actuals.
+      Assert.Equal(new[] { 200m, -30m, 100m }, new[] { sales.NetProfit[2], rent.NetProfit[2], sales.NetProfit[3] });
     }
 
     [Fact]
