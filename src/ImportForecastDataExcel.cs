@@ -310,8 +310,9 @@ namespace Dalrilia.Model
                                     if (budget != null && budget.NodeType == NodeType.RollingBudget)
                                     {
 
-                                        //Reset Actuals data from and futher Import actual Index
-                                        DalriliaDb.ResetActualsDataView(periodIndex, budget.NodeId, resetLowerHierarchy: true, populatePlan: false);
+                                        // Resets the actuals from the import's index on, and fills
+                                        // those periods again from the plan.
+                                        DalriliaDb.ResetActualsDataView(periodIndex, budget.NodeId, resetLowerHierarchy: true, populatePlan: true);
 
                                         foreach (DataRow records in currentdt.Rows)
                                         {
@@ -473,10 +474,10 @@ namespace Dalrilia.Model
 
         private decimal GetIntegrationResultValue(int? budgetDataNodeId, decimal result)
         {
-            // Income, other income and cost-of-sales sections are sign-flipped, and Subscription
-            // or Grants records are flipped again; a Grants record in an Income section is flipped
-            // twice and keeps its sign, e.g. 500 stays 500.
-            if (((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.SalesSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.OtherIncomeSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.CostsSection)
+            // Income, other income and costs sections (overheads among them) are sign-flipped, and
+            // Subscription or Grants records are flipped again; a Grants record in an Income
+            // section is flipped twice and keeps its sign, e.g. 500 stays 500.
+            if (((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.SalesSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section.NodeType == NodeType.OtherIncomeSection || ((BudgetData)Node.GetNode(budgetDataNodeId).Entity).Record.Section is CostsSection)
             {
                 result *= -1;
             }
@@ -740,6 +741,10 @@ namespace Dalrilia.Model
                                 // FullGLCode exactly, ignoring case, and no summing into a single
                                 // row is done in this branch.
                                 filteredImport = currentDT.AsEnumerable().Where(importRecords => importRecords.Field<string>("GL Code") != null && importRecords.Field<string>("GL Code") != string.Empty && importRecords.Field<string>("GL Code").ToLower() == records["FullGLCode"].ToString().ToLower()).AsDataView().ToTable();
+                                foreach (DataRow item in filteredImport.Rows)
+                                {
+                                    AddRecordToUpdate(currentDT, item, int.Parse(records["ForecastNodeId"].ToString()), int.Parse(records["RecordNodeID"].ToString()));
+                                }
                             }
                             else
                             {
@@ -850,29 +855,7 @@ namespace Dalrilia.Model
                                         {
                                             if (recordCode1 != null && !String.IsNullOrEmpty(recordCode1))
                                             {
-                                                if (RecordsToUpdate.ContainsKey(forecastNodeId))
-                                                {
-                                                    var olddt = RecordsToUpdate[forecastNodeId];
-                                                    if (olddt.Select().Where(p => p.Field<string>("RecordNodeID") == recordNodeId.ToString()).Count() == 0)
-                                                    {
-                                                        olddt.Rows.Add(item.ItemArray);
-                                                        olddt.Rows[olddt.Rows.Count - 1]["RecordNodeID"] = recordNodeId;
-
-                                                        RecordsToUpdate[forecastNodeId] = olddt;
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    DataTable dt2 = new DataTable();
-                                                    foreach (DataColumn dc in currentDT.Columns)
-                                                    {
-                                                        dt2.Columns.Add(dc.ColumnName, dc.DataType);
-                                                    }
-                                                    dt2.Columns.Add("RecordNodeID");
-                                                    dt2.Rows.Add(item.ItemArray);
-                                                    dt2.Rows[0]["RecordNodeID"] = recordNodeId;
-                                                    RecordsToUpdate.Add(forecastNodeId, dt2);
-                                                }
+                                                AddRecordToUpdate(currentDT, item, forecastNodeId, recordNodeId);
                                             }
                                         }
 
@@ -951,6 +934,36 @@ namespace Dalrilia.Model
         /// Maps a record's node type to the budget-data node type that receives its imported
         /// values; types not listed give Unknown, and such records are skipped by every importer.
         /// </summary>
+        /// <summary>
+        /// Queues a matched row for the record; a record already queued keeps its first row.
+        /// </summary>
+        private void AddRecordToUpdate(DataTable currentDT, DataRow item, int forecastNodeId, int recordNodeId)
+        {
+            if (RecordsToUpdate.ContainsKey(forecastNodeId))
+            {
+                var olddt = RecordsToUpdate[forecastNodeId];
+                if (olddt.Select().Where(p => p.Field<string>("RecordNodeID") == recordNodeId.ToString()).Count() == 0)
+                {
+                    olddt.Rows.Add(item.ItemArray);
+                    olddt.Rows[olddt.Rows.Count - 1]["RecordNodeID"] = recordNodeId;
+
+                    RecordsToUpdate[forecastNodeId] = olddt;
+                }
+            }
+            else
+            {
+                DataTable dt2 = new DataTable();
+                foreach (DataColumn dc in currentDT.Columns)
+                {
+                    dt2.Columns.Add(dc.ColumnName, dc.DataType);
+                }
+                dt2.Columns.Add("RecordNodeID");
+                dt2.Rows.Add(item.ItemArray);
+                dt2.Rows[0]["RecordNodeID"] = recordNodeId;
+                RecordsToUpdate.Add(forecastNodeId, dt2);
+            }
+        }
+
         public Dalrilia.Common.NodeType GetNodeType(NodeType type)
         {
             NodeType nodetype = NodeType.Unknown;

@@ -9,7 +9,14 @@ namespace Dalrilia.Model.Tests
   [Collection("Database")]
   public class DerivationTests
   {
-    private static StandardForecast Forecast() => new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+    private static StandardForecast Forecast()
+    {
+      var f = new StandardForecast((ForecastEntity)null) { ForecastStartDate = new DateTime(2027, 1, 1) };
+      // A month's credit on receipts and payments (the region's default is 20 days).
+      f.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      f.Settings.ParameterDefaultsPaymentsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      return f;
+    }
 
     private static CustomizableSection Section<T>(Forecast f) => (CustomizableSection)f.Sections.First(s => s.Entity is T).Entity;
 
@@ -31,7 +38,11 @@ namespace Dalrilia.Model.Tests
       derivation.Percentage.SetAllFromDisplay(40m, 0, 11);
       derivation.Selection.GetReferenceTo(sales.Node).IsSelected = true;
       costs.Calculate();
-      Assert.Equal(new[] { 40m, 40m }, new[] { costs.NetProfit[0], costs.NetProfit[11] });
+      // Costs are held negative and shown positive; the profit falls by them.
+      Assert.Equal(new[] { -40m, -40m }, new[] { costs.NetProfit[0], costs.NetProfit[11] });
+      Assert.Equal(40m, costs.NetProfit.ConvertToDisplay(costs.NetProfit[0]));
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(60m, f.ProfitAndLossRecord.FormulaData.Result[0]);
     }
 
     [Fact]
@@ -66,7 +77,7 @@ namespace Dalrilia.Model.Tests
       costUnits.Multiplier.SetAllFromDisplay(2m, 0, 11);
       costUnits.Selection.GetReferenceTo(sales.Node).IsSelected = true;
       costs.Calculate();
-      Assert.Equal(new[] { 50m, 20m }, new[] { sales.NetProfit[4], costs.NetProfit[4] });
+      Assert.Equal(new[] { 50m, -20m }, new[] { sales.NetProfit[4], costs.NetProfit[4] });
     }
 
     [Fact]
@@ -98,6 +109,15 @@ namespace Dalrilia.Model.Tests
       sales.Calculate();
       Assert.Equal(new[] { 500m, 500m }, new[] { sales.TradeBalance[f.LocalCurrency, f.OriginalBudget][-1], sales.TradeBalance[f.LocalCurrency, f.RollingBudget][-1] });
       Assert.Equal(new[] { 500m, 120m }, new[] { sales.GrossCashFlow[0], sales.GrossCashFlow[1] });
+
+      // A separately invoiced income record's opening debtors go into its trade balance.
+      var invoiced = Sales(f, "Invoiced", 100m);
+      invoiced.Node.NodeType = NodeType.SeparatelyInvoicedIncomeRecord;
+      var record = (SeparatelyInvoicedIncomeRecord)invoiced.Node.Entity;
+      ((TradeDebtorsOpeningEntry)record.RecordOptions.Single()).Value = 400m;
+      record.Calculate();
+      // April: 400 and four months' invoices of 120.
+      Assert.Equal(new[] { 400m, 880m }, new[] { record.TradeBalance.Result.GetBalance(-1), record.TradeBalance.Result.GetBalance(3) });
     }
 
     [Fact]
@@ -138,6 +158,14 @@ namespace Dalrilia.Model.Tests
       fees.Calculate();
       // (100 + 100) * 0.25, with no precedence of * over +.
       Assert.Equal(50m, fees.NetProfit[5]);
+
+      // 2 * ( Widgets + 10 ) + 5: the group ends at its own bracket.
+      formula.Clear();
+      Node last = null;
+      foreach (var item in new object[] { 2m, NodeType.FormulaMultiply, NodeType.FormulaLeftParenthesis, sales, NodeType.FormulaPlus, 10m, NodeType.FormulaRightParenthesis, NodeType.FormulaPlus, 5m })
+        last = formula.AddItem(item is NodeType type ? type : item is decimal ? NodeType.FormulaDecimalOperand : NodeType.FormulaDataOperand, item, last);
+      fees.Calculate();
+      Assert.Equal(225m, fees.NetProfit[5]);
     }
 
     [Fact]
@@ -163,6 +191,13 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(50m, export.NetProfit[currency, f.CurrentBudget][0]);
       Assert.Equal(25m, export.NetProfit[f.LocalCurrency, f.CurrentBudget][0]);
       Assert.Equal(new[] { export.NodeId.Value }, DalriliaDb.GetRecordNodeIdsByCurrency(currency.Node));
+
+      // Making USD the local currency rebases every rate by USD's 2, the currencies after it too.
+      var euro = f.Settings.CurrencyCollection.AddItem();
+      euro.SetAllFromDisplay(1.25m, 0, 11);
+      var pound = f.LocalCurrency;
+      f.Settings.CurrencyCollection.DefaultItem = currency;
+      Assert.Equal(new[] { 0.5m, 1m, 0.625m }, new[] { pound[0], currency[0], euro[0] });
     }
   }
 }

@@ -107,8 +107,9 @@ namespace Dalrilia.Model.Tests
       wages.CalculateGrossWages();
       Assert.Equal(-2000m, wages.GrossWages[0]);
 
+      memo.Memo.SetAllFromDisplay(100m, 0, 11);
       EmployeeDetailImporter.UpdateEmployeeMemo(forecast);
-      Assert.IsType<FormulaMinus>(((FormulaData)ann.Commission.Derivation).FormulaDetails.FormulaOperands.Single());
+      Assert.Equal(100m, ann.Commission[0]);
     }
 
     [Fact]
@@ -144,6 +145,12 @@ namespace Dalrilia.Model.Tests
 
       new ImportForecastDataExcel().ImportForecastDataFromExcel(set, 1, NodeType.ForecastBudget, false);
       Assert.Equal(new[] { 0m, 120m, 50m, 5m, 0m }, Enumerable.Range(0, 5).Select(i => sales.NetProfit[i]).ToArray());
+
+      // With full GL codes a row goes to the record whose full code it carries.
+      sales.FullGLCode = "4000." + Guid.NewGuid();
+      sheet.Rows.Add(sales.FullGLCode.ToUpper(), "", "", "30", "40", "60");
+      new ImportForecastDataExcel().ImportForecastDataFromExcel(set, 1, NodeType.ForecastBudget, true);
+      Assert.Equal(new[] { 30m, 40m, 60m }, Enumerable.Range(1, 3).Select(i => sales.NetProfit[i]).ToArray());
     }
 
     [Fact]
@@ -154,17 +161,24 @@ namespace Dalrilia.Model.Tests
       sales.RecordCode01 = "4000";
       sales.RecordCode02 = "0001";
       sales.RecordCode03 = "AB";
+      sales.NetProfit.SetAllFromDisplay(100m, 0, 11);
+      var rent = (PnLRecord)((CustomizableSection)forecast.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
+      rent.RecordCode01 = "6000";
+      rent.RecordCode02 = "0001";
+      rent.RecordCode03 = "AB";
       var pronto = new DataTable();
       pronto.Columns.Add("FullGLCode");
       pronto.Columns.Add("Value");
       pronto.Rows.Add("AB00014000.01", "-150");
       pronto.Rows.Add("AB00014000.02", "-50");
       pronto.Rows.Add("AB00024000.01", "-7");
+      pronto.Rows.Add("AB00016000.01", "30");
       Directory.CreateDirectory("C:\\Testing"); // LogText appends to C:\Testing\logfile.txt
 
       new ImportForecastDataExcel().ImportFromPronto(pronto, 2, new List<PLValues>(), "south;north");
       Assert.Equal(2, forecast.CurrentActualsIndex);
-      Assert.Equal(200m, sales.NetProfit[2]);
+      // The ledger's debit of rent is a cost, held negative; the plan goes on after the actuals.
+      Assert.Equal(new[] { 200m, -30m, 100m }, new[] { sales.NetProfit[2], rent.NetProfit[2], sales.NetProfit[3] });
     }
 
     [Fact]
@@ -208,7 +222,7 @@ namespace Dalrilia.Model.Tests
 
       DataTable unmatched = new ImportForecastDataExcel().ImportCostDataFromExcel(set, 1, NodeType.ForecastBudget);
       Assert.Equal("No such record", unmatched.Rows.Cast<DataRow>().Single()[0]);
-      Assert.Equal(new[] { 0m, 20m, 30m, 0m }, Enumerable.Range(0, 4).Select(i => costs.NetProfit[i]).ToArray());
+      Assert.Equal(new[] { 0m, -20m, -30m, 0m }, Enumerable.Range(0, 4).Select(i => costs.NetProfit[i]).ToArray());
     }
   }
 }

@@ -15,6 +15,10 @@ namespace Dalrilia.Model.Tests
     {
       var f = Forecast();
       var newZealand = ForecastTreeRoot.RegionCollection.First(r => r.Name == "New Zealand");
+      // A new record's days credit start at the settings' defaults.
+      f.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(45m, 0, 11);
+      var sales = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Widgets");
+      Assert.Equal(45m, ((ValueList)((DaysCredit)sales.GrossCashFlow.Derivation).Days)[0]);
       f.Settings.DecimalPlaces = 2;
       f.Settings.DefaultReceiptsMethod = NodeType.PaymentProfileData;
       f.Settings.Region = newZealand;
@@ -34,12 +38,16 @@ namespace Dalrilia.Model.Tests
     public void AnAnnualTotalIsSpreadByTheDefaultProfile()
     {
       var f = Forecast();
+      f.NumberOfYears = 2;
       var sales = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Seasonal");
       var profile = f.Settings.ProfileCollection.DefaultItem;
-      for (int i = 0; i < 12; i++)
-        profile[i] = i < 6 ? 1 : 3;
+      for (int i = 0; i < 24; i++)
+        profile[i] = i < 6 || i >= 12 ? 1 : 3;
       sales.NetProfit.SetTotalFromDisplay(1200m, 0, 11);
       Assert.Equal(new[] { 50m, 150m }, new[] { sales.NetProfit[0], sales.NetProfit[11] });
+      // The second year is flat: it is divided by its own profile, not the first year's.
+      sales.NetProfit.SetTotalFromDisplay(1200m, 12, 23);
+      Assert.Equal(new[] { 100m, 100m }, new[] { sales.NetProfit[12], sales.NetProfit[23] });
     }
 
     [Fact]
