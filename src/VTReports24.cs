@@ -341,8 +341,8 @@ namespace Dalrilia.Model
         }
 
         /// <summary>
-        /// Manual budgets are compared with the original and forecasts with actuals; any other type
-        /// is compared with its own type.
+        /// The rolling budget is compared with the original and the forecast's budget with the
+        /// rolling budget (the actuals); any other type is compared with its own type.
         /// </summary>
         public Budget VarianceBudget
         {
@@ -350,13 +350,13 @@ namespace Dalrilia.Model
             {
                 NodeType varianceBudgetType;
 
-                if (BudgetType == NodeType.BudgetTypeManual)
+                if (BudgetType == NodeType.RollingBudget)
                 {
-                    varianceBudgetType = NodeType.BudgetTypeOriginal;
+                    varianceBudgetType = NodeType.OriginalBudget;
                 }
-                else if (BudgetType == NodeType.BudgetTypeForecast)
+                else if (BudgetType == NodeType.ForecastBudget)
                 {
-                    varianceBudgetType = NodeType.BudgetTypeActual;
+                    varianceBudgetType = NodeType.RollingBudget;
                 }
                 else
                 {
@@ -390,7 +390,7 @@ namespace Dalrilia.Model
                     // selected period's label; without an index they keep the "#".
                     if (column.ColumnName.StartsWith("#") && index.HasValue)
                     {
-                        column.ColumnName = column.ColumnName.Replace("#", Forecast.Periods[index.Value].Label);
+                        column.ColumnName = column.ColumnName.Replace("#", Forecast.GetPeriodCollection(frequency)[index.Value].Label);
 
                         // Budget columns are marked as original only when the reference budget is
                         // an OriginalBudget.

@@ -103,13 +103,23 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void VarianceReportComparesTheSelectedPeriodOfTwoBudgets()
     {
-      Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
+      // After actuals, March's sales are 150: the rolling budget is compared with the original one.
+      f.StartActuals();
+      widgets.NetProfit.SetValueFromDisplay(2, 150m);
+      Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.RollingBudget];
       DataView view = report[Frequency.Monthly, 2];
       Assert.StartsWith("P&L Var ", report.OtrLabel);
+      Assert.Equal(f.OriginalBudget.NodeId, ((VarianceReport)report).VarianceBudgetNodeId);
 
       DataRow gross = Row(view, "Gross Profit");
-      Assert.Equal(new object[] { 60m, 60m, 0m }, gross.ItemArray.Skip(4).ToArray());
+      Assert.Equal(new object[] { 110m, 60m, 50m }, gross.ItemArray.Skip(4).ToArray());
       Assert.Equal("Mar 27", view.Table.Columns[4].ColumnName);
+      Assert.Equal("Mar 27 Budget (Orig.)", view.Table.Columns[5].ColumnName);
+      Assert.Equal("2027 Q2", report[Frequency.Quarterly, 1].Table.Columns[4].ColumnName);
+
+      // The forecast's budget is compared with the rolling budget.
+      Report budget = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
+      Assert.Equal(new object[] { 60m, 110m, -50m }, Row(budget[Frequency.Monthly, 2], "Gross Profit").ItemArray.Skip(4).ToArray());
     }
 
     [Fact]
@@ -122,8 +132,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Net Bank"));
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Main Bank Account"));
 
-      // Over all periods the variance balance sheet takes the closing balance, not the sum of the columns.
-      DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.Budget][Frequency.Quarterly, null];
+      // Over all periods the variance balance sheet (after actuals, of the rolling budget against the original)
+      // takes the closing balance, not the sum of the columns.
+      f.StartActuals();
+      DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.RollingBudget][Frequency.Quarterly, null];
       Assert.Equal(new object[] { 500m, 500m, 0m }, Row(variance, "Net Bank").ItemArray.Skip(4).ToArray());
     }
 
