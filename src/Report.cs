@@ -66,11 +66,13 @@ namespace Dalrilia.Model
         public BankAccountRecord Bank
         { get { return (BankAccountRecord)Node.GetNode(BankNodeId).Entity; } }
         /// <summary>
-        /// These two codes are passed to the data layer as part of the query, but changing them
-        /// does not save and does not clear the cache.
+        /// These two codes are passed to the data layer as part of the query; changing them does
+        /// not clear the cache.
         /// </summary>
-        public string RecordCode02 { get { return _recordCode02; } set { _recordCode02 = value; } }
-        public string RecordCode03 { get { return _recordCode03; } set { _recordCode03 = value; } }
+        public string RecordCode02
+        { get { return _recordCode02; } set { if (_recordCode02 == value) return; _recordCode02 = value; DalriliaDb.Save(() => RecordCode02); } }
+        public string RecordCode03
+        { get { return _recordCode03; } set { if (_recordCode03 == value) return; _recordCode03 = value; DalriliaDb.Save(() => RecordCode03); } }
 
         /// <summary>
         /// Returns the cached table for the frequency and index, with zero rows hidden and period

@@ -78,9 +78,16 @@ namespace Dalrilia.Model.Tests
       widgets.RecordCode02 = "North";
       Assert.Equal(new[] { "North" }, f.AllRecordCode02);
 
-      DataView view = f.DefaultReportCollection[NodeType.ProfitAndLossByTracking, f.Budget, null, "North", ""][Frequency.Annually, null];
+      Report north = f.DefaultReportCollection[NodeType.ProfitAndLossByTracking, f.Budget, null, "North", ""];
+      DataView view = north[Frequency.Annually, null];
       Assert.Equal(new[] { 1200m }, Periods(view, "Gross Profit"));
       Assert.Equal(new[] { 0m }, Periods(view, "Direct Costs"));
+
+      // Reopened, the report keeps its codes: asked for again it is found, and the report of no codes is another.
+      Database.DropCaches();
+      var reopened = (Forecast)Node.GetNode(f.NodeId).Entity;
+      Assert.Equal(north.NodeId, reopened.DefaultReportCollection[NodeType.ProfitAndLossByTracking, reopened.Budget, null, "North", ""].NodeId);
+      Assert.NotEqual(north.NodeId, reopened.DefaultReportCollection[NodeType.ProfitAndLossByTracking, reopened.Budget].NodeId);
     }
 
     [Fact]

@@ -380,7 +380,9 @@ CREATE TABLE "Report" (
     "Index" integer,
     "BudgetNodeId" integer,
     "VarianceBudgetNodeId" integer,
-    "BankNodeId" integer
+    "BankNodeId" integer,
+    "RecordCode02" text,
+    "RecordCode03" text
 );
 CREATE TABLE "Section" (
     "Id" integer PRIMARY KEY REFERENCES "Node" ("Id") ON DELETE CASCADE,

@@ -380,6 +380,8 @@ namespace Dalrilia.DataAccessLayer
         int? BudgetNodeId { get; }
         int? VarianceBudgetNodeId { get; }
         int? BankNodeId { get; }
+        string RecordCode02 { get; }
+        string RecordCode03 { get; }
     }
 
     /// <summary>Table Section: Section.</summary>
