@@ -21,8 +21,8 @@ namespace Dalrilia.Model
                 var dataTable1 = GetDataTableCache(NodeType.ProfitAndLossReport, frequency, index, reload);
                 var dataTable2 = GetDataTableCache(NodeType.TrialBalanceReport, frequency, index, reload);
 
-                // Merging changes the table under the cached view, so later cache hits see the
-                // merged data.
+                // The merge goes into a copy, so the cached views stay as the data layer gave them.
+                dataTable1 = dataTable1.Table.Copy().DefaultView;
                 dataTable1.Table.Merge(dataTable2.Table);
 
                 // Only whole-number column names are period columns, and only those below 180 are

@@ -246,9 +246,14 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 720m }, Periods(f.DefaultReportCollection[NodeType.SalesChartDataReport, f.Budget][Frequency.Annually, null], "Gross Profit"));
 
       // The net bank chart merges the profit and loss query with the trial balance query.
-      DataView netBank = f.DefaultReportCollection[NodeType.NetBankChartReport, f.Budget][Frequency.Annually, null];
+      Report chart = f.DefaultReportCollection[NodeType.NetBankChartReport, f.Budget];
+      DataView netBank = chart[Frequency.Annually, null];
       Assert.Single(netBank.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Bank");
       Assert.Single(netBank.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Profit");
+      // Read again, without reloading, it gives the same rows and columns.
+      DataView again = chart[Frequency.Annually, null];
+      Assert.Equal(netBank.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName), again.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+      Assert.Single(again.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Bank");
     }
   }
 }
