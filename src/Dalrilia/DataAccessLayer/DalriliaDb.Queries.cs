@@ -290,29 +290,32 @@ namespace Dalrilia.DataAccessLayer
         private static readonly NodeType[] PNL_SECTIONS = { NodeType.SalesSection, NodeType.CostsSection, NodeType.OverheadsSection,
             NodeType.DepreciationSection, NodeType.OtherIncomeSection, NodeType.ExtraOrdinarySection, NodeType.LoansSection };
 
+        // The profit and loss reports' sections: the fixed assets' depreciation is held in their own section.
+        private static readonly NodeType[] PNL_REPORT_SECTIONS = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection }).ToArray();
+
         private static readonly ReportLayout PROFIT_AND_LOSS = new ReportLayout
         {
-            Sections = PNL_SECTIONS,
+            Sections = PNL_REPORT_SECTIONS,
             Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
                 NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
-            Signs = new[] { 1m, 1, 1, 1, -1, 1, -1, 1 },
+            Signs = new[] { 1m, 1, 1, 1, -1, 1, 1, 1 },
             Lines = new[] { "Gross Profit", "Net Profit" },
-            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_BY_DEPARTMENT = new ReportLayout
         {
-            Sections = PNL_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
+            Sections = PNL_REPORT_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
             Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
-            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
         {
-            Sections = PNL_SECTIONS, Types = PROFIT_AND_LOSS.Types, Signs = PROFIT_AND_LOSS.Signs, Detail = false,
+            Sections = PNL_REPORT_SECTIONS, Types = PROFIT_AND_LOSS.Types, Signs = PROFIT_AND_LOSS.Signs, Detail = false,
             Lines = new[] { "Revenue", "Cogs", "Gross Profit", "Expenses", "Depreciation", "EBITDA", "Interest Expense", "Net Profit" },
-            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
-                0, 0, 0, 1, 0, 0, 0,  1, 1, 1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0, 1,
+                0, 0, 0, 1, 0, 0, 0, 1,  1, 1, 1, 0, 1, 0, 0, 0,  0, 0, 0, 0, 0, 0, 1, 0,  1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
