@@ -7,7 +7,7 @@ using Dalrilia.DataAccessLayer;
 namespace Dalrilia.Model
 {
     /// <summary>
-    /// Costs-forecast lines summed with a calculated opening, shown as a deduction.
+    /// The records' grouped costs invoices summed with a calculated opening, shown as a deduction.
     /// </summary>
     public class TotalGrossCostsInvoicesGrouped : ForecastQueryBudgetDataCalculatedOpening
     {
@@ -18,7 +18,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return Enumerable.Repeat(NodeType.CostsForecast, 1); }
+            get { return Enumerable.Repeat(NodeType.GrossCostsInvoicesGrouped, 1); }
         }
 
         public TotalGrossCostsInvoicesGrouped(ForecastEntity parent) : base(parent) { }
@@ -41,7 +41,8 @@ namespace Dalrilia.Model
 
     /// <summary>
     /// Cash total for the bank node of this record, including opening, over the listed kinds of
-    /// line.
+    /// line. Of the trade debtors and creditors, which sum the records' grouped receipts and
+    /// payments into their gross ones, only the opening receipts and payments are summed.
     /// </summary>
     public class TotalReceipts : QueryBudgetData
     {
@@ -67,7 +68,7 @@ namespace Dalrilia.Model
 
         public override IEnumerable<NodeType> BudgetDataToSum
         {
-            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceiptsPayments, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts, NodeType.TaxPaid, NodeType.DividendPaid, NodeType.NetWages, NodeType.TotalPAYEPayments}; }
+            get { return new[] { NodeType.GrossReceiptsGrouped, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.InterestForecast, NodeType.LoanCapitalReceivedForecast, NodeType.LoanCapitalPaidForecast, NodeType.CapitalReceiptsPayments, NodeType.GrossPaymentsGrouped, NodeType.GrossPayments, NodeType.GrossReceipts, NodeType.TaxPaid, NodeType.DividendPaid, NodeType.NetWages, NodeType.TotalPAYEPayments, NodeType.OpeningReceipts, NodeType.OpeningPayments}; }
         }
 
         public TotalReceipts(ForecastEntity parent) : base(parent) { }

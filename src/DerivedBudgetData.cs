@@ -116,7 +116,7 @@ namespace Dalrilia.Model
 	{
 		public override Display Display => Display.Total;
 
-		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.TotalGrossPayments };
+		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.GrossPaymentsGrouped };
 
 		public TotalGrossPaymentsGrouped(ForecastEntity parent) : base(parent) { }
 		public TotalGrossPaymentsGrouped(Node node) : base(node) { }
@@ -124,7 +124,7 @@ namespace Dalrilia.Model
 
 	public class TotalGrossReceiptsGrouped : ForecastQueryBudgetDataCalculatedOpening
 	{
-		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.TotalGrossReceipts };
+		public override IEnumerable<NodeType> BudgetDataToSum => new NodeType[] { NodeType.GrossReceiptsGrouped };
 
 		public TotalGrossReceiptsGrouped(ForecastEntity parent) : base(parent) { }
 		public TotalGrossReceiptsGrouped(Node node) : base(node) { }

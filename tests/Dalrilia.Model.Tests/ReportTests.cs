@@ -43,6 +43,16 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -480m }, Periods(annual, "Direct Costs"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Gross Profit"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Net Profit"));
+
+      // Exports of 100 dollars a month at 1.25 dollars to the local unit are reported as 80 a month.
+      var export = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Export");
+      export.NetProfit.SetAllFromDisplay(80m, export.NetProfit.StartIndex, export.NetProfit.EndIndex);
+      var dollar = f.Settings.CurrencyCollection.AddItem();
+      dollar.SetAllFromDisplay(1.25m, 0, 11);
+      export.CurrencyNodeId = dollar.NodeId;
+      f.Calculate();
+      Assert.Equal(100m, export.NetProfit[dollar, f.Budget][0]);
+      Assert.Equal(new[] { 960m }, Periods(report[Frequency.Annually, null, true], "Export"));
     }
 
     [Fact]
@@ -162,6 +172,12 @@ namespace Dalrilia.Model.Tests
       DataView chart = f.DefaultReportCollection[NodeType.ClosingBankAndMovementChartReport, f.Budget][Frequency.Annually, null];
       Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, chart.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
       Assert.Equal(new[] { 672m }, Periods(chart, "Closing Bank"));
+
+      // Trade debtors and creditors are owed March's invoices at each quarter's end (120 of sales, 48 of costs, with tax).
+      DataView balances = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { 0m, 120, 120, 120, 120 }, Periods(balances, f.TradeDebtorsRecord.Name));
+      Assert.Equal(new[] { 0m, -48, -48, -48, -48 }, Periods(balances, f.TradeCreditorsRecord.Name));
+      Assert.Equal(Periods(view, "Closing Bank"), Periods(balances, "Net Bank").Skip(1));
 
       // The daily cash flow: only daily, over the 90 days of January to March 2027.
       Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];

@@ -29,6 +29,14 @@ namespace Dalrilia.DataAccessLayer
         // result's parent node) has one of the types; rec is the record a result belongs to. Input
         // data of one of the types (units, prices: value lists without results, so in no currency
         // or budget) adds its own cells.
+        // Gross receipts and payments (GROSS_CASH) of a record that sums the records' grouped ones
+        // (GROUPED_CASH: the trade debtors and creditors) hold those again: sums leave them out.
+        private static readonly int?[] GROSS_CASH = { (int)NodeType.GrossReceipts, (int)NodeType.GrossPayments },
+            GROUPED_CASH = { (int)NodeType.TotalGrossReceiptsGrouped, (int)NodeType.TotalGrossPaymentsGrouped };
+
+        private const string NOT_GROUPED_CASH = " AND NOT (bd.\"NodeType\" = ANY(@gross) AND EXISTS (SELECT 1 FROM \"Node\" g"
+            + " WHERE g.\"ParentNodeId\" = bd.\"ParentNodeId\" AND g.\"NodeType\" = ANY(@grouped)))";
+
         private const string RESULT_CELLS =
             "WITH RECURSIVE sub AS ("
             + " SELECT n.\"Id\", \"RecordOf\"(n.\"Id\") AS rec FROM \"Node\" n WHERE n.\"Id\" = ANY(@parents)"
@@ -41,7 +49,7 @@ namespace Dalrilia.DataAccessLayer
             + " WHERE (@currency::integer IS NULL OR br.\"CurrencyNodeId\" = @currency::integer)"
             + " AND (@budget::integer IS NULL OR br.\"BudgetNodeId\" = @budget::integer)"
             + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
-            + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded)))"
+            + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded))" + NOT_GROUPED_CASH + ")"
             + " UNION SELECT sub.\"Id\", sub.rec FROM sub JOIN \"Node\" dn ON dn.\"Id\" = sub.\"Id\" AND dn.\"NodeType\" = ANY(@types)"
             + " WHERE NOT EXISTS (SELECT 1 FROM \"Node\" c JOIN \"BudgetResult\" br ON br.\"NodeId\" = c.\"Id\" WHERE c.\"ParentNodeId\" = sub.\"Id\")"
             + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
@@ -79,6 +87,8 @@ namespace Dalrilia.DataAccessLayer
                 p.Add(Int("bank", bankNodeId));
                 p.Add(Int("sign", sign));
                 p.Add(IntArray("excluded", excludedRecordIds));
+                p.Add(IntArray("gross", GROSS_CASH));
+                p.Add(IntArray("grouped", GROUPED_CASH));
                 p.Add(Int("from", from));
                 p.Add(Int("to", to));
                 using (var reader = command.ExecuteReader())
@@ -340,7 +350,7 @@ namespace Dalrilia.DataAccessLayer
 
         // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid,
+            NodeType.OpeningReceipts, NodeType.OpeningPayments, NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid,
             NodeType.NetWages, NodeType.TotalPAYEPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
@@ -420,6 +430,10 @@ namespace Dalrilia.DataAccessLayer
             DataTable forecast = Query("SELECT f.\"NodeId\", f.\"NumberOfYears\", f.\"PeriodFrequency\", f.\"ForecastStartDate\", f.\"FirstDCPeriodIndex\""
                 + " FROM \"Forecast\" f WHERE f.\"NodeId\" = \"ForecastOf\"(@b)", budgetNodeIds[0]);
             DataRow row = forecast.Rows[0];
+            // The forecast's local currency: the default item of its currency collection.
+            object localCurrency = Scalar("SELECT x.\"Id\" FROM (SELECT c.\"Id\", row_number() OVER (PARTITION BY cc.\"Id\" ORDER BY c.\"OrderIndex\", c.\"Id\") - 1 AS i,"
+                + " COALESCE(e.\"DefaultIndex\", 0) AS d FROM \"Node\" cc LEFT JOIN \"EntityCollection\" e ON e.\"Id\" = cc.\"Id\" JOIN \"Node\" c ON c.\"ParentNodeId\" = cc.\"Id\""
+                + " WHERE cc.\"NodeType\" = @type AND \"ForecastOf\"(cc.\"Id\") = @f) x ORDER BY x.i = x.d DESC, x.i LIMIT 1", (int)NodeType.CurrencyCollection, row[0]);
             Frequency periodFrequency = Frequency.FromValue((int)row[2]);
             int per = Math.Max(1, periodFrequency.FrequencyPerYear / frequency.FrequencyPerYear);
             int columns = (int)row[1] * periodFrequency.FrequencyPerYear / per;
@@ -445,12 +459,13 @@ namespace Dalrilia.DataAccessLayer
                 int offset = 0;
                 for (ReportLayout part = layout; part != null; part = part.Next)
                 {
-                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each)",
+                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
                         new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
-                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each);
+                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each, Int("currency", localCurrency as int?),
+                        IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH));
                     foreach (DataRow cell in cells.Rows)
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);

@@ -781,7 +781,7 @@ $$;
 CREATE FUNCTION "ReportRows"(p_forecast integer, p_budget integer, p_sections integer[], p_types integer[],
                              p_per integer, p_first integer, p_last integer, p_balance boolean, p_bank integer,
                              p_code02 text, p_code03 text, p_detail boolean, p_lines text[], p_factors numeric[],
-                             p_signs numeric[], p_each boolean)
+                             p_signs numeric[], p_each boolean, p_currency integer, p_gross integer[], p_grouped integer[])
 RETURNS TABLE ("RowNum" bigint, "ParentRowNum" bigint, "NodeType" integer, "Name" text, "Column" integer, "Value" numeric)
 LANGUAGE sql STABLE AS $$
     WITH RECURSIVE
@@ -800,10 +800,11 @@ LANGUAGE sql STABLE AS $$
     res AS (SELECT DISTINCT ON (recs."Id", CASE WHEN p_each THEN bd."NodeType" END) recs."Id", br."NodeId" AS result,
                    COALESCE(p_signs[array_position(p_types, bd."NodeType")], 1) AS sign
             FROM recs JOIN "Node" bd ON bd."ParentNodeId" = recs."Id" AND bd."NodeType" = ANY(p_types)
+             AND NOT (bd."NodeType" = ANY(p_gross) AND EXISTS (SELECT 1 FROM "Node" g WHERE g."ParentNodeId" = recs."Id" AND g."NodeType" = ANY(p_grouped)))
             JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
             JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p_budget
             ORDER BY recs."Id", CASE WHEN p_each THEN bd."NodeType" END, array_position(p_types, bd."NodeType"),
-                     br."CurrencyNodeId" IS NOT DISTINCT FROM recs."CurrencyNodeId" DESC, br."NodeId"),
+                     br."CurrencyNodeId" IS NOT DISTINCT FROM p_currency DESC, br."NodeId"),
     cols AS (SELECT generate_series(p_first, p_last) AS col),
     cells AS (SELECT res."Id", cols.col, SUM(v."Value" * res.sign) AS val
               FROM res CROSS JOIN cols JOIN "NodeValue" v ON v."NodeId" = res.result
