@@ -1734,7 +1734,10 @@ namespace Dalrilia.Model
             ValueList dailyCashFlowBankBalance = bank.DailyCashFlowBankBalance[currency, budget];
             ValueList dailyCashFlowReceipts = bank.TotalDCReceipts[currency, budget];
             ValueList dailyCashFlowPayments = bank.TotalDCPayments[currency, budget];
-            decimal endBalance = bank.BankBalance[-1];
+            // The first day starts from the closing balance of the period before the daily cash flow.
+            decimal endBalance = 0;
+            for (int i = -1; i < forecast.FirstDCPeriodIndex; i++)
+                endBalance += bank.BankBalance[currency, budget][i];
             decimal closingBalance = 0;
 
             for (int i = 0; i < forecast.NumberOfPeriodsInDays; i++)

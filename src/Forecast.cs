@@ -275,6 +275,7 @@ namespace Dalrilia.Model
 			{
 				if (_dailyCashFlowStartDate == value) return;
 				_dailyCashFlowStartDate = value;
+                FirstDCPeriodIndex = Periods.Count(p => p.Date <= value) - 1;
                 RefreshDailyPeriods();
                 CalculateAllBudgetRecords();                    
             }

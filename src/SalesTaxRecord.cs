@@ -100,10 +100,10 @@ namespace Dalrilia.Model
             Calculator.DueBalance(totalSalesTaxCollected, GrossCashFlow[currency, budget], ReceivableBalance[currency, budget]);
             NeedsToCalculate = false;
             BankAccount.Calculate(currency, budget);
-            // Daily payments and receipts are spread from the separate payment and receipt
-            // children, not from the net figure.
-            Calculator.CalculateDailyCashFlow(DailyCashFlowPayment[currency, budget], NetReceiptsPayments.GetChild<TotalSalesTaxPayments>().Values, (int)DCFrequencyId, DayIndex, Dalrilia.Common.Display.Payments);
-            Calculator.CalculateDailyCashFlow(DailyCashFlowReceipt[currency, budget], NetReceiptsPayments.GetChild<TotalSalesTaxReceipts>().Values, (int)DCFrequencyId, DayIndex, Dalrilia.Common.Display.Receipts);
+            // Daily payments and receipts are spread from the net figure, the payments only and
+            // the receipts only.
+            Calculator.CalculateDailyCashFlow(DailyCashFlowPayment[currency, budget], NetReceiptsPayments[currency, budget], (int)DCFrequencyId, DayIndex, Dalrilia.Common.Display.PaymentsOnly);
+            Calculator.CalculateDailyCashFlow(DailyCashFlowReceipt[currency, budget], NetReceiptsPayments[currency, budget], (int)DCFrequencyId, DayIndex, Dalrilia.Common.Display.ReceiptsOnly);
         }
 
         internal override void InitOpenings()

@@ -179,10 +179,21 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 0m, -48, -48, -48, -48 }, Periods(balances, f.TradeCreditorsRecord.Name));
       Assert.Equal(Periods(view, "Closing Bank"), Periods(balances, "Net Bank").Skip(1));
 
-      // The daily cash flow: only daily, over the 90 days of January to March 2027.
+      // The daily cash flow: only daily, over the 90 days of January to March 2027, its flows adding up to the closing bank.
       Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];
       Assert.Equal(new[] { Frequency.Daily }, daily.ValidFrequencies);
-      Assert.Equal(90, Periods(daily[Frequency.Daily, null], "Net Cash Flow").Length);
+      DataView days = daily[Frequency.Daily, null];
+      Assert.Equal(90, Periods(days, "Net Cash Flow").Length);
+      Assert.Equal(132m, Periods(days, "Net Cash Flow").Sum());
+      Assert.Equal(132m, Periods(days, "Closing Bank").Last());
+
+      // From April its first day starts from March's closing balance, and the start date is kept on reopening.
+      f.DailyCashFlowStartDate = new DateTime(2027, 4, 1);
+      days = daily[Frequency.Daily, null, true];
+      Assert.Equal("Thu Apr 1, 27", days.Table.Columns[4].ColumnName);
+      Assert.Equal(132m, Periods(days, "Closing Bank")[0] - Periods(days, "Net Cash Flow")[0]);
+      Database.DropCaches();
+      Assert.Equal(new DateTime(2027, 4, 1), ((Forecast)Node.GetNode(f.NodeId).Entity).DailyCashFlowStartDate);
     }
 
     private Record LoanToBob()
