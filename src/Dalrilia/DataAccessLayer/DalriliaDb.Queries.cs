@@ -25,10 +25,6 @@ namespace Dalrilia.DataAccessLayer
 
         #region sums of result cells
 
-        // Cells of the results (BudgetResult rows) below the parent nodes whose budget data (the
-        // result's parent node) has one of the types; rec is the record a result belongs to. Input
-        // data of one of the types (units, prices: value lists without results, so in no currency
-        // or budget) adds its own cells.
         // Gross receipts and payments (GROSS_CASH) of a record that sums the records' grouped ones
         // (GROUPED_CASH: the trade debtors and creditors) hold those again: sums leave them out.
         private static readonly int?[] GROSS_CASH = { (int)NodeType.GrossReceipts, (int)NodeType.GrossPayments },
@@ -37,6 +33,10 @@ namespace Dalrilia.DataAccessLayer
         private const string NOT_GROUPED_CASH = " AND NOT (bd.\"NodeType\" = ANY(@gross) AND EXISTS (SELECT 1 FROM \"Node\" g"
             + " WHERE g.\"ParentNodeId\" = bd.\"ParentNodeId\" AND g.\"NodeType\" = ANY(@grouped)))";
 
+        // Cells of the results (BudgetResult rows) below the parent nodes whose budget data (the
+        // result's parent node) has one of the types; rec is the record a result belongs to. Input
+        // data of one of the types (units, prices: value lists without results, so in no currency
+        // or budget) adds its own cells.
         private const string RESULT_CELLS =
             "WITH RECURSIVE sub AS ("
             + " SELECT n.\"Id\", \"RecordOf\"(n.\"Id\") AS rec FROM \"Node\" n WHERE n.\"Id\" = ANY(@parents)"
@@ -68,6 +68,8 @@ namespace Dalrilia.DataAccessLayer
             + " AND (@budget::integer IS NULL OR c.\"BudgetNodeId\" = @budget::integer)"
             + " AND (@bank::integer IS NULL OR c.\"RecordNodeId\" IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
             + " AND NOT c.\"RecordNodeId\" = ANY(@excluded)"
+            + " AND NOT (c.\"BudgetDataType\" = ANY(@gross) AND EXISTS (SELECT 1 FROM \"Node\" g"
+            + " WHERE g.\"ParentNodeId\" = c.\"RecordNodeId\" AND g.\"NodeType\" = ANY(@grouped)))"
             + " AND c.\"Index\" >= @from AND c.\"Index\" <= @to"
             + " AND (@sign::integer IS NULL OR (@sign::integer > 0 AND c.\"Value\" > 0) OR (@sign::integer < 0 AND c.\"Value\" < 0) OR @sign::integer = 0)"
             + " GROUP BY c.\"Index\"";
