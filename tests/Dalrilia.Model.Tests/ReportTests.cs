@@ -245,12 +245,13 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 0m, 900, 600, 300, 0 }, Periods(assets, "Van"));
       Assert.Equal(new[] { 0m, 400, 100, 0, 0 }, Periods(f.DefaultReportCollection[NodeType.LoansMadeSchedule, f.Budget][Frequency.Quarterly, null], "Loan to Bob"));
 
-      // The van's depreciation is in the profit and loss record's net profit and in every profit and loss layout.
+      // The van's depreciation is in the profit and loss record's net profit and, under depreciation, in every profit and loss layout.
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       Assert.Equal(720m - 1200, Enumerable.Range(0, 12).Sum(i => f.ProfitAndLossRecord.FormulaData.Result[i]));
       DataView pnl = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Annually, null];
-      Assert.Equal(new[] { -1200m }, Periods(pnl, "Van"));
+      Assert.Equal(new[] { -1200m }, Periods(pnl, "Depreciation"));
+      Assert.Equal(Row(pnl, "Depreciation")["RowNum"], Row(pnl, "Van")["ParentRowNum"]);
       Assert.Equal(new[] { 720m - 1200 }, Periods(pnl, "Net Profit"));
       Assert.Equal(new[] { 720m - 1200 }, Periods(f.DefaultReportCollection[NodeType.ProfitAndLossByDepartment, f.Budget][Frequency.Annually, null], "Net Profit"));
       DataView ebitda = f.DefaultReportCollection[NodeType.EbitdaChartDataReport, f.Budget][Frequency.Annually, null];

@@ -289,10 +289,13 @@ namespace Dalrilia.DataAccessLayer
         /// times its sign in Signs (credits and costs are stored negative, some costs positive),
         /// as sums per column or (Balance) balances; Lines sum the sections by Factors (one run per
         /// line); Detail false gives the lines only. The rows of Next follow, over the same columns.
+        /// The Host section shows the records of the Guest section (the depreciation section holds
+        /// none: the fixed assets' depreciation is shown under it).
         /// </summary>
         private sealed class ReportLayout
         {
             public NodeType[] Sections, Types;
+            public NodeType? Host, Guest;
             public bool Balance, Detail = true, Each;
             public ReportLayout Next;
             public string[] Lines = new string[0];
@@ -302,32 +305,30 @@ namespace Dalrilia.DataAccessLayer
         private static readonly NodeType[] PNL_SECTIONS = { NodeType.SalesSection, NodeType.CostsSection, NodeType.OverheadsSection,
             NodeType.DepreciationSection, NodeType.OtherIncomeSection, NodeType.ExtraOrdinarySection, NodeType.LoansSection };
 
-        // The profit and loss reports' sections: the fixed assets' depreciation is held in their own section.
-        private static readonly NodeType[] PNL_REPORT_SECTIONS = PNL_SECTIONS.Concat(new[] { NodeType.FixedAssetsSection }).ToArray();
-
         private static readonly ReportLayout PROFIT_AND_LOSS = new ReportLayout
         {
-            Sections = PNL_REPORT_SECTIONS,
+            Sections = PNL_SECTIONS, Host = NodeType.DepreciationSection, Guest = NodeType.FixedAssetsSection,
             Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
                 NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
             Signs = new[] { 1m, 1, 1, 1, -1, 1, 1, 1 },
             Lines = new[] { "Gross Profit", "Net Profit" },
-            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_BY_DEPARTMENT = new ReportLayout
         {
-            Sections = PNL_REPORT_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
-            Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
-            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1 },
+            Sections = PNL_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
+            Host = PROFIT_AND_LOSS.Host, Guest = PROFIT_AND_LOSS.Guest, Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
+            Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
         {
-            Sections = PNL_REPORT_SECTIONS, Types = PROFIT_AND_LOSS.Types, Signs = PROFIT_AND_LOSS.Signs, Detail = false,
+            Sections = PNL_SECTIONS, Host = PROFIT_AND_LOSS.Host, Guest = PROFIT_AND_LOSS.Guest, Types = PROFIT_AND_LOSS.Types,
+            Signs = PROFIT_AND_LOSS.Signs, Detail = false,
             Lines = new[] { "Revenue", "Cogs", "Gross Profit", "Expenses", "Depreciation", "EBITDA", "Interest Expense", "Net Profit" },
-            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0, 1,
-                0, 0, 0, 1, 0, 0, 0, 1,  1, 1, 1, 0, 1, 0, 0, 0,  0, 0, 0, 0, 0, 0, 1, 0,  1, 1, 1, 1, 1, 1, 1, 1 },
+            Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
+                0, 0, 0, 1, 0, 0, 0,  1, 1, 1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
@@ -461,13 +462,13 @@ namespace Dalrilia.DataAccessLayer
                 int offset = 0;
                 for (ReportLayout part = layout; part != null; part = part.Next)
                 {
-                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped)",
+                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped, @host, @guest)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
                         new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
                         new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each, Int("currency", localCurrency as int?),
-                        IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH));
+                        IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH), Int("host", (int?)part.Host), Int("guest", (int?)part.Guest));
                     foreach (DataRow cell in cells.Rows)
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);

@@ -781,7 +781,8 @@ $$;
 CREATE FUNCTION "ReportRows"(p_forecast integer, p_budget integer, p_sections integer[], p_types integer[],
                              p_per integer, p_first integer, p_last integer, p_balance boolean, p_bank integer,
                              p_code02 text, p_code03 text, p_detail boolean, p_lines text[], p_factors numeric[],
-                             p_signs numeric[], p_each boolean, p_currency integer, p_gross integer[], p_grouped integer[])
+                             p_signs numeric[], p_each boolean, p_currency integer, p_gross integer[], p_grouped integer[],
+                             p_host integer, p_guest integer)
 RETURNS TABLE ("RowNum" bigint, "ParentRowNum" bigint, "NodeType" integer, "Name" text, "Column" integer, "Value" numeric)
 LANGUAGE sql STABLE AS $$
     WITH RECURSIVE
@@ -791,8 +792,10 @@ LANGUAGE sql STABLE AS $$
                     ARRAY[n."OrderIndex", n."Id"] AS path
              FROM sec JOIN "Node" n ON n."Id" = sec."Id"
              UNION ALL
-             SELECT c."Id", c."ParentNodeId", c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"]
-             FROM tree JOIN "Node" c ON c."ParentNodeId" = tree."Id" AND c."NodeType" >= 20000 AND c."NodeType" < 60000),
+             SELECT c."Id", tree."Id", c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"]
+             FROM tree JOIN "Node" c ON (c."ParentNodeId" = tree."Id" OR tree.parent IS NULL AND tree."NodeType" = p_host
+                                         AND c."ParentNodeId" IN (SELECT g."Id" FROM "Node" g WHERE g."ParentNodeId" = p_forecast AND g."NodeType" = p_guest))
+              AND c."NodeType" >= 20000 AND c."NodeType" < 60000),
     recs AS (SELECT tree."Id", tree.ids, r."CurrencyNodeId" FROM tree JOIN "Record" r ON r."NodeId" = tree."Id"
              WHERE (p_bank IS NULL OR r."BankNodeId" = p_bank)
                AND (COALESCE(p_code02, '') = '' OR r."RecordCode02" = p_code02)
