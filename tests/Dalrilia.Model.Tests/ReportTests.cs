@@ -46,6 +46,16 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -480m }, Periods(annual, "Direct Costs"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Gross Profit"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Net Profit"));
+
+      // Exports of 100 dollars a month at 1.25 dollars to the local unit are reported as 80 a month.
+      var export = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Export");
+      export.NetProfit.SetAllFromDisplay(80m, export.NetProfit.StartIndex, export.NetProfit.EndIndex);
+      var dollar = f.Settings.CurrencyCollection.AddItem();
+      dollar.SetAllFromDisplay(1.25m, 0, 11);
+      export.CurrencyNodeId = dollar.NodeId;
+      f.Calculate();
+      Assert.Equal(100m, export.NetProfit[dollar, f.Budget][0]);
+      Assert.Equal(new[] { 960m }, Periods(report[Frequency.Annually, null, true], "Export"));
     }
 
     [Fact]
@@ -81,9 +91,16 @@ namespace Dalrilia.Model.Tests
       widgets.RecordCode02 = "North";
       Assert.Equal(new[] { "North" }, f.AllRecordCode02);
 
-      DataView view = f.DefaultReportCollection[NodeType.ProfitAndLossByTracking, f.Budget, null, "North", ""][Frequency.Annually, null];
+      Report north = f.DefaultReportCollection[NodeType.ProfitAndLossByTracking, f.Budget, null, "North", ""];
+      DataView view = north[Frequency.Annually, null];
       Assert.Equal(new[] { 1200m }, Periods(view, "Gross Profit"));
       Assert.Equal(new[] { 0m }, Periods(view, "Direct Costs"));
+
+      // Reopened, the report keeps its codes: asked for again it is found, and the report of no codes is another.
+      Database.DropCaches();
+      var reopened = (Forecast)Node.GetNode(f.NodeId).Entity;
+      Assert.Equal(north.NodeId, reopened.DefaultReportCollection[NodeType.ProfitAndLossByTracking, reopened.Budget, null, "North", ""].NodeId);
+      Assert.NotEqual(north.NodeId, reopened.DefaultReportCollection[NodeType.ProfitAndLossByTracking, reopened.Budget].NodeId);
     }
 
     [Fact]
@@ -106,13 +123,23 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void VarianceReportComparesTheSelectedPeriodOfTwoBudgets()
     {
-      Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
+      // After actuals, March's sales are 150: the rolling budget is compared with the original one.
+      f.StartActuals();
+      widgets.NetProfit.SetValueFromDisplay(2, 150m);
+      Report report = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.RollingBudget];
       DataView view = report[Frequency.Monthly, 2];
       Assert.StartsWith("P&L Var ", report.OtrLabel);
+      Assert.Equal(f.OriginalBudget.NodeId, ((VarianceReport)report).VarianceBudgetNodeId);
 
       DataRow gross = Row(view, "Gross Profit");
-      Assert.Equal(new object[] { 60m, 60m, 0m }, gross.ItemArray.Skip(4).ToArray());
+      Assert.Equal(new object[] { 110m, 60m, 50m }, gross.ItemArray.Skip(4).ToArray());
       Assert.Equal("Mar 27", view.Table.Columns[4].ColumnName);
+      Assert.Equal("Mar 27 Budget (Orig.)", view.Table.Columns[5].ColumnName);
+      Assert.Equal("2027 Q2", report[Frequency.Quarterly, 1].Table.Columns[4].ColumnName);
+
+      // The forecast's budget is compared with the rolling budget.
+      Report budget = f.DefaultReportCollection[NodeType.VarianceProfitAndLoss, f.Budget];
+      Assert.Equal(new object[] { 60m, 110m, -50m }, Row(budget[Frequency.Monthly, 2], "Gross Profit").ItemArray.Skip(4).ToArray());
     }
 
     [Fact]
@@ -125,8 +152,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Net Bank"));
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Main Bank Account"));
 
-      // Over all periods the variance balance sheet takes the closing balance, not the sum of the columns.
-      DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.Budget][Frequency.Quarterly, null];
+      // Over all periods the variance balance sheet (after actuals, of the rolling budget against the original)
+      // takes the closing balance, not the sum of the columns.
+      f.StartActuals();
+      DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.RollingBudget][Frequency.Quarterly, null];
       Assert.Equal(new object[] { 500m, 500m, 0m }, Row(variance, "Net Bank").ItemArray.Skip(4).ToArray());
     }
 
@@ -147,10 +176,27 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { "Net Cash Flow", "Closing Bank" }, chart.Table.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
       Assert.Equal(new[] { 672m }, Periods(chart, "Closing Bank"));
 
-      // The daily cash flow: only daily, over the 90 days of January to March 2027.
+      // Trade debtors and creditors are owed March's invoices at each quarter's end (120 of sales, 48 of costs, with tax).
+      DataView balances = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Quarterly, null];
+      Assert.Equal(new[] { 0m, 120, 120, 120, 120 }, Periods(balances, f.TradeDebtorsRecord.Name));
+      Assert.Equal(new[] { 0m, -48, -48, -48, -48 }, Periods(balances, f.TradeCreditorsRecord.Name));
+      Assert.Equal(Periods(view, "Closing Bank"), Periods(balances, "Net Bank").Skip(1));
+
+      // The daily cash flow: only daily, over the 90 days of January to March 2027, its flows adding up to the closing bank.
       Report daily = f.DefaultReportCollection[NodeType.DailyCashFlow, f.Budget];
       Assert.Equal(new[] { Frequency.Daily }, daily.ValidFrequencies);
-      Assert.Equal(90, Periods(daily[Frequency.Daily, null], "Net Cash Flow").Length);
+      DataView days = daily[Frequency.Daily, null];
+      Assert.Equal(90, Periods(days, "Net Cash Flow").Length);
+      Assert.Equal(132m, Periods(days, "Net Cash Flow").Sum());
+      Assert.Equal(132m, Periods(days, "Closing Bank").Last());
+
+      // From April its first day starts from March's closing balance, and the start date is kept on reopening.
+      f.DailyCashFlowStartDate = new DateTime(2027, 4, 1);
+      days = daily[Frequency.Daily, null, true];
+      Assert.Equal("Thu Apr 1, 27", days.Table.Columns[4].ColumnName);
+      Assert.Equal(132m, Periods(days, "Closing Bank")[0] - Periods(days, "Net Cash Flow")[0]);
+      Database.DropCaches();
+      Assert.Equal(new DateTime(2027, 4, 1), ((Forecast)Node.GetNode(f.NodeId).Entity).DailyCashFlowStartDate);
     }
 
     private Record LoanToBob()
@@ -201,6 +247,19 @@ namespace Dalrilia.Model.Tests
       DataView assets = f.DefaultReportCollection[NodeType.FixedAssetSchedule, f.Budget][Frequency.Quarterly, null];
       Assert.Equal(new[] { 0m, 900, 600, 300, 0 }, Periods(assets, "Van"));
       Assert.Equal(new[] { 0m, 400, 100, 0, 0 }, Periods(f.DefaultReportCollection[NodeType.LoansMadeSchedule, f.Budget][Frequency.Quarterly, null], "Loan to Bob"));
+
+      // The van's depreciation is in the profit and loss record's net profit and, under depreciation, in every profit and loss layout.
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(720m - 1200, Enumerable.Range(0, 12).Sum(i => f.ProfitAndLossRecord.FormulaData.Result[i]));
+      DataView pnl = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Annually, null];
+      Assert.Equal(new[] { -1200m }, Periods(pnl, "Depreciation"));
+      Assert.Equal(Row(pnl, "Depreciation")["RowNum"], Row(pnl, "Van")["ParentRowNum"]);
+      Assert.Equal(new[] { 720m - 1200 }, Periods(pnl, "Net Profit"));
+      Assert.Equal(new[] { 720m - 1200 }, Periods(f.DefaultReportCollection[NodeType.ProfitAndLossByDepartment, f.Budget][Frequency.Annually, null], "Net Profit"));
+      DataView ebitda = f.DefaultReportCollection[NodeType.EbitdaChartDataReport, f.Budget][Frequency.Annually, null];
+      Assert.Equal(new[] { -1200m }, Periods(ebitda, "Depreciation"));
+      Assert.Equal(new[] { 720m - 1200 }, Periods(ebitda, "Net Profit"));
     }
 
     [Fact]
@@ -230,9 +289,14 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 720m }, Periods(f.DefaultReportCollection[NodeType.SalesChartDataReport, f.Budget][Frequency.Annually, null], "Gross Profit"));
 
       // The net bank chart merges the profit and loss query with the trial balance query.
-      DataView netBank = f.DefaultReportCollection[NodeType.NetBankChartReport, f.Budget][Frequency.Annually, null];
+      Report chart = f.DefaultReportCollection[NodeType.NetBankChartReport, f.Budget];
+      DataView netBank = chart[Frequency.Annually, null];
       Assert.Single(netBank.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Bank");
       Assert.Single(netBank.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Profit");
+      // Read again, without reloading, it gives the same rows and columns.
+      DataView again = chart[Frequency.Annually, null];
+      Assert.Equal(netBank.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName), again.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+      Assert.Single(again.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Bank");
     }
   }
 }

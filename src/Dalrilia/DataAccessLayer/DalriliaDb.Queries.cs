@@ -25,6 +25,14 @@ namespace Dalrilia.DataAccessLayer
 
         #region sums of result cells
 
+        // Gross receipts and payments (GROSS_CASH) of a record that sums the records' grouped ones
+        // (GROUPED_CASH: the trade debtors and creditors) hold those again: sums leave them out.
+        private static readonly int?[] GROSS_CASH = { (int)NodeType.GrossReceipts, (int)NodeType.GrossPayments },
+            GROUPED_CASH = { (int)NodeType.TotalGrossReceiptsGrouped, (int)NodeType.TotalGrossPaymentsGrouped };
+
+        private const string NOT_GROUPED_CASH = " AND NOT (bd.\"NodeType\" = ANY(@gross) AND EXISTS (SELECT 1 FROM \"Node\" g"
+            + " WHERE g.\"ParentNodeId\" = bd.\"ParentNodeId\" AND g.\"NodeType\" = ANY(@grouped)))";
+
         // Cells of the results (BudgetResult rows) below the parent nodes whose budget data (the
         // result's parent node) has one of the types; rec is the record a result belongs to. Input
         // data of one of the types (units, prices: value lists without results, so in no currency
@@ -41,7 +49,7 @@ namespace Dalrilia.DataAccessLayer
             + " WHERE (@currency::integer IS NULL OR br.\"CurrencyNodeId\" = @currency::integer)"
             + " AND (@budget::integer IS NULL OR br.\"BudgetNodeId\" = @budget::integer)"
             + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
-            + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded)))"
+            + " AND (sub.rec IS NULL OR NOT sub.rec = ANY(@excluded))" + NOT_GROUPED_CASH + ")"
             + " UNION SELECT sub.\"Id\", sub.rec FROM sub JOIN \"Node\" dn ON dn.\"Id\" = sub.\"Id\" AND dn.\"NodeType\" = ANY(@types)"
             + " WHERE NOT EXISTS (SELECT 1 FROM \"Node\" c JOIN \"BudgetResult\" br ON br.\"NodeId\" = c.\"Id\" WHERE c.\"ParentNodeId\" = sub.\"Id\")"
             + " AND (@bank::integer IS NULL OR sub.rec IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
@@ -60,6 +68,8 @@ namespace Dalrilia.DataAccessLayer
             + " AND (@budget::integer IS NULL OR c.\"BudgetNodeId\" = @budget::integer)"
             + " AND (@bank::integer IS NULL OR c.\"RecordNodeId\" IN (SELECT r.\"NodeId\" FROM \"Record\" r WHERE r.\"BankNodeId\" = @bank::integer))"
             + " AND NOT c.\"RecordNodeId\" = ANY(@excluded)"
+            + " AND NOT (c.\"BudgetDataType\" = ANY(@gross) AND EXISTS (SELECT 1 FROM \"Node\" g"
+            + " WHERE g.\"ParentNodeId\" = c.\"RecordNodeId\" AND g.\"NodeType\" = ANY(@grouped)))"
             + " AND c.\"Index\" >= @from AND c.\"Index\" <= @to"
             + " AND (@sign::integer IS NULL OR (@sign::integer > 0 AND c.\"Value\" > 0) OR (@sign::integer < 0 AND c.\"Value\" < 0) OR @sign::integer = 0)"
             + " GROUP BY c.\"Index\"";
@@ -79,6 +89,8 @@ namespace Dalrilia.DataAccessLayer
                 p.Add(Int("bank", bankNodeId));
                 p.Add(Int("sign", sign));
                 p.Add(IntArray("excluded", excludedRecordIds));
+                p.Add(IntArray("gross", GROSS_CASH));
+                p.Add(IntArray("grouped", GROUPED_CASH));
                 p.Add(Int("from", from));
                 p.Add(Int("to", to));
                 using (var reader = command.ExecuteReader())
@@ -277,10 +289,13 @@ namespace Dalrilia.DataAccessLayer
         /// times its sign in Signs (credits and costs are stored negative, some costs positive),
         /// as sums per column or (Balance) balances; Lines sum the sections by Factors (one run per
         /// line); Detail false gives the lines only. The rows of Next follow, over the same columns.
+        /// The Host section shows the records of the Guest section (the depreciation section holds
+        /// none: the fixed assets' depreciation is shown under it).
         /// </summary>
         private sealed class ReportLayout
         {
             public NodeType[] Sections, Types;
+            public NodeType? Host, Guest;
             public bool Balance, Detail = true, Each;
             public ReportLayout Next;
             public string[] Lines = new string[0];
@@ -292,10 +307,10 @@ namespace Dalrilia.DataAccessLayer
 
         private static readonly ReportLayout PROFIT_AND_LOSS = new ReportLayout
         {
-            Sections = PNL_SECTIONS,
+            Sections = PNL_SECTIONS, Host = NodeType.DepreciationSection, Guest = NodeType.FixedAssetsSection,
             Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
                 NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
-            Signs = new[] { 1m, 1, 1, 1, -1, 1, -1, 1 },
+            Signs = new[] { 1m, 1, 1, 1, -1, 1, 1, 1 },
             Lines = new[] { "Gross Profit", "Net Profit" },
             Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
         };
@@ -303,13 +318,14 @@ namespace Dalrilia.DataAccessLayer
         private static readonly ReportLayout PROFIT_AND_LOSS_BY_DEPARTMENT = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
-            Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
+            Host = PROFIT_AND_LOSS.Host, Guest = PROFIT_AND_LOSS.Guest, Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
             Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
         {
-            Sections = PNL_SECTIONS, Types = PROFIT_AND_LOSS.Types, Signs = PROFIT_AND_LOSS.Signs, Detail = false,
+            Sections = PNL_SECTIONS, Host = PROFIT_AND_LOSS.Host, Guest = PROFIT_AND_LOSS.Guest, Types = PROFIT_AND_LOSS.Types,
+            Signs = PROFIT_AND_LOSS.Signs, Detail = false,
             Lines = new[] { "Revenue", "Cogs", "Gross Profit", "Expenses", "Depreciation", "EBITDA", "Interest Expense", "Net Profit" },
             Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
                 0, 0, 0, 1, 0, 0, 0,  1, 1, 1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, 1, 1, 1, 1, 1, 1 },
@@ -337,7 +353,7 @@ namespace Dalrilia.DataAccessLayer
 
         // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
-            NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid,
+            NodeType.OpeningReceipts, NodeType.OpeningPayments, NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid,
             NodeType.NetWages, NodeType.TotalPAYEPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
@@ -417,6 +433,10 @@ namespace Dalrilia.DataAccessLayer
             DataTable forecast = Query("SELECT f.\"NodeId\", f.\"NumberOfYears\", f.\"PeriodFrequency\", f.\"ForecastStartDate\", f.\"FirstDCPeriodIndex\""
                 + " FROM \"Forecast\" f WHERE f.\"NodeId\" = \"ForecastOf\"(@b)", budgetNodeIds[0]);
             DataRow row = forecast.Rows[0];
+            // The forecast's local currency: the default item of its currency collection.
+            object localCurrency = Scalar("SELECT x.\"Id\" FROM (SELECT c.\"Id\", row_number() OVER (PARTITION BY cc.\"Id\" ORDER BY c.\"OrderIndex\", c.\"Id\") - 1 AS i,"
+                + " COALESCE(e.\"DefaultIndex\", 0) AS d FROM \"Node\" cc LEFT JOIN \"EntityCollection\" e ON e.\"Id\" = cc.\"Id\" JOIN \"Node\" c ON c.\"ParentNodeId\" = cc.\"Id\""
+                + " WHERE cc.\"NodeType\" = @type AND \"ForecastOf\"(cc.\"Id\") = @f) x ORDER BY x.i = x.d DESC, x.i LIMIT 1", (int)NodeType.CurrencyCollection, row[0]);
             Frequency periodFrequency = Frequency.FromValue((int)row[2]);
             int per = Math.Max(1, periodFrequency.FrequencyPerYear / frequency.FrequencyPerYear);
             int columns = (int)row[1] * periodFrequency.FrequencyPerYear / per;
@@ -442,12 +462,13 @@ namespace Dalrilia.DataAccessLayer
                 int offset = 0;
                 for (ReportLayout part = layout; part != null; part = part.Next)
                 {
-                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each)",
+                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped, @host, @guest)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
                         new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
-                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each);
+                        new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each, Int("currency", localCurrency as int?),
+                        IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH), Int("host", (int?)part.Host), Int("guest", (int?)part.Guest));
                     foreach (DataRow cell in cells.Rows)
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);
