@@ -931,10 +931,6 @@ namespace Dalrilia.Model
         }
 
         /// <summary>
-        /// Maps a record's node type to the budget-data node type that receives its imported
-        /// values; types not listed give Unknown, and such records are skipped by every importer.
-        /// </summary>
-        /// <summary>
         /// Queues a matched row for the record; a record already queued keeps its first row.
         /// </summary>
         private void AddRecordToUpdate(DataTable currentDT, DataRow item, int forecastNodeId, int recordNodeId)
@@ -964,6 +960,10 @@ namespace Dalrilia.Model
             }
         }
 
+        /// <summary>
+        /// Maps a record's node type to the budget-data node type that receives its imported
+        /// values; types not listed give Unknown, and such records are skipped by every importer.
+        /// </summary>
         public Dalrilia.Common.NodeType GetNodeType(NodeType type)
         {
             NodeType nodetype = NodeType.Unknown;
