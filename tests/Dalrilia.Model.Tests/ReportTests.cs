@@ -152,11 +152,38 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Net Bank"));
       Assert.Equal(new[] { 500m, 500, 500, 500, 500 }, Periods(view, "Main Bank Account"));
 
+      // With rent, an employee, a van depreciated monthly (bought on a month's credit), a loan at 12% and an opening
+      // of 500 in retained earnings, the sections (credits and capital held negative) add up to 0 in every month.
+      var overheads = (CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity;
+      ((PnLRecord)overheads.AddRecord("Rent")).NetProfit.SetAllFromDisplay(25m, 0, 11);
+      var staff = (WagesRecord)overheads.AddRecord("Staff", NodeType.WagesRecord);
+      staff.NetWages.DerivationType = NodeType.EmployeesGroups;
+      var employee = ((EmployeesGroups)staff.NetWages.Derivation).EmployeeCollection.AddItem();
+      employee.GrossWagesRateFrequency = Frequency.Monthly;
+      employee.SetCycleRateFromDisplay(0, 3000m);
+      f.CalculateBonuses();
+      f.Settings.DefaultDepreciationPercent = 1m;
+      ((FixedAssetRecord)((CustomizableSection)f.Sections.First(s => s.Entity is FixedAssetsSection).Entity).AddRecord("Van", NodeType.FixedAssetRecord))
+        .AssetsAdded.SetValueFromDisplay(0, -1200m);
+      var loan = ((CalculatedLoanTakenRecord)((CustomizableSection)f.Sections.First(s => s.NodeType == NodeType.LoansSection).Entity)
+        .AddRecord("Bank loan", NodeType.CalculatedLoanTakenRecord)).LoanDetails;
+      loan.LoanBalance = 1200m; loan.Term = 12; loan.InterestRate = 12m;
+      f.RetainedEarningsRecord.TotalRetainedEarnings[f.LocalCurrency, f.Budget].Opening = 500m;
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      view = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Monthly, null];
+      DataRow[] sections = view.Table.Rows.Cast<DataRow>().Where(r => r["ParentRowNum"] is DBNull && !(r["NodeType"] is DBNull)).ToArray();
+      Assert.Equal(new decimal[13], Enumerable.Range(4, 13).Select(c => sections.Sum(r => (decimal)r[c])));
+      // The van's unpaid purchase is its own creditor in January; the bank is the cash flow's closing bank.
+      Assert.Equal(1100m - 1440, Periods(view, "Van")[1]);
+      Assert.Equal(Periods(f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Monthly, null], "Closing Bank"), Periods(view, "Net Bank").Skip(1));
+      decimal closing = Periods(view, "Net Bank").Last();
+
       // Over all periods the variance balance sheet (after actuals, of the rolling budget against the original)
       // takes the closing balance, not the sum of the columns.
       f.StartActuals();
       DataView variance = f.DefaultReportCollection[NodeType.VarianceBalanceSheet, f.RollingBudget][Frequency.Quarterly, null];
-      Assert.Equal(new object[] { 500m, 500m, 0m }, Row(variance, "Net Bank").ItemArray.Skip(4).ToArray());
+      Assert.Equal(new object[] { closing, closing, 0m }, Row(variance, "Net Bank").ItemArray.Skip(4).ToArray());
     }
 
     [Fact]

@@ -333,16 +333,19 @@ namespace Dalrilia.DataAccessLayer
 
         private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
             NodeType.OtherAssetsLiabilitiesSection, NodeType.LoansSection, NodeType.CapitalAccountsSection, NodeType.ForecastRecordsSection,
-            NodeType.FactoringSection };
+            NodeType.FactoringSection, NodeType.JournalSection, NodeType.CostsSection };
 
+        // Every balance a record holds (a fixed asset's own creditors and debtors beside its value); capital and retained
+        // earnings, held positive, are turned to credits as the loans, creditors and reserves are held, so the sections add up to 0.
         private static readonly ReportLayout BALANCE_SHEET = new ReportLayout
         {
-            Sections = BS_SECTIONS, Balance = true,
+            Sections = BS_SECTIONS, Balance = true, Each = true,
             Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
-                NodeType.TradeCreditors, NodeType.TotalCapitalBalance, NodeType.TotalRetainedEarnings, NodeType.StockOnHand,
-                NodeType.OtherDebtorsCreditors, NodeType.NetProvisioning, NodeType.NetProvisioningTax, NodeType.NetDividendAccrual },
+                NodeType.TradeCreditors, NodeType.TotalActualCapitalBalance, NodeType.TotalActualRetainedEarnings, NodeType.StockOnHand,
+                NodeType.OtherDebtorsCreditors, NodeType.NetProvisioning, NodeType.NetProvisioningTax, NodeType.NetDividendAccrual, NodeType.CapitalReserves },
+            Signs = new[] { 1m, 1, 1, 1, 1, 1, -1, -1 },
             Lines = new[] { "Net Bank" },
-            Factors = new[] { 0m, 1, 0, 0, 0, 0, 0 },
+            Factors = new[] { 0m, 1, 0, 0, 0, 0, 0, 0, 0 },
         };
 
         private static readonly ReportLayout CLOSING_BANK = new ReportLayout
@@ -354,7 +357,7 @@ namespace Dalrilia.DataAccessLayer
         // A record's receipts and its payments, as the bank sums them (TotalReceipts).
         private static readonly NodeType[] CASH_FLOW_TYPES = { NodeType.GrossReceiptsGrouped, NodeType.GrossPaymentsGrouped,
             NodeType.OpeningReceipts, NodeType.OpeningPayments, NodeType.GrossReceipts, NodeType.GrossPayments, NodeType.TotalSalesTaxNetReceiptsPayments, NodeType.TaxPaid, NodeType.DividendPaid,
-            NodeType.NetWages, NodeType.TotalPAYEPayments };
+            NodeType.NetWages, NodeType.TotalPAYEPayments, NodeType.CapitalReceiptsPayments };
 
         private static readonly ReportLayout CASH_FLOW = new ReportLayout
         {
