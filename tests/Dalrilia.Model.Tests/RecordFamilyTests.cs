@@ -30,6 +30,9 @@ namespace Dalrilia.Model.Tests
     public void FixedAssetDepreciatesStraightLine()
     {
       var f = NewForecast();
+      // A month's credit on receipts and payments (the region's default is 20 days).
+      f.Settings.ParameterDefaultsReceiptsDaysCredit.SetAllFromDisplay(30m, 0, 11);
+      f.Settings.ParameterDefaultsPaymentsDaysCredit.SetAllFromDisplay(30m, 0, 11);
       f.Settings.DefaultDepreciationPercent = 1m;
       var asset = (FixedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Van", NodeType.FixedAssetRecord);
       // Purchases are stored negative (costs).

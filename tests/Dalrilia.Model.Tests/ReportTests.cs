@@ -47,9 +47,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 720m }, Periods(annual, "Gross Profit"));
       Assert.Equal(new[] { 720m }, Periods(annual, "Net Profit"));
 
-      // Exports of 100 dollars a month at 1.25 dollars to the local unit are reported as 80 a month.
+      // Exports of 100 dollars a month (the entered figures are kept on choosing dollars) at 1.25 dollars to the local unit are reported as 80 a month.
       var export = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Export");
-      export.NetProfit.SetAllFromDisplay(80m, export.NetProfit.StartIndex, export.NetProfit.EndIndex);
+      export.NetProfit.SetAllFromDisplay(100m, export.NetProfit.StartIndex, export.NetProfit.EndIndex);
       var dollar = f.Settings.CurrencyCollection.AddItem();
       dollar.SetAllFromDisplay(1.25m, 0, 11);
       export.CurrencyNodeId = dollar.NodeId;
