@@ -324,6 +324,12 @@ namespace Dalrilia.Model.Tests
       DataView again = chart[Frequency.Annually, null];
       Assert.Equal(netBank.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName), again.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
       Assert.Single(again.Table.Rows.Cast<DataRow>(), r => (string)r["Name"] == "Net Bank");
+
+      // At the year's end December's sales of 120 with tax are owed, and its costs of 48: 36.5 and 21.9 days of the year's 1,200 of sales.
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(36.5m, Periods(f.DefaultReportCollection[NodeType.DebtorDaysChartReport, f.Budget][Frequency.Annually, null], "DEBTOR DAYS")[0]);
+      Assert.Equal(21.9m, Periods(f.DefaultReportCollection[NodeType.WorkingCapitalDaysChartReport, f.Budget][Frequency.Annually, null], "WORKING CAPITAL DAYS")[0]);
     }
   }
 }

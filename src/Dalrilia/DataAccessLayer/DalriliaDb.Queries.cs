@@ -348,6 +348,25 @@ namespace Dalrilia.DataAccessLayer
             Factors = new[] { 0m, 1, 0, 0, 0, 0, 0, 0, 0 },
         };
 
+        // The days the charts plot (DebtorDaysChartReport, WorkingCapitalDaysChartReport): each period's sales, and at its end the trade
+        // debtors, and the working capital (trade debtors and stock on hand, less the trade creditors, held negative).
+        private static readonly ReportLayout SALES = new ReportLayout
+        {
+            Sections = new[] { NodeType.SalesSection }, Types = new[] { NodeType.NetSales }, Detail = false, Lines = new[] { "Sales" }, Factors = new[] { 1m },
+        };
+
+        private static readonly ReportLayout DEBTORS = new ReportLayout
+        {
+            Sections = BS_SECTIONS, Types = new[] { NodeType.TradeDebtors }, Balance = true, Detail = false, Lines = new[] { "DEBTOR DAYS" },
+            Factors = BS_SECTIONS.Select(s => 1m).ToArray(),
+        };
+
+        private static readonly ReportLayout WORKING_CAPITAL = new ReportLayout
+        {
+            Sections = BS_SECTIONS, Types = new[] { NodeType.TradeDebtors, NodeType.StockOnHand, NodeType.TradeCreditors }, Balance = true, Each = true,
+            Detail = false, Lines = new[] { "WORKING CAPITAL DAYS" }, Factors = DEBTORS.Factors,
+        };
+
         private static readonly ReportLayout CLOSING_BANK = new ReportLayout
         {
             Sections = new[] { NodeType.BankAccountsSection }, Types = new[] { NodeType.BankBalance }, Balance = true, Detail = false,
@@ -460,18 +479,19 @@ namespace Dalrilia.DataAccessLayer
             foreach (string name in variance ? new[] { "#", "# Budget", "# Variance" }
                 : Enumerable.Range(first, last - first + 1).Select(c => c.ToString(CultureInfo.InvariantCulture)))
                 table.Columns.Add(name, typeof(decimal));
-            for (int b = 0; b < (variance ? 2 : 1); b++)
-            {
-                int offset = 0;
-                for (ReportLayout part = layout; part != null; part = part.Next)
-                {
-                    DataTable cells = Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped, @host, @guest)",
+            Func<ReportLayout, int, DataTable> query = (part, b) => Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped, @host, @guest)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
                         new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
                         new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each, Int("currency", localCurrency as int?),
                         IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH), Int("host", (int?)part.Host), Int("guest", (int?)part.Guest));
+            for (int b = 0; b < (variance ? 2 : 1); b++)
+            {
+                int offset = 0;
+                for (ReportLayout part = layout; part != null; part = part.Next)
+                {
+                    DataTable cells = query(part, b);
                     foreach (DataRow cell in cells.Rows)
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);
@@ -491,6 +511,21 @@ namespace Dalrilia.DataAccessLayer
             if (variance)
                 foreach (DataRow r in table.Rows)
                     r[6] = (decimal)r[4] - (decimal)r[5];
+            else if (reportType == NodeType.TrialBalanceReport)
+            {
+                // The balances at each period's end as days of the period's sales (0 without sales).
+                decimal days = 365m * per / periodFrequency.FrequencyPerYear;
+                Dictionary<int, decimal> sales = query(SALES, 0).Rows.Cast<DataRow>().ToDictionary(c => Convert.ToInt32(c["Column"]), c => (decimal)c["Value"]);
+                foreach (ReportLayout part in new[] { DEBTORS, WORKING_CAPITAL })
+                {
+                    DataRow target = table.Rows.Add(table.Rows.Count + 1, DBNull.Value, DBNull.Value, part.Lines[0]);
+                    foreach (DataRow cell in query(part, 0).Rows)
+                    {
+                        int column = Convert.ToInt32(cell["Column"]);
+                        target[column.ToString(CultureInfo.InvariantCulture)] = sales[column] == 0 ? 0m : (decimal)cell["Value"] / sales[column] * days;
+                    }
+                }
+            }
             return table.DefaultView;
         }
 
