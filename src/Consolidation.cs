@@ -298,7 +298,8 @@ namespace Dalrilia.Model
 
                                 foreach (var child in currentparent.Children)
                                 {
-                                    if (child.Name == null)
+                                    // A system node is matched by its type alone (below), so it may have no name.
+                                    if (child.Name == null && !(currentNodeType == child.NodeType && (int) currentNodeType > 51000))
                                     {
                                         continue;
                                     }

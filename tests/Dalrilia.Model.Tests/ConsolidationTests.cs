@@ -93,9 +93,16 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(0m, Sales(c, "Gadgets")[0]);
       Assert.Equal(40m, c.GetMinorityInterest(b.NodeId.Value));
       Assert.Equal(0m, c.GetMinorityInterest(a.NodeId.Value));
-      // Goodwill typed into the consolidation's goodwill record is kept, as in a standard forecast.
-      c.GoodwillRecord.Goodwill.SetValueFromDisplay(0, 12000m);
-      Assert.Equal(12000m, c.GoodwillRecord.Goodwill.GetDisplayValue(0));
+      // Goodwill typed into the consolidation's goodwill record is kept, as in a standard forecast,
+      // and is not replaced by a forecast's goodwill on reopening in a fresh process.
+      c.GoodwillRecord.Goodwill.SetValueFromDisplay(-1, 12000m);
+      c.GoodwillRecord.Goodwill.SetValueFromDisplay(0, 6000m);
+      a.GoodwillRecord.Goodwill.SetValueFromDisplay(-1, 10000m);
+      Database.DropCaches();
+      Forecast.Open(Node.GetNode(a.NodeId));
+      c = (Consolidation)Forecast.Open(Node.GetNode(c.NodeId));
+      Assert.Single(c.ForecastRecordsSection.Node.Children, n => n.NodeType == NodeType.GoodwillRecord);
+      Assert.Equal(new[] { 12000m, -6000m }, new[] { c.GoodwillRecord.Goodwill[-1], c.GoodwillRecord.Goodwill[0] });
 
       // A group holding half of c: 100 - 50% of the 60% share.
       var group = Consolidate(ConsolidationType.Name, c);

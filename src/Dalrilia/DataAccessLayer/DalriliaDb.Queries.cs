@@ -275,8 +275,8 @@ namespace Dalrilia.DataAccessLayer
         {
             return new DataView(Query("SELECT v.\"NodePath\" AS " + (queryOption == 1 ? "\"NodePathByGLCode\"" : "\"NodePathByName\"")
                 + ", v.\"BudgetType\", v.\"BudgetDataType\", v.\"ConsolidationNodeId\", v.\"CurrencyNodeId\", v.\"RecordNodeId\", v.\"Index\", v.\"Value\""
-                + " FROM \"ConsolidateValues\"(@c, @glcode, @budget, @rolling) v",
-                consolidationNodeId, queryOption == 1, (int)NodeType.ForecastBudget, (int)NodeType.RollingBudget));
+                + " FROM \"ConsolidateValues\"(@c, @glcode, @budget, @rolling, @own) v",
+                consolidationNodeId, queryOption == 1, (int)NodeType.ForecastBudget, (int)NodeType.RollingBudget, (int)NodeType.Goodwill));
         }
 
         #endregion

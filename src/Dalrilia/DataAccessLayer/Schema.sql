@@ -700,8 +700,9 @@ $$;
 -- same code under the same path) in its forecasts; eliminated records are left out. A forecast
 -- that is itself a consolidation gives its consolidated cells (its recalculated records'
 -- results, ConsolidationCalculatedResult 90002, keep theirs there too). The sums replace the
--- consolidation's cells of its current budget in "ConsolidatedResult" and are returned.
-CREATE FUNCTION "ConsolidateValues"(p_consolidation integer, p_by_glcode boolean, p_budget integer, p_rolling integer)
+-- consolidation's cells of its current budget in "ConsolidatedResult" and are returned. Cells of
+-- the data type p_own (goodwill, typed into the consolidation itself) are neither summed nor replaced.
+CREATE FUNCTION "ConsolidateValues"(p_consolidation integer, p_by_glcode boolean, p_budget integer, p_rolling integer, p_own integer)
 RETURNS TABLE ("NodePath" text, "BudgetType" integer, "BudgetDataType" integer, "ConsolidationNodeId" integer,
                "CurrencyNodeId" integer, "RecordNodeId" integer, "Index" integer, "Value" numeric)
 LANGUAGE plpgsql AS $$
@@ -714,7 +715,7 @@ BEGIN
         AND b."NodeType" = CASE WHEN COALESCE(f."CurrentActualsIndex", -1) > -1 THEN p_rolling ELSE p_budget END
         ORDER BY b."Id" DESC LIMIT 1) AS "BudgetNodeId" FROM "Forecast" f WHERE f."NodeId" = p_consolidation) s;
     SELECT n."NodeType" INTO v_budget_type FROM "Node" n WHERE n."Id" = v_budget;
-    DELETE FROM "ConsolidatedResult" c WHERE c."BudgetNodeId" = COALESCE(v_budget, 0)
+    DELETE FROM "ConsolidatedResult" c WHERE c."BudgetNodeId" = COALESCE(v_budget, 0) AND c."BudgetDataType" <> p_own
         AND c."RecordNodeId" IN (SELECT t."Id" FROM "ForecastTreePaths"(p_consolidation) t);
     RETURN QUERY
     WITH cons AS (SELECT t.*, r."CurrencyNodeId" FROM "ForecastTreePaths"(p_consolidation) t JOIN "Record" r ON r."NodeId" = t."Id"),
@@ -732,7 +733,7 @@ BEGIN
     cells AS (
         SELECT p.cid, p.currency, p.path, bd."NodeType" AS dt, v."Index" AS idx, SUM(v."Value" * p.factor) AS val
         FROM pairs p
-        JOIN "Node" bd ON bd."ParentNodeId" = p.sid
+        JOIN "Node" bd ON bd."ParentNodeId" = p.sid AND bd."NodeType" <> p_own
         JOIN "Node" rn ON rn."ParentNodeId" = bd."Id" AND rn."NodeType" <> 90002
         JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p.budget
             AND (p.currency IS NULL OR (SELECT COALESCE(x."Custom1", x."Name") FROM "Node" x WHERE x."Id" = br."CurrencyNodeId")
@@ -741,7 +742,7 @@ BEGIN
         GROUP BY p.cid, p.currency, p.path, bd."NodeType", v."Index"
         UNION ALL
         SELECT p.cid, p.currency, p.path, cr."BudgetDataType", cr."Index", SUM(cr."Value" * p.factor)
-        FROM pairs p JOIN "ConsolidatedResult" cr ON cr."RecordNodeId" = p.sid AND cr."BudgetNodeId" = p.budget AND cr."Index" >= -1
+        FROM pairs p JOIN "ConsolidatedResult" cr ON cr."RecordNodeId" = p.sid AND cr."BudgetNodeId" = p.budget AND cr."Index" >= -1 AND cr."BudgetDataType" <> p_own
         GROUP BY p.cid, p.currency, p.path, cr."BudgetDataType", cr."Index"),
     sums AS (SELECT cells.cid, cells.currency, cells.path, cells.dt, cells.idx, SUM(cells.val) AS val
         FROM cells GROUP BY cells.cid, cells.currency, cells.path, cells.dt, cells.idx),
