@@ -445,13 +445,16 @@ namespace Dalrilia.Model
                 if (pindex < pattern.Length)
                 {
                     // With no actual periods, the opening balance is spread evenly over the whole
-                    // periods of credit rather than placed by the split.
+                    // periods of credit (all in the first period for less than one) and not also
+                    // placed by the split.
                     if (isfirst && actualEndIndex == 0)
                     {
-                        for (int j = 0; j <= (int)dayCredit / (int)divideDayCredit - 1; j++)
+                        int periods = Math.Max((int)dayCredit / (int)divideDayCredit, 1);
+                        for (int j = 0; j < periods; j++)
                         {
-                            pattern[j] = received / (decimal)((int)dayCredit / (int)divideDayCredit);
+                            pattern[j] = received / periods;
                         }
+                        remmainderValueAmount = 0;
                     }
                     else
                     {

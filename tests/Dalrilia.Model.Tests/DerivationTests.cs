@@ -105,10 +105,20 @@ namespace Dalrilia.Model.Tests
       var f = Forecast();
       var sales = Sales(f, "Widgets", 100m);
       sales.TradeBalance.SetActualFromDialog(f.LocalCurrency, -1, 500m);
+      var costs = (PnLRecord)Section<CostsSection>(f).AddRecord("Materials");
+      costs.NetProfit.SetAllFromDisplay(40m, 0, 11);
+      costs.TradeBalance.SetActualFromDialog(f.LocalCurrency, -1, -200m);
       f.InitOpenings();
       sales.Calculate();
       Assert.Equal(new[] { 500m, 500m }, new[] { sales.TradeBalance[f.LocalCurrency, f.OriginalBudget][-1], sales.TradeBalance[f.LocalCurrency, f.RollingBudget][-1] });
       Assert.Equal(new[] { 500m, 120m }, new[] { sales.GrossCashFlow[0], sales.GrossCashFlow[1] });
+      // At 20 days the opening debtors are all received in January and at 45 days the creditors
+      // paid once, in January; then the balances are the invoices not yet due (20/30 and 45/30 months').
+      ((ValueList)((DaysCredit)sales.GrossCashFlow.Derivation).Days).SetAllFromDisplay(20m, 0, 11);
+      ((ValueList)((DaysCredit)costs.GrossCashFlow.Derivation).Days).SetAllFromDisplay(45m, 0, 11);
+      sales.Calculate();
+      costs.Calculate();
+      Assert.Equal(new[] { 540m, 80m, -200m, -24m, -72m }, new[] { sales.GrossCashFlow[0], sales.TradeBalance.Result.GetBalance(5), costs.GrossCashFlow[0], costs.GrossCashFlow[1], costs.TradeBalance.Result.GetBalance(5) });
 
       // A separately invoiced income record's opening debtors go into its trade balance.
       var invoiced = Sales(f, "Invoiced", 100m);
