@@ -134,6 +134,10 @@ namespace Dalrilia.Model.Tests
       // The employee works on into the added years at the re-rated wages (held negative).
       Assert.Equal(35, employee.ToPeriodIndex);
       Assert.Equal(new[] { -2200m, -2420m }, new[] { wages.GrossWages[12], wages.GrossWages[35] });
+      // Amending an extended year again keeps its cells within a decimal and the days of credit as they were.
+      f.AmendCostsTo = 90;
+      f.AmendPeriods(24, 35, costs.Node, false);
+      Assert.Equal(new[] { 54m, 20m, 20m }, new[] { costs.NetProfit.GetDisplayValue(35), ((DaysCredit)costs.GrossCashFlow.Derivation).Days[12], ((DaysCredit)costs.GrossCashFlow.Derivation).Days[35] });
     }
 
     [Fact]

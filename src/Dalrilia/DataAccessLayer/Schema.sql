@@ -547,7 +547,8 @@ CREATE FUNCTION "PeriodsPerYear"(p_forecast integer) RETURNS integer LANGUAGE sq
 $$;
 
 -- The value lists (nodes at or below a record) AMEND_DATA rewrites, with their outermost record:
--- all of them and the settings' profiles (type -1), or those of one kind: 0 sales prices and amounts
+-- all of them and the settings' profiles (type -1), or those of one kind less the days (Days 100011, as a
+-- record's days of credit): 0 sales prices and amounts
 -- (sales lists but the units), 1 sales volumes (SalesUnit lists), 2 costs, 3 overheads (both without
 -- wages records), 4 other income, 5 wages records (WagesRecord, GrossWagesRecord). Record 0: the
 -- whole forecast. The numbers are NodeType values: Profile 100035, sections SalesSection 20019, CostsSection 20004,
@@ -567,6 +568,7 @@ RETURNS TABLE ("Id" integer, "RecordNodeId" integer) LANGUAGE sql STABLE AS $$
     SELECT t."Id", t.rec FROM t
     WHERE (t.rec IS NOT NULL OR (p_type = -1 AND t."NodeType" = 100035))
       AND (p_record = 0 OR t."Id" IN (SELECT s."Id" FROM "NodeSubtree"(p_record) s))
+      AND (p_type = -1 OR t."NodeType" <> 100011)
       AND CASE p_type
           WHEN -1 THEN true
           WHEN 0 THEN t.sect = 20019 AND t."NodeType" <> 100041
@@ -581,7 +583,8 @@ $$;
 -- Rewrites the cells of periods from..to of a forecast's value lists (AmendLists): copy-from 0
 -- (AmendDataFromLastYear) takes each period from the same period of the year before from
 -- (multiplied once per year back, so a second new year is the first times the multiplier
--- twice), any other copy-from the period before from. Returns the records changed.
+-- twice), any other copy-from the period before from, rounded to the 16 places power() gives so
+-- amending again keeps a cell within a decimal. Returns the records changed.
 CREATE FUNCTION "AMEND_DATA"(p_forecast integer, p_from integer, p_to integer, p_copy_from integer,
                              p_multiplier numeric, p_type integer, p_record integer)
 RETURNS TABLE ("NodeId" integer) LANGUAGE plpgsql AS $$
@@ -597,7 +600,7 @@ BEGIN
     DELETE FROM "NodeValue" v WHERE v."NodeId" IN (SELECT l."Id" FROM "AmendLists"(p_forecast, p_record, p_type) l)
         AND v."Index" BETWEEN p_from AND p_to;
     INSERT INTO "NodeValue" ("NodeId", "Index", "Value")
-    SELECT l."Id", p.i, v."Value" * power(p_multiplier, p.k)
+    SELECT l."Id", p.i, round(v."Value" * power(p_multiplier, p.k), 16)
     FROM "AmendLists"(p_forecast, p_record, p_type) l
     CROSS JOIN (SELECT i, CASE WHEN p_copy_from = 0 THEN (i - p_from) / ppy + 1 ELSE 1 END AS k
                 FROM generate_series(p_from, p_to) i) p
