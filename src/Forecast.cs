@@ -968,7 +968,7 @@ namespace Dalrilia.Model
 		{
 			List<int> nodeIds = new List<int>(); string query = "DeleteFirstYear " + NodeId;
 			// The balances' closings of the first year are the new first year's openings.
-			Dictionary<int?, decimal> openings = Node.GetNodesOfType(NodeType.Result).Select(n => n.Entity).OfType<Result>().Where(r => r.HasOpening)
+			Dictionary<int?, decimal> openings = Node.GetNodesOfType(NodeType.Result, NodeType.QueryResult).Select(n => n.Entity).OfType<Result>().Where(r => r.IsBalance)
 				.ToDictionary(r => r.ValuesNodeId, r => r.GetBalance(PeriodsPerYear - 1));
 			DataView dataView = DalriliaDb.GetDataView(query);
 			Node.ClearValueCache(FirstDataPeriodIndex, NumberOfPeriods);

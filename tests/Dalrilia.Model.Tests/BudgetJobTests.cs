@@ -142,17 +142,28 @@ namespace Dalrilia.Model.Tests
       var record = Sales(out var f, 100m);
       f.NumberOfYears = 2;
       record.NetProfit.SetAllFromDisplay(200m, 12, 23);
+      // Rent of 20 a month; a month's credit (the region's default is 20 days), so December's invoices are owed at the year's end.
+      var rent = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
+      rent.NetProfit.SetAllFromDisplay(20m, 0, 23);
+      foreach (PnLRecord r in new[] { record, rent }) ((ValueList)((DaysCredit)r.GrossCashFlow.Derivation).Days).SetAllFromDisplay(30m, 0, 23);
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
-      decimal closing = f.MainBankAccount.BankBalance.Result.GetBalance(11);
+      decimal closing = f.MainBankAccount.BankBalance.Result.GetBalance(11), yearTwo = f.MainBankAccount.BankBalance.Result.GetBalance(23);
+      Result earnings = f.RetainedEarningsRecord.TotalRetainedEarnings[f.LocalCurrency, f.Budget];
+      decimal retained = earnings.GetBalance(11);
       Assert.NotEqual(0m, closing);
       f.DeleteFirstYear();
-      // The first year's closing balances are the new first year's openings.
+      // The first year's closing balances are the new first year's openings: the bank, the records' debtors and
+      // creditors (December's 120 and 24 with tax, creditors held negative) and the retained earnings.
       Assert.Equal(closing, f.MainBankAccount.BankBalance.Result[-1]);
+      Assert.Equal(new[] { 120m, -24m, retained }, new[] { record.TradeBalance.Result[-1], rent.TradeBalance.Result[-1], earnings[-1] });
       Assert.Equal(200m, record.NetProfit[0]);
       Assert.Equal(200m, record.NetProfit[11]);
       Assert.Equal(0m, record.NetProfit[12]);
       Assert.True(System.Threading.SpinWait.SpinUntil(() => f.ForecastStartDate.Year == 2028, 120000));
+      // Recalculated, the new year's bank closes where the old second year's did.
+      Assert.True(System.Threading.SpinWait.SpinUntil(() => !f.IsBackgroundTasking, 120000));
+      Assert.Equal(yearTwo, f.MainBankAccount.BankBalance.Result.GetBalance(11));
     }
   }
 }
