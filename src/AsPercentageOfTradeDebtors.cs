@@ -299,7 +299,8 @@ namespace Dalrilia.Model
 				{
 					result = new TempValueList(Sum[currency, budget]);
 				}
-				result.Multiply(Percentage).Multiply((decimal)ResultSign).RoundValues();
+				// The bad debts are a cost, held negative as the provisions entered are.
+				result.Multiply(Percentage).Multiply((decimal)-ResultSign).RoundValues();
 				BudgetData[currency, budget].Copy(result);
 			}
 		}

@@ -19,6 +19,14 @@ namespace Dalrilia.Model.Tests
       return f.DefaultReportCollection[report, f.Budget][Frequency.Quarterly, null].Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == name)[5];
     }
 
+    /// <summary>The balance sheet's sections (credits and capital held negative) summed in each column, the opening first.</summary>
+    static decimal[] BalanceSheetSums(Forecast f, Frequency frequency)
+    {
+      var table = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][frequency, null].Table;
+      var sections = table.Rows.Cast<System.Data.DataRow>().Where(r => r["ParentRowNum"] is DBNull && !(r["NodeType"] is DBNull)).ToArray();
+      return Enumerable.Range(4, table.Columns.Count - 4).Select(c => sections.Sum(r => (decimal)r[c])).ToArray();
+    }
+
     static StandardForecast NewForecast()
     {
       var f = new StandardForecast((ForecastEntity)null);
@@ -212,8 +220,8 @@ namespace Dalrilia.Model.Tests
       var badDebts = (AsPercentageOfTradeDebtors)f.BadDebtsRecord.NewProvisioning.Derivation;
       badDebts.Percentage.SetAllFromDisplay(10m, 0, 11);
       badDebts.Selection.GetReferenceTo(sales.Node).IsSelected = true;
-      // The derivation holds bad debts positive, so they are written off as shown negative.
-      f.BadDebtsRecord.WriteOff.SetValueFromDisplay(2, -12m);
+      // The derivation holds bad debts negative, a cost as the provisions entered are, so they are written off as shown positive.
+      f.BadDebtsRecord.WriteOff.SetValueFromDisplay(2, 12m);
       f.ObsoleteStockRecord.NewProvisioning.SetValueFromDisplay(0, 30m);
       f.ObsoleteStockRecord.WriteOff.SetValueFromDisplay(1, 10m);
       // Tax and dividends are shown positive and held negative, as their own derivations give them.
@@ -222,7 +230,7 @@ namespace Dalrilia.Model.Tests
       f.DividendRecord.NewProvisioning.SetValueFromDisplay(0, 200m);
       f.DividendRecord.WriteOff.SetValueFromDisplay(2, 200m);
 
-      Assert.Equal(new[] { 12m, 24m }, new[] { f.BadDebtsRecord.NewProvisioning[0], f.BadDebtsRecord.NetProvisioning.Result.GetBalance(2) });
+      Assert.Equal(new[] { -12m, -24m }, new[] { f.BadDebtsRecord.NewProvisioning[0], f.BadDebtsRecord.NetProvisioning.Result.GetBalance(2) });
       Assert.Equal(new[] { -30m, -20m }, new[] { f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(0), f.ObsoleteStockRecord.NetProvisioning.Result.GetBalance(1) });
       Assert.Equal(new[] { -120m, 0m }, new[] { f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(2), f.IncomeTaxProvisionRecord.NetProvisioning.Result.GetBalance(3) });
       Assert.Equal(new[] { -200m, 0m }, new[] { f.DividendRecord.NetProvisioning.Result.GetBalance(1), f.DividendRecord.NetProvisioning.Result.GetBalance(2) });
@@ -231,22 +239,24 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       // The new provisions are charged in the net profit; retained earnings take the profit, the tax charged and the dividends declared.
       var profit = f.ProfitAndLossRecord.FormulaData.Result;
-      Assert.Equal(100m + f.BadDebtsRecord.NewProvisioning[0] + f.ObsoleteStockRecord.NewProvisioning[0], profit[0]);
+      Assert.Equal(100m - 12 - 30, profit[0]);
       Assert.Equal(profit[0] + profit[1] + profit[2] + profit[3] - 120m - 200m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
       // At the end of March the tax is still owed.
       Assert.Equal(-120m, QuarterEnd(f, NodeType.BalanceSheet, f.IncomeTaxProvisionRecord.Name));
+      // In January (before the write-offs, which reach neither the debtors nor the stock) the balance sheet adds up to 0.
+      Assert.Equal(new decimal[2], BalanceSheetSums(f, Frequency.Monthly).Take(2));
       // The setting names the tax record and renames it.
       Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
       f.Settings.IncomeTaxProvRecordName = "Tax";
       Assert.Equal("Tax", f.IncomeTaxProvisionRecord.Name);
       Assert.Contains(f.ProfitAndLossRecord.Node, f.GetProvisionsDestinations());
-      // Tax derived as 30% of the profit before tax (February's 110: sales of 100 and the bad debts as derived).
+      // Tax derived as 30% of the profit before tax (February's 88: sales of 100 less the bad debts of 12; 26.4 with January's 0.4 rounded off).
       var tax = f.IncomeTaxProvisionRecord.NewProvisioning;
       tax.DerivationType = NodeType.AsPercentageOfProfit;
       var ofProfit = (AsPercentageOfProfit)tax.Derivation;
       ofProfit.Percentage.SetAllFromDisplay(30m, 0, 11);
       tax.Calculate();
-      Assert.Equal(-33m, tax[1]);
+      Assert.Equal(-27m, tax[1]);
     }
   
     [Fact]
