@@ -395,6 +395,9 @@ namespace Dalrilia.Model
                 }
 
             }
+            // The cost of the units sold (the profit transfer, held negative) reaches the net profit
+            // as the stock usage of the other stock records does.
+            GetChild<Model.StockUsage>()[currency, budget].Copy(profitAfterTransferToStock);
             // The final balance pass runs after this period-by-period pass.
             Calculator.StockBalance(this, currency, budget);
         }

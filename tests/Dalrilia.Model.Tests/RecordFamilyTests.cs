@@ -207,7 +207,9 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       Assert.Equal(new[] { 5m, 250m, 300m }, new[] { stock.StockUnitsOnHand.GetBalance(0), stock.StockBalance.GetBalance(0), parts.StockBalance.GetBalance(0) });
-      Assert.Equal(400m - 200m, f.ProfitAndLossRecord.FormulaData.Result[0]);
+      // The five units sold cost 250 in the net profit, so the balance sheet adds up to 0.
+      Assert.Equal(400m - 200 - 250, f.ProfitAndLossRecord.FormulaData.Result[0]);
+      Assert.Equal(new decimal[13], BalanceSheetSums(f, Frequency.Monthly));
     }
   
     [Fact]
