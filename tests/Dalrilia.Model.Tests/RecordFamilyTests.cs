@@ -19,6 +19,15 @@ namespace Dalrilia.Model.Tests
       return f.DefaultReportCollection[report, f.Budget][Frequency.Quarterly, null].Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == name)[5];
     }
 
+    /// <summary>The quarterly profit and loss report's rows, checking its Net Profit is the record's in every quarter.</summary>
+    static System.Data.DataRow[] ReportedNetProfit(Forecast f)
+    {
+      var rows = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Quarterly, null, true].Table.Rows.Cast<System.Data.DataRow>().ToArray();
+      var profit = f.ProfitAndLossRecord.FormulaData.Result;
+      Assert.Equal(Enumerable.Range(0, 4).Select(q => Enumerable.Range(3 * q, 3).Sum(i => profit[i])), rows.Single(r => (string)r["Name"] == "Net Profit").ItemArray.Skip(4).Cast<decimal>());
+      return rows;
+    }
+
     static StandardForecast NewForecast()
     {
       var f = new StandardForecast((ForecastEntity)null);
@@ -55,7 +64,7 @@ namespace Dalrilia.Model.Tests
       car.Depreciation.DerivationType = NodeType.DiminishingMonthly;
       car.AssetsAdded.SetValueFromDisplay(0, -2400m);
       Assert.Equal(new[] { -60m, -59m, -57m }, new[] { car.Depreciation[0], car.Depreciation[1], car.Depreciation[2] });
-      // Purchases are paid and sales received a month later with sales tax; the gain on sale is in the net profit.
+      // Purchases are paid and sales received a month later with sales tax; the gain on sale is in the net profit and the report's.
       car.AssetsSold.SetValueFromDisplay(3, 700m);
       car.GainLossOnSale.SetValueFromDisplay(3, 100m);
       f.CalculateAllBudgetRecords();
@@ -63,6 +72,7 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -1440m, -2880m, 840m }, new[] { asset.GrossPayments[1], car.GrossPayments[1], car.GrossReceipts[4] });
       Assert.Equal(new[] { -4320m, 840m }, new[] { f.MainBankAccount.TotalPayments.Result[1], f.MainBankAccount.TotalReceipts.Result[4] });
       Assert.Equal(asset.Depreciation[3] + car.Depreciation[3] + 100m, f.ProfitAndLossRecord.FormulaData.Result[3]);
+      ReportedNetProfit(f);
     }
   
     [Fact]
@@ -91,6 +101,12 @@ namespace Dalrilia.Model.Tests
       truck.LoanDetails.LoanBalance = 6000m; truck.LoanDetails.Term = 12;
       f.CalculateAllBudgetRecords();
       Assert.Equal(new[] { 6000m, -500m, -1200m, -500m }, new[] { truck.LoanCapitalIn[0], truck.LoanCashOut[1], truck.GrossPayments[0], truck.GrossPayments[1] });
+      // At 12% the report shows the truck's depreciation under Depreciation and its interest under Loans, as the net profit sums them.
+      truck.LoanDetails.InterestRate = 12m;
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      var rows = ReportedNetProfit(f);
+      Assert.Equal(new[] { "Depreciation", "Loans" }, rows.Where(r => (string)r["Name"] == "Truck").Select(r => (string)rows.Single(p => p["RowNum"].Equals(r["ParentRowNum"]))["Name"]));
 
       int id = loan.LoanDetails.NodeId.Value;
       Database.DropCaches();
@@ -161,6 +177,7 @@ namespace Dalrilia.Model.Tests
       // A month's interest at 12% on the advance is a cost in February, paid in March.
       f.CalculateAllSystemRecords(true);
       Assert.Equal(new[] { -10m, -10m }, new[] { f.ProfitAndLossRecord.FormulaData.Result[1], f.MainBankAccount.BankBalance.Result.GetBalance(2) });
+      ReportedNetProfit(f);
       // An advance of 80% of the trade debtors (1,200 owed of each month's sales).
       ((PnLRecord)Section<SalesSection>(f).AddRecord("Widgets")).NetProfit.SetAllFromDisplay(1000m, 0, 11);
       var debtors = (FinancingRecord)Section<FactoringSection>(f).AddRecord("Debtors factor", NodeType.FinancingRecord);
@@ -192,7 +209,7 @@ namespace Dalrilia.Model.Tests
       fromStock.Selection.GetReferenceTo(stock.Node).IsSelected = true;
       fromStock.StockUnits.SetValueFromDisplay(0, 5m);
       fromStock.Price.SetValueFromDisplay(0, 80m);
-      // Bought-in stock: 500 added, 200 used (held negative, as a cost) reaches the net profit.
+      // Bought-in stock: 500 added, 200 used (held negative, as a cost) reaches the net profit, and the report's.
       var parts = (StockRecord)Section<CostsSection>(f).AddRecord("Parts", NodeType.StockRecord);
       parts.AddToStock.SetValueFromDisplay(0, 500m);
       parts.StockUsage.SetValueFromDisplay(0, -200m);
@@ -200,6 +217,7 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       Assert.Equal(new[] { 5m, 250m, 300m }, new[] { stock.StockUnitsOnHand.GetBalance(0), stock.StockBalance.GetBalance(0), parts.StockBalance.GetBalance(0) });
       Assert.Equal(400m - 200m, f.ProfitAndLossRecord.FormulaData.Result[0]);
+      ReportedNetProfit(f);
     }
   
     [Fact]
@@ -229,9 +247,10 @@ namespace Dalrilia.Model.Tests
       // The bank pays the dividends and the tax when they are paid.
       Assert.Equal(new[] { -200m, -120m }, new[] { f.MainBankAccount.TotalPayments.Result[2], f.MainBankAccount.TotalPayments.Result[3] });
       f.CalculateAllSystemRecords(true);
-      // The new provisions are charged in the net profit; retained earnings take the profit, the tax charged and the dividends declared.
+      // The new provisions are charged in the net profit (and the report's); retained earnings take the profit, the tax charged and the dividends declared.
       var profit = f.ProfitAndLossRecord.FormulaData.Result;
       Assert.Equal(100m + f.BadDebtsRecord.NewProvisioning[0] + f.ObsoleteStockRecord.NewProvisioning[0], profit[0]);
+      ReportedNetProfit(f);
       Assert.Equal(profit[0] + profit[1] + profit[2] + profit[3] - 120m - 200m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
       // At the end of March the tax is still owed.
       Assert.Equal(-120m, QuarterEnd(f, NodeType.BalanceSheet, f.IncomeTaxProvisionRecord.Name));

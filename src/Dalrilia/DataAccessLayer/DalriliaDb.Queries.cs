@@ -289,13 +289,13 @@ namespace Dalrilia.DataAccessLayer
         /// times its sign in Signs (credits and costs are stored negative, some costs positive),
         /// as sums per column or (Balance) balances; Lines sum the sections by Factors (one run per
         /// line); Detail false gives the lines only. The rows of Next follow, over the same columns.
-        /// The Host section shows the records of the Guest section (the depreciation section holds
-        /// none: the fixed assets' depreciation is shown under it).
+        /// The section Hosts gives a type (Hosts[i] for Types[i]) shows the records of the sections
+        /// not in Sections with their values of that type (the depreciation section holds none of
+        /// its own: the fixed assets' depreciation is shown under it).
         /// </summary>
         private sealed class ReportLayout
         {
-            public NodeType[] Sections, Types;
-            public NodeType? Host, Guest;
+            public NodeType[] Sections, Types, Hosts = new NodeType[0];
             public bool Balance, Detail = true, Each;
             public ReportLayout Next;
             public string[] Lines = new string[0];
@@ -305,12 +305,17 @@ namespace Dalrilia.DataAccessLayer
         private static readonly NodeType[] PNL_SECTIONS = { NodeType.SalesSection, NodeType.CostsSection, NodeType.OverheadsSection,
             NodeType.DepreciationSection, NodeType.OtherIncomeSection, NodeType.ExtraOrdinarySection, NodeType.LoansSection };
 
+        private static readonly NodeType[] INTEREST = { NodeType.TotalBankInterestReceived, NodeType.TotalBankOverdraftInterest,
+            NodeType.Interest, NodeType.FinanceInterest };
+
+        // Every line the profit and loss record's net profit sums, as held; one of another section shows under its kind's section:
+        // interest under the loans (the factoring section is one), the gain on sale beside the depreciation, provisions under the
+        // overheads, others (stock used) under the costs.
         private static readonly ReportLayout PROFIT_AND_LOSS = new ReportLayout
         {
-            Sections = PNL_SECTIONS, Host = NodeType.DepreciationSection, Guest = NodeType.FixedAssetsSection,
-            Types = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.InvestmentIncome, NodeType.StockUsage,
-                NodeType.AddToStock, NodeType.Depreciation, NodeType.Interest },
-            Signs = new[] { 1m, 1, 1, 1, -1, 1, 1, 1 },
+            Sections = PNL_SECTIONS, Types = Model.NetProfitBeforeTax.NodeTypes, Each = true,
+            Hosts = Model.NetProfitBeforeTax.NodeTypes.Select(t => INTEREST.Contains(t) ? NodeType.LoansSection : t == NodeType.Depreciation
+                || t == NodeType.GainLossOnSale ? NodeType.DepreciationSection : t == NodeType.NewProvisioning ? NodeType.OverheadsSection : NodeType.CostsSection).ToArray(),
             Lines = new[] { "Gross Profit", "Net Profit" },
             Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1 },
         };
@@ -318,14 +323,13 @@ namespace Dalrilia.DataAccessLayer
         private static readonly ReportLayout PROFIT_AND_LOSS_BY_DEPARTMENT = new ReportLayout
         {
             Sections = PNL_SECTIONS.Concat(new[] { NodeType.Department }).ToArray(), Types = PROFIT_AND_LOSS.Types,
-            Host = PROFIT_AND_LOSS.Host, Guest = PROFIT_AND_LOSS.Guest, Signs = PROFIT_AND_LOSS.Signs, Lines = PROFIT_AND_LOSS.Lines,
+            Hosts = PROFIT_AND_LOSS.Hosts, Each = true, Lines = PROFIT_AND_LOSS.Lines,
             Factors = new[] { 1m, 1, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1 },
         };
 
         private static readonly ReportLayout PROFIT_AND_LOSS_SUMMARY = new ReportLayout
         {
-            Sections = PNL_SECTIONS, Host = PROFIT_AND_LOSS.Host, Guest = PROFIT_AND_LOSS.Guest, Types = PROFIT_AND_LOSS.Types,
-            Signs = PROFIT_AND_LOSS.Signs, Detail = false,
+            Sections = PNL_SECTIONS, Hosts = PROFIT_AND_LOSS.Hosts, Types = PROFIT_AND_LOSS.Types, Each = true, Detail = false,
             Lines = new[] { "Revenue", "Cogs", "Gross Profit", "Expenses", "Depreciation", "EBITDA", "Interest Expense", "Net Profit" },
             Factors = new[] { 1m, 0, 0, 0, 0, 0, 0,  0, 1, 0, 0, 0, 0, 0,  1, 1, 0, 0, 0, 0, 0,  0, 0, 1, 1, 0, 0, 0,
                 0, 0, 0, 1, 0, 0, 0,  1, 1, 1, 0, 1, 0, 0,  0, 0, 0, 0, 0, 0, 1,  1, 1, 1, 1, 1, 1, 1 },
@@ -479,13 +483,14 @@ namespace Dalrilia.DataAccessLayer
             foreach (string name in variance ? new[] { "#", "# Budget", "# Variance" }
                 : Enumerable.Range(first, last - first + 1).Select(c => c.ToString(CultureInfo.InvariantCulture)))
                 table.Columns.Add(name, typeof(decimal));
-            Func<ReportLayout, int, DataTable> query = (part, b) => Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped, @host, @guest)",
+            Func<ReportLayout, int, DataTable> query = (part, b) => Query("SELECT * FROM \"ReportRows\"(@f, @b, @s, @t, @per, @first, @last, @balance, @bank, @c2, @c3, @detail, @lines, @factors, @signs, @each, @currency, @gross, @grouped, @hosts)",
                         row[0], budgetNodeIds[b], IntArray("s", part.Sections.Select(t => (int?)(int)t)), IntArray("t", part.Types.Select(t => (int?)(int)t)),
                         per, first, last, part.Balance, Int("bank", bankNodeId), recordCode02 ?? "", recordCode03 ?? "", part.Detail,
                         new NpgsqlParameter("lines", NpgsqlDbType.Array | NpgsqlDbType.Text) { Value = part.Lines },
                         new NpgsqlParameter("factors", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Factors },
                         new NpgsqlParameter("signs", NpgsqlDbType.Array | NpgsqlDbType.Numeric) { Value = part.Signs }, part.Each, Int("currency", localCurrency as int?),
-                        IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH), Int("host", (int?)part.Host), Int("guest", (int?)part.Guest));
+                        IntArray("gross", GROSS_CASH), IntArray("grouped", GROUPED_CASH),
+                        new NpgsqlParameter("hosts", NpgsqlDbType.Array | NpgsqlDbType.Integer) { Value = part.Hosts.Select(t => (int)t).ToArray() });
             for (int b = 0; b < (variance ? 2 : 1); b++)
             {
                 int offset = 0;

@@ -789,7 +789,9 @@ $$;
 -- its records' values; a record's value is its result for p_budget of the first budget data type
 -- in p_types it has (with p_each: of every one it has; its own currency first), times the sign
 -- p_signs gives that type (none: 1); records without one (unless p_types is empty), or not of the
--- bank or tracking codes asked for (NULL or '': all), are left out.
+-- bank or tracking codes asked for (NULL or '': all), are left out. A section whose type p_hosts
+-- gives a type of p_types (p_hosts[i] for p_types[i]) also shows each record of the forecast's
+-- sections not in p_sections with its values of the types it hosts.
 -- Columns p_first..p_last hold p_per periods each: their sum, or with p_balance the balance at the
 -- column's end (cells -1 on); column -1 is the opening (cell -1). Then one line per name of p_lines,
 -- summing the sections by its factors (p_factors, one run of cardinality(p_sections) per line),
@@ -798,55 +800,58 @@ CREATE FUNCTION "ReportRows"(p_forecast integer, p_budget integer, p_sections in
                              p_per integer, p_first integer, p_last integer, p_balance boolean, p_bank integer,
                              p_code02 text, p_code03 text, p_detail boolean, p_lines text[], p_factors numeric[],
                              p_signs numeric[], p_each boolean, p_currency integer, p_gross integer[], p_grouped integer[],
-                             p_host integer, p_guest integer)
+                             p_hosts integer[])
 RETURNS TABLE ("RowNum" bigint, "ParentRowNum" bigint, "NodeType" integer, "Name" text, "Column" integer, "Value" numeric)
 LANGUAGE sql STABLE AS $$
     WITH RECURSIVE
     sec AS (SELECT n."Id", n."OrderIndex" AS ord, array_position(p_sections, n."NodeType") AS pos
             FROM "Node" n WHERE n."ParentNodeId" = p_forecast AND n."NodeType" = ANY(p_sections)),
-    tree AS (SELECT n."Id", NULL::integer AS parent, n."NodeType", n."Name", sec."Id" AS sec, ARRAY[n."Id"] AS ids,
-                    ARRAY[n."OrderIndex", n."Id"] AS path
+    tree AS (SELECT n."Id", NULL::integer[] AS parent, n."NodeType", n."Name", sec."Id" AS sec, ARRAY[n."Id"] AS ids,
+                    ARRAY[n."OrderIndex", n."Id"] AS path, NULL::integer AS host
              FROM sec JOIN "Node" n ON n."Id" = sec."Id"
              UNION ALL
-             SELECT c."Id", tree."Id", c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"]
-             FROM tree JOIN "Node" c ON (c."ParentNodeId" = tree."Id" OR tree.parent IS NULL AND tree."NodeType" = p_host
-                                         AND c."ParentNodeId" IN (SELECT g."Id" FROM "Node" g WHERE g."ParentNodeId" = p_forecast AND g."NodeType" = p_guest))
-              AND c."NodeType" >= 20000 AND c."NodeType" < 60000),
-    recs AS (SELECT tree."Id", tree.ids, r."CurrencyNodeId" FROM tree JOIN "Record" r ON r."NodeId" = tree."Id"
+             SELECT c."Id", tree.ids, c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"],
+                    CASE WHEN c."ParentNodeId" <> tree."Id" THEN tree."NodeType" END
+             FROM tree JOIN "Node" c ON (c."ParentNodeId" = tree."Id" OR tree.parent IS NULL AND tree."NodeType" = ANY(p_hosts)
+                                         AND c."Id" IN (SELECT s."Id" FROM "Node" g, "NodeSubtree"(g."Id") s JOIN "Record" r ON r."NodeId" = s."Id"
+                                                        WHERE g."ParentNodeId" = p_forecast AND g."NodeType" >= 20000 AND g."NodeType" < 30000
+                                                          AND NOT g."NodeType" = ANY(p_sections)))
+              AND c."NodeType" >= 20000 AND c."NodeType" < 60000 AND tree.host IS NULL),
+    recs AS (SELECT tree."Id", tree.ids, tree.host, r."CurrencyNodeId" FROM tree JOIN "Record" r ON r."NodeId" = tree."Id"
              WHERE (p_bank IS NULL OR r."BankNodeId" = p_bank)
                AND (COALESCE(p_code02, '') = '' OR r."RecordCode02" = p_code02)
                AND (COALESCE(p_code03, '') = '' OR r."RecordCode03" = p_code03)),
-    res AS (SELECT DISTINCT ON (recs."Id", CASE WHEN p_each THEN bd."NodeType" END) recs."Id", br."NodeId" AS result,
+    res AS (SELECT DISTINCT ON (recs.ids, CASE WHEN p_each THEN bd."NodeType" END) recs.ids, br."NodeId" AS result,
                    COALESCE(p_signs[array_position(p_types, bd."NodeType")], 1) AS sign
             FROM recs JOIN "Node" bd ON bd."ParentNodeId" = recs."Id" AND bd."NodeType" = ANY(p_types)
+             AND (recs.host IS NULL OR p_hosts[array_position(p_types, bd."NodeType")] = recs.host)
              AND NOT (bd."NodeType" = ANY(p_gross) AND EXISTS (SELECT 1 FROM "Node" g WHERE g."ParentNodeId" = recs."Id" AND g."NodeType" = ANY(p_grouped)))
             JOIN "Node" rn ON rn."ParentNodeId" = bd."Id"
             JOIN "BudgetResult" br ON br."NodeId" = rn."Id" AND br."BudgetNodeId" = p_budget
-            ORDER BY recs."Id", CASE WHEN p_each THEN bd."NodeType" END, array_position(p_types, bd."NodeType"),
+            ORDER BY recs.ids, CASE WHEN p_each THEN bd."NodeType" END, array_position(p_types, bd."NodeType"),
                      br."CurrencyNodeId" IS NOT DISTINCT FROM p_currency DESC, br."NodeId"),
     cols AS (SELECT generate_series(p_first, p_last) AS col),
-    cells AS (SELECT res."Id", cols.col, SUM(v."Value" * res.sign) AS val
+    cells AS (SELECT res.ids, cols.col, SUM(v."Value" * res.sign) AS val
               FROM res CROSS JOIN cols JOIN LATERAL "ResultCells"(res.result) v ON true
                AND CASE WHEN cols.col < 0 THEN v."Index" = -1
                         WHEN p_balance THEN v."Index" BETWEEN -1 AND (cols.col + 1) * p_per - 1
                         ELSE v."Index" BETWEEN cols.col * p_per AND (cols.col + 1) * p_per - 1 END
-              GROUP BY res."Id", cols.col),
-    sums AS (SELECT tree."Id", cols.col, COALESCE(SUM(cells.val), 0) AS val
+              GROUP BY res.ids, cols.col),
+    sums AS (SELECT tree.ids, cols.col, COALESCE(SUM(cells.val), 0) AS val
              FROM tree CROSS JOIN cols
-             LEFT JOIN recs ON tree."Id" = ANY(recs.ids)
-             LEFT JOIN cells ON cells."Id" = recs."Id" AND cells.col = cols.col
-             GROUP BY tree."Id", cols.col),
+             LEFT JOIN cells ON cells.ids[1:cardinality(tree.ids)] = tree.ids AND cells.col = cols.col
+             GROUP BY tree.ids, cols.col),
     lines AS (SELECT l.i::integer AS i, l.name,
                      (SELECT max(sec.ord) FROM sec WHERE p_factors[(l.i - 1) * cardinality(p_sections) + sec.pos] <> 0) AS ord
               FROM unnest(p_lines) WITH ORDINALITY AS l(name, i)),
     linevals AS (SELECT lines.i, cols.col, COALESCE(SUM(p_factors[(lines.i - 1) * cardinality(p_sections) + sec.pos] * s.val), 0) AS val
                  FROM lines CROSS JOIN cols CROSS JOIN sec
-                 LEFT JOIN sums s ON s."Id" = sec."Id" AND s.col = cols.col
+                 LEFT JOIN sums s ON s.ids = ARRAY[sec."Id"] AND s.col = cols.col
                  GROUP BY lines.i, cols.col),
-    all_rows AS (SELECT tree."Id" AS node, NULL::integer AS line, tree.parent, tree."NodeType", tree."Name",
+    all_rows AS (SELECT tree.ids AS node, NULL::integer AS line, tree.parent, tree."NodeType", tree."Name",
                         sec.ord, 0 AS kind, tree.path
                  FROM tree JOIN sec ON sec."Id" = tree.sec
-                 WHERE p_detail AND (tree."Id" IN (SELECT res."Id" FROM res) OR cardinality(p_types) = 0 OR NOT EXISTS (SELECT 1 FROM "Record" r WHERE r."NodeId" = tree."Id"))
+                 WHERE p_detail AND (tree.ids IN (SELECT res.ids FROM res) OR cardinality(p_types) = 0 OR NOT EXISTS (SELECT 1 FROM "Record" r WHERE r."NodeId" = tree."Id"))
                  UNION ALL
                  SELECT NULL, lines.i, NULL, NULL, lines.name, COALESCE(lines.ord, 2147483647), 1, ARRAY[lines.i]
                  FROM lines),
@@ -854,7 +859,7 @@ LANGUAGE sql STABLE AS $$
     SELECT a.rn, p.rn, a."NodeType", a."Name", cols.col, COALESCE(s.val, lv.val, 0)
     FROM numbered a CROSS JOIN cols
     LEFT JOIN numbered p ON p.node = a.parent
-    LEFT JOIN sums s ON s."Id" = a.node AND s.col = cols.col
+    LEFT JOIN sums s ON s.ids = a.node AND s.col = cols.col
     LEFT JOIN linevals lv ON lv.i = a.line AND lv.col = cols.col
     ORDER BY a.rn, cols.col
 $$;
