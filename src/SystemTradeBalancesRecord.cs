@@ -1,5 +1,6 @@
 using Dalrilia.Common;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Dalrilia.Model
 {
@@ -41,9 +42,11 @@ namespace Dalrilia.Model
                 OpeningBalance[currency, budget].Opening = OpeningBalance.Opening;
 
             GrossCashFlow[currency, budget].Sum(GroupedCashFlow[currency, budget], OpeningCashFlow[currency, budget]);
-            // The trade balance starts from the opening balance, so this must be set before
+            // The trade balance starts from the opening balance and the records' own openings
+            // (received or paid in the grouped cash flow), so this must be set before
             // CalculateTradeBalance runs.
-            TradeBalance[currency, budget].Opening = OpeningBalance[currency, budget].Opening;
+            TradeBalance[currency, budget].Opening = OpeningBalance[currency, budget].Opening + Forecast.Node.GetNodesOfType(((QueryBudgetData)GroupedCashFlow).BudgetDataToSum.ToArray())
+                .Sum(n => ((PnLRecord)n.ForecastEntity.Record).TradeBalance[currency, budget][-1]);
 
             CalculateTradeBalance(currency, budget);
         }

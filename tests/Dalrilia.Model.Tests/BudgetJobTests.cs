@@ -150,6 +150,9 @@ namespace Dalrilia.Model.Tests
       var rent = (PnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
       rent.NetProfit.SetAllFromDisplay(20m, 0, 23);
       foreach (PnLRecord r in new[] { record, rent }) ((ValueList)((DaysCredit)r.GrossCashFlow.Derivation).Days).SetAllFromDisplay(30m, 0, 23);
+      // A loan of 12,000 drawn in January of year 1 and repaid over two years.
+      var loan = (CalculatedLoanTakenRecord)((CustomizableSection)f.Sections.First(s => s.Entity is LoansSection).Entity).AddRecord("Bank loan", NodeType.CalculatedLoanTakenRecord);
+      loan.LoanDetails.LoanBalance = 12000m; loan.LoanDetails.Term = 24;
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       decimal closing = f.MainBankAccount.BankBalance.Result.GetBalance(11), yearTwo = f.MainBankAccount.BankBalance.Result.GetBalance(23);
@@ -168,6 +171,10 @@ namespace Dalrilia.Model.Tests
       // Recalculated, the new year's bank closes where the old second year's did.
       Assert.True(System.Threading.SpinWait.SpinUntil(() => !f.IsBackgroundTasking, 120000));
       Assert.Equal(yearTwo, f.MainBankAccount.BankBalance.Result.GetBalance(11));
+      // The system debtors (the records' openings summed) open at year 1's 120 and close at year 2's 240; the loan, not drawn
+      // again, opens at year 1's 6,500 owed and closes at year 2's 500.
+      Result debtors = f.TradeDebtorsRecord.TradeBalance.Result;
+      Assert.Equal(new[] { 120m, 240m, -6500m, -500m }, new[] { debtors[-1], debtors.GetBalance(11), loan.LoanBalance.Result[-1], loan.LoanBalance.GetBalance(11) });
     }
   }
 }
