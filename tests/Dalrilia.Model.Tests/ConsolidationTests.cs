@@ -98,6 +98,7 @@ namespace Dalrilia.Model.Tests
       c.GoodwillRecord.Goodwill.SetValueFromDisplay(-1, 12000m);
       c.GoodwillRecord.Goodwill.SetValueFromDisplay(0, 6000m);
       a.GoodwillRecord.Goodwill.SetValueFromDisplay(-1, 10000m);
+      Assert.True(System.Threading.SpinWait.SpinUntil(() => !c.IsBackgroundTasking, 120000));
       Database.DropCaches();
       Forecast.Open(Node.GetNode(a.NodeId));
       c = (Consolidation)Forecast.Open(Node.GetNode(c.NodeId));
