@@ -42,13 +42,13 @@ namespace Dalrilia.Model
         public LongLiabilityRecord(Node node) : base(node) { }
 
         /// <summary>
-        /// Capital paid next year has to be derived after the base sets the capital series and
-        /// before the creditor split uses it.
+        /// The creditor split uses the capital series the base sets. Capital paid next year is a
+        /// view sharing the payments' values, so its derivation is not calculated: it would write
+        /// over them.
         /// </summary>
         public override void Calculate(Currency currency, Budget budget)
         {
             base.Calculate(currency, budget);
-            CapitalPaidNextYear.Derivation.Calculate(currency, budget);
             // Long liabilities are never treated as callable and never show overdue balances.
             Calculator.CreditorsDue(Asset[currency, budget], CapitalOut[currency, budget], CreditorsDue[currency, budget], CreditorsDueAfterOneYear[currency, budget], false, false);
 

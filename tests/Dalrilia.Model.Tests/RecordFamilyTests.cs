@@ -13,10 +13,10 @@ namespace Dalrilia.Model.Tests
       return (T)f.Sections.First(s => s.Entity.GetType() == typeof(T)).Entity;
     }
 
-    /// <summary>A report row's figure at the end of the first quarter (after the opening column of balance reports).</summary>
-    static object QuarterEnd(Forecast f, NodeType report, string name)
+    /// <summary>A report row's figure, read afresh, at the end of the first (or given) quarter (after the opening column of balance reports).</summary>
+    static object QuarterEnd(Forecast f, NodeType report, string name, int quarter = 1)
     {
-      return f.DefaultReportCollection[report, f.Budget][Frequency.Quarterly, null].Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == name)[5];
+      return f.DefaultReportCollection[report, f.Budget][Frequency.Quarterly, null, true].Table.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Name"] == name)[4 + quarter];
     }
 
     /// <summary>The balance sheet's sections (credits and capital held negative) summed in each column, the opening first.</summary>
@@ -324,6 +324,16 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(-1200m, creditor.Asset.Result.GetBalance(11));
       Assert.Equal(1200m, f.MainBankAccount.BankBalance.Result.GetBalance(11));
       Assert.Equal(-300m, QuarterEnd(f, NodeType.BalanceSheet, "Deposits held"));
+      // A long liability's typed payments stay (its next-year view shares them): 6,000 received in January, 500 repaid a month from July.
+      var credit = (LongLiabilityRecord)Section<OtherAssetsLiabilitiesSection>(f).AddRecord("Supplier long credit", NodeType.LongLiabilityWorkingCapitalRecord);
+      credit.CapitalIn.DerivationType = credit.CapitalOut.DerivationType = NodeType.ManuallyEntered;
+      credit.CapitalIn.SetValueFromDisplay(0, 6000m);
+      credit.CapitalOut.SetAllFromDisplay(500m, 6, 11);
+      Assert.Equal(-500m, credit.CapitalOut[6]);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { -5500m, -3000m, 4200m }, new[] { credit.Asset.Result.GetBalance(6), credit.Asset.Result.GetBalance(11), f.MainBankAccount.BankBalance.Result.GetBalance(11) });
+      Assert.Equal(-4500m, QuarterEnd(f, NodeType.BalanceSheet, "Supplier long credit", 3));
       // Lines may be entered by hand, and journals have their own section: 500 shown paid out is a debit.
       var journal = (OtherCreditorDebtorRecord)Section<JournalSection>(f).AddRecord("Accrual", NodeType.JournalRecord);
       journal.CapitalIn.DerivationType = NodeType.ManuallyEntered;
