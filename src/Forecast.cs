@@ -970,8 +970,8 @@ namespace Dalrilia.Model
 			// The balances' closings of the first year are the new first year's openings.
 			Dictionary<int?, decimal> openings = Node.GetNodesOfType(NodeType.Result, NodeType.QueryResult).Select(n => n.Entity).OfType<Result>().Where(r => r.IsBalance)
 				.ToDictionary(r => r.ValuesNodeId, r => r.GetBalance(PeriodsPerYear - 1));
-			// A loan drawn by the end of the first year goes on as a loan already drawn, of its balance then, for the rest of its term.
-			foreach (LoanDetails loan in Node.GetNodesOfType(NodeType.LoanDetails).Select(n => (LoanDetails)n.Entity).Where(d => d.LoanDrawdownPeriodIndex < PeriodsPerYear).ToList())
+			// A loan (a financed asset's too) drawn by the end of the first year goes on as a loan already drawn, of its balance then, for the rest of its term.
+			foreach (LoanDetails loan in Node.GetNodesOfType(NodeType.LoanDetails, NodeType.FinancedAssetDetails).Select(n => (LoanDetails)n.Entity).Where(d => d.LoanDrawdownPeriodIndex < PeriodsPerYear).ToList())
 			{
 				int term = Math.Max(loan.LoanDrawdownPeriodIndex + loan.Term - PeriodsPerYear + 1, 0);
 				loan.LoanBalance = Math.Abs(loan.Loan.LoanBalance.GetBalance(PeriodsPerYear - 1)); loan.IsNewLoan = false; loan.Term = term;

@@ -153,6 +153,9 @@ namespace Dalrilia.Model.Tests
       // A loan of 12,000 drawn in January of year 1 and repaid over two years.
       var loan = (CalculatedLoanTakenRecord)((CustomizableSection)f.Sections.First(s => s.Entity is LoansSection).Entity).AddRecord("Bank loan", NodeType.CalculatedLoanTakenRecord);
       loan.LoanDetails.LoanBalance = 12000m; loan.LoanDetails.Term = 24;
+      // A machine of 6,000 financed over two years from January of year 1, repaid 250 a month.
+      var machine = (FinancedAssetRecord)((CustomizableSection)f.Sections.First(s => s.Entity is FixedAssetsSection).Entity).AddRecord("Machine", NodeType.FinancedAssetRecord);
+      machine.LoanDetails.LoanBalance = 6000m; machine.LoanDetails.Term = 24;
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       decimal closing = f.MainBankAccount.BankBalance.Result.GetBalance(11), yearTwo = f.MainBankAccount.BankBalance.Result.GetBalance(23);
@@ -175,6 +178,8 @@ namespace Dalrilia.Model.Tests
       // again, opens at year 1's 6,500 owed and closes at year 2's 500.
       Result debtors = f.TradeDebtorsRecord.TradeBalance.Result;
       Assert.Equal(new[] { 120m, 240m, -6500m, -500m }, new[] { debtors[-1], debtors.GetBalance(11), loan.LoanBalance.Result[-1], loan.LoanBalance.GetBalance(11) });
+      // So is the machine: not bought again, its loan opens at 3,250 owed and closes at 250.
+      Assert.Equal(new[] { 0m, -3250m, -250m }, new[] { machine.AssetsAdded[0], machine.LoanBalance.Result[-1], machine.LoanBalance.GetBalance(11) });
     }
   }
 }
