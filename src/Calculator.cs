@@ -775,8 +775,9 @@ namespace Dalrilia.Model
 
             Derivable invoices = receivable.ReceivableInvoices[currency, budget];
             Derivable receipts = receivable.Receipts[currency, budget];
-            // The balance is cleared first, so the loops below rebuild it from invoices and
-            // receipts alone.
+            // The balance is cleared first, so the loops below rebuild it from invoices, receipts
+            // and the bad debts written off (held negative).
+            Derivable writeOff = r.WriteOff[currency, budget];
             Derivable balance = receivable.ReceivableBalance[currency, budget].Multiply(0);
 
             // Here actuals end at the forecast's current actuals index rather than at the
@@ -801,7 +802,7 @@ namespace Dalrilia.Model
 
             for (int i = start; i <= end; i++)
             {
-                balance[i] = invoices[i] - receipts[i];
+                balance[i] = invoices[i] - receipts[i] + writeOff[i];
                 initAmt += balance[i];
             }
         }

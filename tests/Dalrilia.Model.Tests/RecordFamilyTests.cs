@@ -264,8 +264,12 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(profit[0] + profit[1] + profit[2] + profit[3] - 120m - 200m, f.RetainedEarningsRecord.TotalRetainedEarnings.Result.GetBalance(3));
       // At the end of March the tax is still owed.
       Assert.Equal(-120m, QuarterEnd(f, NodeType.BalanceSheet, f.IncomeTaxProvisionRecord.Name));
-      // In January (before the write-offs, which reach neither the debtors nor the stock) the balance sheet adds up to 0.
-      Assert.Equal(new decimal[2], BalanceSheetSums(f, Frequency.Monthly).Take(2));
+      // The debtors (80 on 20 days' credit) are lower by the 12 written off from March, so the balance sheet adds up to 0 in
+      // January and then stays out by the obsolete stock's write-off of February alone, which does not reach the stock.
+      Assert.Equal(new[] { 80m, 80m }.Concat(Enumerable.Repeat(68m, 10)), Enumerable.Range(0, 12).Select(i => f.TradeDebtorsRecord.TradeBalance.Result.GetBalance(i)));
+      var sums = BalanceSheetSums(f, Frequency.Monthly);
+      Assert.Equal(new decimal[2], sums.Take(2));
+      Assert.All(sums.Skip(3), s => Assert.Equal(sums[2], s));
       // The setting names the tax record and renames it.
       Assert.Equal(f.IncomeTaxProvisionRecord.Name, f.Settings.IncomeTaxProvRecordName);
       f.Settings.IncomeTaxProvRecordName = "Tax";
