@@ -169,11 +169,25 @@ namespace Dalrilia.Model.Tests
         .AddRecord("Bank loan", NodeType.CalculatedLoanTakenRecord)).LoanDetails;
       loan.LoanBalance = 1200m; loan.Term = 12; loan.InterestRate = 12m;
       f.RetainedEarningsRecord.TotalRetainedEarnings[f.LocalCurrency, f.Budget].Opening = 500m;
+      // Insurance and Subscriptions of 100 a month, their year's 1,200 invoiced (a memo) and paid or received with tax in January.
+      var invoiced = (MemoRecord)((CustomizableSection)f.Sections.First(s => s.Entity is MemoRecordsSection).Entity).AddRecord("Invoiced");
+      invoiced.Memo.SetValueFromDisplay(0, 1200m);
+      foreach (var record in new[] { (AccruedPrepaidPnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is CostsSection).Entity).AddRecord("Insurance", NodeType.AccruedPrepaidCostsRecord),
+        (AccruedPrepaidPnLRecord)((CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity).AddRecord("Subscriptions", NodeType.AccruedPrepaidIncomeRecord) })
+      {
+        record.NetProfit.SetAllFromDisplay(100m, 0, 11);
+        var formula = ((FormulaData)record.NetInvoices.Derivation).FormulaDetails;
+        formula.AddItem(NodeType.FormulaDataOperand, invoiced, null);
+        formula.NegateValues = record is AccruedPrepaidCostsRecord;
+        record.GrossCashFlow.SetValueFromDisplay(0, 1440m);
+      }
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       view = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Monthly, null];
       DataRow[] sections = view.Table.Rows.Cast<DataRow>().Where(r => r["ParentRowNum"] is DBNull && !(r["NodeType"] is DBNull)).ToArray();
       Assert.Equal(new decimal[13], Enumerable.Range(4, 13).Select(c => sections.Sum(r => (decimal)r[c])));
+      // Nine months are prepaid and received in advance at March.
+      Assert.Equal(new[] { 900m, -900 }, new[] { Periods(view, "Insurance")[3], Periods(view, "Subscriptions")[3] });
       // The van's unpaid purchase is its own creditor in January; the bank is the cash flow's closing bank.
       Assert.Equal(1100m - 1440, Periods(view, "Van")[1]);
       Assert.Equal(Periods(f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Monthly, null], "Closing Bank"), Periods(view, "Net Bank").Skip(1));

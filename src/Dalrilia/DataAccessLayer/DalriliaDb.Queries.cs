@@ -337,7 +337,7 @@ namespace Dalrilia.DataAccessLayer
 
         private static readonly NodeType[] BS_SECTIONS = { NodeType.FixedAssetsSection, NodeType.BankAccountsSection,
             NodeType.OtherAssetsLiabilitiesSection, NodeType.LoansSection, NodeType.CapitalAccountsSection, NodeType.ForecastRecordsSection,
-            NodeType.FactoringSection, NodeType.JournalSection, NodeType.CostsSection };
+            NodeType.FactoringSection, NodeType.JournalSection, NodeType.CostsSection, NodeType.SalesSection };
 
         // Every balance a record holds (a fixed asset's own creditors and debtors beside its value); capital and retained
         // earnings, held positive, are turned to credits as the loans, creditors and reserves are held, so the sections add up to 0.
@@ -346,10 +346,11 @@ namespace Dalrilia.DataAccessLayer
             Sections = BS_SECTIONS, Balance = true, Each = true,
             Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
                 NodeType.TradeCreditors, NodeType.TotalActualCapitalBalance, NodeType.TotalActualRetainedEarnings, NodeType.StockOnHand,
-                NodeType.OtherDebtorsCreditors, NodeType.NetProvisioning, NodeType.NetProvisioningTax, NodeType.NetDividendAccrual, NodeType.CapitalReserves },
+                NodeType.OtherDebtorsCreditors, NodeType.NetProvisioning, NodeType.NetProvisioningTax, NodeType.NetDividendAccrual, NodeType.CapitalReserves,
+                NodeType.AccruedPrepaidCosts, NodeType.AccruedPrepaidIncome },
             Signs = new[] { 1m, 1, 1, 1, 1, 1, -1, -1 },
             Lines = new[] { "Net Bank" },
-            Factors = new[] { 0m, 1, 0, 0, 0, 0, 0, 0, 0 },
+            Factors = new[] { 0m, 1, 0, 0, 0, 0, 0, 0, 0, 0 },
         };
 
         // The days the charts plot (DebtorDaysChartReport, WorkingCapitalDaysChartReport): each period's sales, and at its end the trade
