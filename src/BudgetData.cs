@@ -12,7 +12,7 @@ namespace Dalrilia.Model
 	/// </summary>
 	public class NetProfitBeforeInterestAndTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome};
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.InvestmentIncome};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;
 
@@ -106,7 +106,7 @@ namespace Dalrilia.Model
 
 	public class NetProfitBeforeTax : ForecastQueryBudgetData
 	{
-		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.TotalOtherIncome,
+		public static readonly NodeType[] NodeTypes = new[] { NodeType.NetSales, NodeType.NetCosts, NodeType.GrossWages, NodeType.TotalOtherExpenses, NodeType.TotalProfitForEntity, NodeType.TotalBankInterestReceived, NodeType.InvestmentIncome,
 			NodeType.TotalBankOverdraftInterest, NodeType.Interest, NodeType.FinanceInterest, NodeType.Depreciation, NodeType.GainLossOnSale, NodeType.StockUsage, NodeType.NewProvisioning};
 
 		public override IEnumerable<NodeType> BudgetDataToSum => NodeTypes;

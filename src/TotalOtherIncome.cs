@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace Dalrilia.Model
 {
     /// <summary>
-    /// Other income summed over every administration node in the forecast.
+    /// The investment income of every other income section in the forecast (queried, not stored: the
+    /// profits sum InvestmentIncome itself).
     /// </summary>
     [Serializable]
     public class TotalOtherIncome : ForecastQueryBudgetData
@@ -13,24 +14,18 @@ namespace Dalrilia.Model
         {
             get
             {
-                // Each administration node found is yielded in turn; with none, nothing is summed.
-                foreach (Node n in Forecast.Node.GetNodesOfType(new Common.NodeType[] { Common.NodeType.ADMINISTRATION }))
+                foreach (Node n in Forecast.Node.GetNodesOfType(new Common.NodeType[] { Common.NodeType.OtherIncomeSection }))
                 {
                     yield return n.NodeId;
                 }
             }
         }
 
-        /// <summary>
-        /// Only these income types are totalled; other revenue kinds are left out.
-        /// </summary>
         public override IEnumerable<Common.NodeType> BudgetDataToSum
         {
             get
             {
-                yield return Common.NodeType.OtherRevenue;
-                yield return Common.NodeType.DividendsReceived;
-                yield return Common.NodeType.AccelerometerIncome;
+                yield return Common.NodeType.InvestmentIncome;
             }
         }
 

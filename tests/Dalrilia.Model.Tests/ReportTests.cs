@@ -112,12 +112,23 @@ namespace Dalrilia.Model.Tests
       var northCosts = (CostsSection)costs.AddSection(north.Node, "North costs", NodeType.CostsSection, 0);
       var rent = (PnLRecord)northCosts.AddRecord("North rent");
       rent.NetProfit.SetAllFromDisplay(30m, rent.NetProfit.StartIndex, rent.NetProfit.EndIndex);
+      // And its own overheads section: an office of 70 a month.
+      var northOverheads = (CustomizableSection)costs.AddSection(north.Node, "North overheads", NodeType.OverheadsSection, 1);
+      ((PnLRecord)northOverheads.AddRecord("North office")).NetProfit.SetAllFromDisplay(70m, 0, 11);
 
       DataView view = f.DefaultReportCollection[NodeType.ProfitAndLossByDepartment, f.Budget][Frequency.Annually, null];
       Assert.Equal(Row(view, "North")["RowNum"], Row(view, "North costs")["ParentRowNum"]);
-      Assert.Equal(new[] { -360m }, Periods(view, "North"));
+      Assert.Equal(new[] { -360m - 840 }, Periods(view, "North"));
       Assert.Equal(new[] { 720m }, Periods(view, "Gross Profit"));
-      Assert.Equal(new[] { 720m - 360 }, Periods(view, "Net Profit"));
+      Assert.Equal(new[] { 720m - 1200 }, Periods(view, "Net Profit"));
+
+      // The layouts without departments show the department's sections under their own kind's sections.
+      DataView plain = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Annually, null];
+      Assert.Equal(Row(plain, "Overheads")["RowNum"], Row(plain, "North overheads")["ParentRowNum"]);
+      Assert.Equal(new[] { -840m }, Periods(plain, "Overheads"));
+      Assert.Equal(new[] { 720m - 360 }, Periods(plain, "Gross Profit"));
+      Assert.Equal(new[] { 720m - 1200 }, Periods(plain, "Net Profit"));
+      Assert.Equal(new[] { 720m - 1200 }, Periods(f.DefaultReportCollection[NodeType.EbitdaChartDataReport, f.Budget][Frequency.Annually, null], "Net Profit"));
     }
 
     [Fact]
@@ -169,6 +180,9 @@ namespace Dalrilia.Model.Tests
         .AddRecord("Bank loan", NodeType.CalculatedLoanTakenRecord)).LoanDetails;
       loan.LoanBalance = 1200m; loan.Term = 12; loan.InterestRate = 12m;
       f.RetainedEarningsRecord.TotalRetainedEarnings[f.LocalCurrency, f.Budget].Opening = 500m;
+      // And dividends from shares (investment income) of 100 a month, received in the month.
+      ((InvestmentIncomeRecord)((CustomizableSection)f.Sections.First(s => s.Entity is OtherIncomeSection).Entity)
+        .AddRecord("Dividends from shares", NodeType.InvestmentIncomeRecord)).NetProfit.SetAllFromDisplay(100m, 0, 11);
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       view = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Monthly, null];
@@ -178,6 +192,11 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(1100m - 1440, Periods(view, "Van")[1]);
       Assert.Equal(Periods(f.DefaultReportCollection[NodeType.CashFlow, f.Budget][Frequency.Monthly, null], "Closing Bank"), Periods(view, "Net Bank").Skip(1));
       decimal closing = Periods(view, "Net Bank").Last();
+      // The dividends are in the profit, and in the report under Other Income.
+      DataView pnl = f.DefaultReportCollection[NodeType.ProfitAndLoss, f.Budget][Frequency.Annually, null];
+      Assert.Equal(Row(pnl, "Other Income")["RowNum"], Row(pnl, "Dividends from shares")["ParentRowNum"]);
+      Assert.Equal(new[] { 1200m }, Periods(pnl, "Dividends from shares"));
+      Assert.Equal(new[] { Enumerable.Range(0, 12).Sum(i => f.ProfitAndLossRecord.FormulaData.Result[i]) }, Periods(pnl, "Net Profit"));
 
       // Over all periods the variance balance sheet (after actuals, of the rolling budget against the original)
       // takes the closing balance, not the sum of the columns.

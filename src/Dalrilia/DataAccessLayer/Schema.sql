@@ -795,7 +795,8 @@ $$;
 -- p_signs gives that type (none: 1); records without one (unless p_types is empty), or not of the
 -- bank or tracking codes asked for (NULL or '': all), are left out. A section whose type p_hosts
 -- gives a type of p_types (p_hosts[i] for p_types[i]) also shows each record of the forecast's
--- sections not in p_sections with its values of the types it hosts.
+-- sections not in p_sections with its values of the types it hosts. Without departments in p_sections, a
+-- department's sections show under the forecast's section of their type.
 -- Columns p_first..p_last hold p_per periods each: their sum, or with p_balance the balance at the
 -- column's end (cells -1 on); column -1 is the opening (cell -1). Then one line per name of p_lines,
 -- summing the sections by its factors (p_factors, one run of cardinality(p_sections) per line),
@@ -815,11 +816,13 @@ LANGUAGE sql STABLE AS $$
              FROM sec JOIN "Node" n ON n."Id" = sec."Id"
              UNION ALL
              SELECT c."Id", tree.ids, c."NodeType", c."Name", tree.sec, tree.ids || c."Id", tree.path || ARRAY[c."OrderIndex", c."Id"],
-                    CASE WHEN c."ParentNodeId" <> tree."Id" THEN tree."NodeType" END
+                    CASE WHEN c."ParentNodeId" <> tree."Id" AND c."NodeType" <> tree."NodeType" THEN tree."NodeType" END
              FROM tree JOIN "Node" c ON (c."ParentNodeId" = tree."Id" OR tree.parent IS NULL AND tree."NodeType" = ANY(p_hosts)
                                          AND c."Id" IN (SELECT s."Id" FROM "Node" g, "NodeSubtree"(g."Id") s JOIN "Record" r ON r."NodeId" = s."Id"
                                                         WHERE g."ParentNodeId" = p_forecast AND g."NodeType" >= 20000 AND g."NodeType" < 30000
-                                                          AND NOT g."NodeType" = ANY(p_sections)))
+                                                          AND NOT g."NodeType" = ANY(p_sections))
+                                         OR tree.parent IS NULL AND c."NodeType" = tree."NodeType" AND NOT 30000 = ANY(p_sections)
+                                         AND c."ParentNodeId" IN (SELECT d."Id" FROM "Node" d WHERE d."NodeType" = 30000 AND "ForecastOf"(d."Id") = p_forecast))
               AND c."NodeType" >= 20000 AND c."NodeType" < 60000 AND tree.host IS NULL),
     recs AS (SELECT tree."Id", tree.ids, tree.host, r."CurrencyNodeId" FROM tree JOIN "Record" r ON r."NodeId" = tree."Id"
              WHERE (p_bank IS NULL OR r."BankNodeId" = p_bank)
