@@ -220,6 +220,33 @@ namespace Dalrilia.Model.Tests
     }
 
     [Fact]
+    public void BalanceSheetAndDebtorDaysTakeTheDebtorsOfSeparatelyInvoicedIncome()
+    {
+      // Contract's 600 a month (720 with tax) is invoiced and never received; Subscriptions' 100 a month is invoiced
+      // for the year in January (1,440 with tax) and received in April.
+      var sales = (CustomizableSection)f.Sections.First(s => s.Entity is SalesSection).Entity;
+      ((SeparatelyInvoicedIncomeRecord)sales.AddRecord("Contract", NodeType.SeparatelyInvoicedIncomeRecord)).NetProfit.SetAllFromDisplay(600m, 0, 11);
+      var invoiced = (MemoRecord)((CustomizableSection)f.Sections.First(s => s.Entity is MemoRecordsSection).Entity).AddRecord("Invoiced");
+      invoiced.Memo.SetValueFromDisplay(0, 1200m);
+      var subscriptions = (AccruedPrepaidPnLRecord)sales.AddRecord("Subscriptions", NodeType.AccruedPrepaidIncomeRecord);
+      subscriptions.NetProfit.SetAllFromDisplay(100m, 0, 11);
+      ((FormulaData)subscriptions.NetInvoices.Derivation).FormulaDetails.AddItem(NodeType.FormulaDataOperand, invoiced, null);
+      subscriptions.GrossCashFlow.SetValueFromDisplay(3, 1440m);
+      f.CalculateAllBudgetRecords();
+      f.CalculateAllSystemRecords(true);
+
+      DataView view = f.DefaultReportCollection[NodeType.BalanceSheet, f.Budget][Frequency.Quarterly, null];
+      DataRow[] sections = view.Table.Rows.Cast<DataRow>().Where(r => r["ParentRowNum"] is DBNull && !(r["NodeType"] is DBNull)).ToArray();
+      Assert.Equal(new decimal[5], Enumerable.Range(4, 5).Select(c => sections.Sum(r => (decimal)r[c])));
+      Assert.Equal(new[] { 0m, 2160, 4320, 6480, 8640 }, Periods(view, "Contract"));
+      // At March Subscriptions' 1,440 is owed, less the 900 received in advance.
+      Assert.Equal(540m, Periods(view, "Subscriptions")[1]);
+      // The first quarter's debtors (Widgets' 120 of March, Contract's and Subscriptions') over its 2,400 of sales.
+      Assert.Equal((120m + 2160 + 1440) / 2400 * 91.25m,
+        Periods(f.DefaultReportCollection[NodeType.DebtorDaysChartReport, f.Budget][Frequency.Quarterly, null], "DEBTOR DAYS")[0]);
+    }
+
+    [Fact]
     public void CashFlowReceivesSalesWithTaxAMonthLaterAndEndsWithTheClosingBank()
     {
       f.CalculateAllBudgetRecords();

@@ -347,7 +347,7 @@ namespace Dalrilia.DataAccessLayer
             Types = new[] { NodeType.NetAsset, NodeType.BankBalance, NodeType.AssetLiability, NodeType.LoanBalance, NodeType.TradeDebtors,
                 NodeType.TradeCreditors, NodeType.TotalActualCapitalBalance, NodeType.TotalActualRetainedEarnings, NodeType.StockOnHand,
                 NodeType.OtherDebtorsCreditors, NodeType.NetProvisioning, NodeType.NetProvisioningTax, NodeType.NetDividendAccrual, NodeType.CapitalReserves,
-                NodeType.AccruedPrepaidCosts, NodeType.AccruedPrepaidIncome },
+                NodeType.AccruedPrepaidCosts, NodeType.AccruedPrepaidIncome, NodeType.TradeDebtorsSeparateInvoice },
             Signs = new[] { 1m, 1, 1, 1, 1, 1, -1, -1 },
             Lines = new[] { "Net Bank" },
             Factors = new[] { 0m, 1, 0, 0, 0, 0, 0, 0, 0, 0 },
@@ -362,13 +362,13 @@ namespace Dalrilia.DataAccessLayer
 
         private static readonly ReportLayout DEBTORS = new ReportLayout
         {
-            Sections = BS_SECTIONS, Types = new[] { NodeType.TradeDebtors }, Balance = true, Detail = false, Lines = new[] { "DEBTOR DAYS" },
+            Sections = BS_SECTIONS, Types = new[] { NodeType.TradeDebtors, NodeType.TradeDebtorsSeparateInvoice }, Balance = true, Detail = false, Lines = new[] { "DEBTOR DAYS" },
             Factors = BS_SECTIONS.Select(s => 1m).ToArray(),
         };
 
         private static readonly ReportLayout WORKING_CAPITAL = new ReportLayout
         {
-            Sections = BS_SECTIONS, Types = new[] { NodeType.TradeDebtors, NodeType.StockOnHand, NodeType.TradeCreditors }, Balance = true, Each = true,
+            Sections = BS_SECTIONS, Types = new[] { NodeType.TradeDebtors, NodeType.TradeDebtorsSeparateInvoice, NodeType.StockOnHand, NodeType.TradeCreditors }, Balance = true, Each = true,
             Detail = false, Lines = new[] { "WORKING CAPITAL DAYS" }, Factors = DEBTORS.Factors,
         };
 
