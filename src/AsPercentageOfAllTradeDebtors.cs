@@ -60,15 +60,14 @@ namespace Dalrilia.Model
                 if (this.CalculateFromBankBalanceOption.IsSelected)
                 {
                     // With the option selected, the already weighted values are running-totalled
-                    // from index -1, then weighted and signed again before replacing tradeBalance.
+                    // from index -1 before replacing tradeBalance.
                     Derivable sum = new TempValueList(this.Sum);
-                    decimal val = tradeBalance[-1];
+                    decimal val = tradeBalance[-1] * Percentage[tradeBalance.StartIndex] * ResultSign;
                     for (int i = this.Sum.StartIndex; i <= this.Sum.EndIndex; i++)
                     {
                         val = val + tradeBalance[i];
                         sum[i] = val;
                     }
-                    sum.Multiply(Percentage).Multiply(ResultSign);
                     tradeBalance.Copy(sum);
                 }
                 Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, tradeBalance.RoundValues());
