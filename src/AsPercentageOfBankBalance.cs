@@ -36,9 +36,9 @@ namespace Dalrilia.Model
             if (CalculateFromBankBalanceOption.IsSelected)
             {
                 Derivable total = new TempValueList(Sum);
-                // Accumulation starts from the scaled opening, so percentage, sign and what-if
-                // apply to it too.
-                decimal closing = multiplier[-1];
+                // Accumulation starts from the opening scaled by the first period's percentage and
+                // the signs, as the period values in multiplier are.
+                decimal closing = multiplier[-1] * Percentage[Sum.StartIndex] * ResultSign * InputSign;
                 for (int index = Sum.StartIndex; index <= Sum.EndIndex; index++)
                 {
                     closing += multiplier[index];

@@ -35,12 +35,12 @@ namespace Dalrilia.Model
             if (CalculateFromBankBalanceOption.IsSelected)
             {
                 Derivable total = new TempValueList(Sum);
-                // The opening is read from total, the unscaled copy of Sum, so the percentage is
-                // not applied to it.
-                decimal closing = total[-1];
-                // The loop stops before EndIndex, so the last period keeps the copied, unscaled
-                // Sum value.
-                for (int index = Sum.StartIndex; index < Sum.EndIndex; index++)
+                // The opening is scaled by the first period's percentage and the signs, as the
+                // period values in multiplier are.
+                decimal closing = total[-1] * Percentage[Sum.StartIndex] * ResultSign * InputSign;
+                // The loop runs through EndIndex, so the last period also holds the accumulated
+                // balance.
+                for (int index = Sum.StartIndex; index <= Sum.EndIndex; index++)
                 {
                     closing += multiplier[index];
                     total[index] = closing;
