@@ -106,9 +106,9 @@ namespace Dalrilia.Model
                 decimal prevBankBalance = mainBankDeductionBalance[-1] + 0;
                
                 bankBalance = bankBalance + prevBankBalance;
-                // Balance is replaced here by its rounded percentage; the loop below works from
+                // Balance is rounded here; the loop below works from
                 // balance[i] * Percentage[i].
-                balance.Copy(balance.Multiply(this.Percentage).RoundValues());
+                balance.Copy(balance.RoundValues());
                 for (int i = this.BudgetData.StartIndex; i <= this.BudgetData.EndIndex; i++)
                 {
                     // With no selected source nodes the advance is zero in every period.
@@ -218,7 +218,7 @@ namespace Dalrilia.Model
                 else
                     balance = new TempValueList(sourceValues);
 
-                balance.Copy(balance.Multiply(this.Percentage).RoundValues());
+                balance.Copy(balance.RoundValues());
                
                 this.BudgetData[currency, budget].Reset();
                 
