@@ -44,7 +44,6 @@ namespace Dalrilia.Model
 						valueCum += tradeDebtorsBalance[a];
 						((IValueList)salesInvoicesCum)[a] = valueCum;
 					}
-					salesInvoicesCum.Multiply(Percentage);
 					salesInvoices = salesInvoicesCum;
                 }
 
@@ -68,7 +67,8 @@ namespace Dalrilia.Model
 				decimal frbal = 0;
 				decimal bal = bankBalance[-1];
 				frbal += bal;
-				salesInvoices.Copy(salesInvoices.Multiply(Percentage).RoundValues());
+				if (!Forecast.Settings.IsFactoringDebtorsBalance)
+					salesInvoices.Copy(salesInvoices.Multiply(Percentage).RoundValues());
 
 
 				for (int i = BudgetData.StartIndex; i <= BudgetData.EndIndex; i++)
@@ -164,7 +164,6 @@ namespace Dalrilia.Model
 						valueCum += tradeDebtorsBalance[a];
 						((IValueList)salesInvoicesCum)[a] = valueCum;
 					}
-					salesInvoicesCum.Multiply(Percentage);
 					salesInvoices = salesInvoicesCum;
 				}
 
