@@ -174,8 +174,8 @@ namespace Dalrilia.Model
                 {
                     // The movement is rounded away from zero and also added to the converted
                     // balance, so both stay equal.
-                    ExchangeMovements[toCurrency, budget][i] = -decimal.Round(total * conversionRate[i - 1] - total * conversionRate[i], MidpointRounding.AwayFromZero);
-                    valueList2[i] += -decimal.Round(total * conversionRate[i - 1] - total * conversionRate[i], MidpointRounding.AwayFromZero);
+                    ExchangeMovements[toCurrency, budget][i] = -decimal.Round(total * conversionRate[i - 1] - total * conversionRate[i], ExchangeMovements.DecimalPlaces, MidpointRounding.AwayFromZero);
+                    valueList2[i] += -decimal.Round(total * conversionRate[i - 1] - total * conversionRate[i], ExchangeMovements.DecimalPlaces, MidpointRounding.AwayFromZero);
                 }
 
                 total = endBalance;
