@@ -365,8 +365,9 @@ namespace Dalrilia.Model
         {
             if ( !ReferencedResultCache.ContainsKey(referencedForecastNode) ) {
                 ReferencedResult refResult = null;
+                var mappedNode = Forecast.GetMappedNode(Record.Node, referencedForecastNode);
                 foreach (var node in Node.GetExistingChildNodesOfType(NodeType.ReferencedResult) ) {
-                    if (((ReferencedResult)node.Entity).TargetRecordNode == referencedForecastNode ) {
+                    if (((ReferencedResult)node.Entity).TargetRecordNode == mappedNode ) {
                         refResult = (ReferencedResult)node.Entity;
                         break;
                     }
@@ -374,7 +375,7 @@ namespace Dalrilia.Model
 
                 if (refResult == null) {
                     refResult = new ReferencedResult(this);
-                    refResult.TargetRecordNode = Forecast.GetMappedNode(Record.Node, referencedForecastNode);
+                    refResult.TargetRecordNode = mappedNode;
                 }
                 ReferencedResultCache[referencedForecastNode] = refResult;
             }
