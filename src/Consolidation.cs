@@ -508,7 +508,7 @@ namespace Dalrilia.Model
                                         Path = Path + "¶" + conRowGLCode;
                                     }
                                     
-                                    if (conRowNodePath.LastIndexOf("¶") == conRowNodePath.Length)
+                                    if (conRowNodePath.EndsWith("¶"))
                                     {
                                         conRowNodePath = conRowNodePath.Substring(0, conRowNodePath.Length - 1);
                                     }
@@ -520,7 +520,7 @@ namespace Dalrilia.Model
                                     // node is placed under the root.
                                     if (conRowNodePath.Contains(Path))
                                     {
-                                        conRowNodePathRollup = conRowNodePath.Replace(Path,"");
+                                        conRowNodePathRollup = conRowNodePath.Remove(conRowNodePath.LastIndexOf(Path, StringComparison.Ordinal), Path.Length);
                                     }
 
                                     

@@ -67,7 +67,7 @@ namespace Dalrilia.Model.Tests
     [Fact]
     public void RecordsOfOneGLCodeConsolidateIntoOne()
     {
-      StandardForecast a = NewForecast(("Sales UK", 100m)), b = NewForecast(("Sales", 50m), ("Sales UK", 30m));
+      StandardForecast a = NewForecast(("Sales UK", 100m), ("Sales", 20m)), b = NewForecast(("Sales", 50m), ("Sales UK", 30m));
       ((Record)a.Records.First(n => n.Name == "Sales UK").Entity).IntegrationGlCodeId = "4000";
       ((Record)b.Records.First(n => n.Name == "Sales").Entity).IntegrationGlCodeId = "4000";
       // A calculated source, and a record of a's name under another code.
@@ -80,6 +80,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(150m, ((PnLRecord)record.Entity).NetProfit[5]);
       record = Assert.Single(c.Records, n => ((Record)n.Entity).IntegrationGlCodeId == "4001");
       Assert.Equal(30m, ((PnLRecord)record.Entity).NetProfit[5]);
+      // A record without a code named as its section stays in that section.
+      record = Assert.Single(c.Records, n => n.Name == "Sales" && string.IsNullOrEmpty(((Record)n.Entity).IntegrationGlCodeId));
+      Assert.Equal(NodeType.SalesSection, record.ParentNode.NodeType);
+      Assert.Equal(20m, ((PnLRecord)record.Entity).NetProfit[5]);
     }
 
     [Fact]
