@@ -42,8 +42,8 @@ namespace Dalrilia.Model
             {
                 if (_label == null)
                 {
-                    // The opening name is used only when the field is still empty. Later reads
-                    // take the date branch.
+                    // The opening name is set when the field is still empty. Later reads
+                    // refresh only the date labels.
                     if (Index == -1)
                     {
                         _label = Localization.GetLocalizedLabel(Forecast.DefaultOpeningName);
@@ -54,7 +54,7 @@ namespace Dalrilia.Model
                         _label = Date.ToString("ddd MMM d, yy").Trim();
                     }
                 }
-                else
+                else if (Index != -1)
                 {
                     _label = Date.ToString("ddd MMM d, yy").Trim();
                 }
@@ -82,7 +82,7 @@ namespace Dalrilia.Model
                         _longLabel = Date.ToString(Forecast.Settings.LongDateFormat).Trim();
                     }
                 }
-                else
+                else if (Index != -1)
                 {
                     _longLabel = Date.ToString(Forecast.Settings.LongDateFormat).Trim();
                 }
@@ -110,7 +110,7 @@ namespace Dalrilia.Model
                         _shortLabel = Date.ToString("ddd d").Trim();
                     }
                 }
-                else
+                else if (Index != -1)
                 {
                     _shortLabel = Date.ToString("ddd d").Trim();
                 }
