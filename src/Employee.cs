@@ -588,8 +588,8 @@ namespace Dalrilia.Model
 			TempValueList roundedIncomeTax = new TempValueList(Forecast);
 			TempValueList roundedEmployeePension = new TempValueList(Forecast);
 			TempValueList roundedEmployerPension = new TempValueList(Forecast);
-			TempValueList roundedNIEmployee = new TempValueList(Forecast);
-			TempValueList roundedNIEmployer = new TempValueList(Forecast);
+			TempValueList roundedBonuses = new TempValueList(Forecast);
+			TempValueList roundedCommission = new TempValueList(Forecast);
 			TempValueList calculatedPAYE = new TempValueList(Forecast);
 			TempValueList calculatedNetWages = new TempValueList(Forecast);
 
@@ -604,8 +604,8 @@ namespace Dalrilia.Model
 			// gross here instead.
 			if (!Forecast.Settings.IncludeAllowanceInTaxCalculations)
 				roundedGross.Subtract(EmployeeAllowance);
-			roundedNIEmployee.Multiply(NumberOfEmployees).RoundValues();
-			roundedNIEmployer.Multiply(NumberOfEmployees).RoundValues();
+			roundedBonuses.Copy(bonuses).Multiply(NumberOfEmployees).RoundValues();
+			roundedCommission.Copy(Commission[currency, budget]).Multiply(NumberOfEmployees).RoundValues();
 
 			// PAYE is income tax plus the employee and employer totals, and net wages are rounded
 			// gross minus PAYE.
@@ -616,8 +616,8 @@ namespace Dalrilia.Model
 			GroupPensionEmployee[currency, budget].Copy(roundedEmployeePension, FromPeriod, ToPeriod);
 			GroupPensionEmployer[currency, budget].Copy(roundedEmployerPension, FromPeriod, ToPeriod);
 			GroupGrossWages[currency, budget].Copy(roundedGross, FromPeriod, ToPeriod);
-			GroupBonuses[currency, budget].Copy(roundedNIEmployee, FromPeriod, ToPeriod);
-			GroupCommission[currency, budget].Copy(roundedNIEmployer, FromPeriod, ToPeriod);
+			GroupBonuses[currency, budget].Copy(roundedBonuses, FromPeriod, ToPeriod);
+			GroupCommission[currency, budget].Copy(roundedCommission, FromPeriod, ToPeriod);
 
 			GroupPAYE[currency, budget].Copy(calculatedPAYE, FromPeriod, ToPeriod);
 			GroupNetWages[currency, budget].Copy(calculatedNetWages, FromPeriod, ToPeriod);

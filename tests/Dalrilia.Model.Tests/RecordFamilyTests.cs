@@ -147,6 +147,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(4000m, wages.GrossWages.GetDisplayValue(0));
       Assert.Equal(wages.GrossWages[0], wages.NetWages[0] + wages.PAYE[0]);
       Assert.True(wages.PAYE[0] < 0);
+      // A 10% bonus in the last month reaches the group's bonuses for both employees.
+      employee.Bonuses.SetValueFromDisplay(11, 110m);
+      f.CalculateBonuses();
+      Assert.Equal(new[] { 0m, 400m }, new[] { employee.GroupBonuses[0], employee.GroupBonuses[11] });
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       Assert.Equal(-4000m, f.ProfitAndLossRecord.FormulaData.Result[0]);
