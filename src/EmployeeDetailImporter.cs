@@ -14,16 +14,15 @@ namespace Dalrilia.Model
     {
         #region static variables
         /// <summary>
-        /// Shared across calls and never cleared in this class, so records from an earlier import
-        /// stay in the list and are recalculated again on the next import.
+        /// Shared across calls and cleared at the start of each clipboard import, so only records
+        /// touched by the current import are recalculated.
         /// </summary>
         static List<Record> recordsToCalculate = new List<Record>();
 
         static string SALARIES = "Salaries";
         /// <summary>
         /// Holds "record - Line n" entries for lines whose record could not take employees; like
-        /// the list above it is static and never cleared here, so entries accumulate across
-        /// imports.
+        /// the list above it is static and cleared at the start of each clipboard import.
         /// </summary>
         static List<string> recordsNotFoundInForcast = new List<string>();
 
@@ -95,6 +94,8 @@ namespace Dalrilia.Model
                         return null;
                     }
 
+                    recordsToCalculate.Clear();
+                    recordsNotFoundInForcast.Clear();
                     int count = 0;
                     // Splits on Environment.NewLine only, so text using bare line feeds arrives as
                     // one line. Blank lines are skipped and do not advance the line count, so the
@@ -111,7 +112,14 @@ namespace Dalrilia.Model
 
                         // The result is ignored: a failed line does not stop the import, and later
                         // lines are still applied.
-                        EmployeeImportClipboard(forecast, line, count);
+                        try
+                        {
+                            EmployeeImportClipboard(forecast, line, count);
+                        }
+                        catch (Exception lineEx)
+                        {
+                            Utilities.ShowException(lineEx, "Error importing from clipboard");
+                        }
                     }
 
 
@@ -158,7 +166,7 @@ namespace Dalrilia.Model
         /// <summary>
         /// Column layout: 0 section, 1 record, 2 employee, 3 annual salary, 4 allowance, 5 pension
         /// scheme, 6 optional headcount. Missing columns 0 to 5 throw an index exception, which the
-        /// caller's handler reports and which ends the whole import.
+        /// caller reports before moving on to the next line.
         /// </summary>
         private static bool EmployeeImportClipboard(Forecast forecast, string line, int index)
         {
@@ -393,15 +401,15 @@ namespace Dalrilia.Model
 
                 string[] tabs = line.Split('\t');
 
-                // Reads the end date from column 1, the same column as the start date.
-                bool hasSetEndDate = DateTime.TryParse(tabs[1], out DateTime end);
-
                 //Checking for Data structure 
-                if (tabs.Length < 15)
+                if (tabs.Length < 16)
                 {
-                    Utilities.ShowException(new InvalidOperationException("The data on the clipboard is not in the correct format. Expected 15 columns"), "Error importing from clipboard");
+                    Utilities.ShowException(new InvalidOperationException("The data on the clipboard is not in the correct format. Expected 16 columns"), "Error importing from clipboard");
                     return false;
                 }
+
+                // Reads the end date from column 2.
+                bool hasSetEndDate = DateTime.TryParse(tabs[2], out DateTime end);
 
                 if (!int.TryParse(tabs[0], out int employeeId))
                 {
@@ -461,8 +469,7 @@ namespace Dalrilia.Model
                     return false;
                 }
 
-                // Reads column 15, which the 15-column check above does not guarantee exists; a
-                // 15-column row throws here.
+                // Reads column 15, which the 16-column check above guarantees exists.
                 PensionScheme pensionScheme = forecast.Settings.PensionSchemeCollection.FirstOrDefault(c => c.Name == tabs[15]);
                 if (pensionScheme == null)
                 {
