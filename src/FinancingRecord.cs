@@ -375,7 +375,7 @@ namespace Dalrilia.Model
 						}
 						else if (newBalancePlusInterest < 0)
 						{
-							copyCapitalOut[period] = newBalancePlusInterest;
+							capitalIn[period] = newBalancePlusInterest;
 						}
 						else
 						{
@@ -701,18 +701,18 @@ namespace Dalrilia.Model
 				}
 			}
 
+			// 10.8.9.6 Added in case UseActualsBalance when preset to NoAdvancesAvailable.e.g. LoanBalance -4996.46,  Advance meter is NA,  Need to ensure that GrossReceipt is recalculated
+			Calculator.CalculateBudgetResult(this.GrossReceipts, currency, budget, null);
+
 			// Daily cash flows are spread only after LoanCashOut and GrossReceipts hold this run's
 			// forward values.
 			Calculator.CalculateDailyCashFlow(DailyCashFlowPayment[currency, budget], LoanCashOut[currency, budget], (int)DCFrequencyId, DayIndex, Display.All);
 			Calculator.CalculateDailyCashFlow(DailyCashFlowReceipt[currency, budget], GrossReceipts[currency, budget], (int)DCFrequencyId, DayIndex, Display.All);
 
-			// 10.8.9.6 Added in case UseActualsBalance when preset to NoAdvancesAvailable.e.g. LoanBalance -4996.46,  Advance meter is NA,  Need to ensure that GrossReceipt is recalculated
-			Calculator.CalculateBudgetResult(this.GrossReceipts, currency, budget, null);
-
 			if (Forecast != null)
 			{
-				// The main bank account is forced to recalculate, without factoring, so it sees
-				// the new advances and interest; the flag is cleared after.
+				// The main bank account is forced to recalculate with factoring included, so it
+				// sees the new advances and interest; NeedsToCalculate is cleared after.
 				Forecast.MainBankAccount.NeedsToCalculate = true;
 				Forecast.MainBankAccount.CalculateWithoutFactoring = false;         
 				Forecast.MainBankAccount.Calculate(true);
