@@ -290,14 +290,21 @@ namespace Dalrilia.Model
 			Depreciation.Derivation.Calculate(currency, budget);
 			
 			// 10.8.2.8 a Default for FLInterest package where depreciation is manually entered or cash flow where this is inferred, as pandt is not specifically there.
-			if (this.Depreciation.Derivation.NodeType == NodeType.Manual ||
-				this.Depreciation.Derivation.NodeType == NodeType.Performance)
+			if (this.Depreciation.Derivation.NodeType == NodeType.ManuallyEntered ||
+				this.Depreciation.Derivation.NodeType == NodeType.FromCashFlow)
 			{
 				Calculator.CalculateAssetWithManEnteredDep(this, NodeType, currency, budget);
 			}
 
 			CalculatePurchase(currency, budget);
 			CalculateSales(currency, budget);
+
+			// userchange
+			// WHAT DO NEGATIVE BALANCES MEAN? i.e. DepOnSale > Original Cost
+			for (int period = Forecast.CurrentActualsIndex + 1; period <= NetDepreciation.EndIndex; ++period)
+			{
+				AssetOriginalLessDepreciationOnSale[currency, budget][period] = AssetOriginal[currency, budget][period] - DepreciationOnSale[currency, budget][period];
+			}
 
 			if (this.GainLossOnSale.DerivationType == NodeType.DerivedFrom)
 			{
@@ -306,13 +313,6 @@ namespace Dalrilia.Model
 				{
 					AssetOriginalLessDepreciationOnSale[currency, budget][period] = AssetOriginalLessDepreciationOnSale[currency, budget][period] - this.GainLossOnSale[currency, budget][period];
 				}
-			}
-			
-			// userchange
-			// WHAT DO NEGATIVE BALANCES MEAN? i.e. DepOnSale > Original Cost
-			for (int period = Forecast.CurrentActualsIndex + 1; period <= NetDepreciation.EndIndex; ++period)
-			{
-				AssetOriginalLessDepreciationOnSale[currency, budget][period] = AssetOriginal[currency, budget][period] - DepreciationOnSale[currency, budget][period];
 			}
 			
 			// Opening net depreciation is kept before the forward loops and restored into slot -1
@@ -351,12 +351,14 @@ namespace Dalrilia.Model
 			{
 				assetCost += AssetOriginalLessDepreciationOnSale[currency, budget][period];
 				assetDep += NetDepreciation[currency, budget][period];
-				// If cumulative cost plus depreciation goes negative, both period values are
-				// zeroed, since adding a value's negation to itself leaves 0.
+				// If cumulative cost plus depreciation goes negative, each period value is
+				// offset by its running total, so both totals return to 0.
 				if ((assetCost + assetDep) < 0)
 				{
-					AssetOriginalLessDepreciationOnSale[currency, budget][period] += -AssetOriginalLessDepreciationOnSale[currency, budget][period];
-					NetDepreciation[currency, budget][period] += -NetDepreciation[currency, budget][period];
+					AssetOriginalLessDepreciationOnSale[currency, budget][period] += -assetCost;
+					NetDepreciation[currency, budget][period] += -assetDep;
+					assetCost = 0;
+					assetDep = 0;
 				}
 			}
 			// The net asset is the sum of the cost group and net depreciation, so it must follow

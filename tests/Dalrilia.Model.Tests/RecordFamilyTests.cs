@@ -81,6 +81,13 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -4320m, 840m }, new[] { f.MainBankAccount.TotalPayments.Result[1], f.MainBankAccount.TotalReceipts.Result[4] });
       Assert.Equal(asset.Depreciation[3] + car.Depreciation[3] + 100m, f.ProfitAndLossRecord.FormulaData.Result[3]);
       ReportedNetProfit(f);
+      // Depreciation entered by hand writes the asset down by what is entered.
+      var manual = (FixedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Manual", NodeType.FixedAssetRecord);
+      manual.Depreciation.DerivationType = NodeType.ManuallyEntered;
+      manual.AssetsAdded.SetValueFromDisplay(0, -1200m);
+      manual.Depreciation.SetAllFromDisplay(-100m, 0, 11);
+      manual.Calculate();
+      Assert.Equal(new[] { 1100m, 0m }, new[] { manual.Asset.GetBalance(0), manual.Asset.GetBalance(11) });
     }
   
     [Fact]
@@ -232,6 +239,7 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(400m - 200 - 250, f.ProfitAndLossRecord.FormulaData.Result[0]);
       Assert.Equal(new decimal[13], BalanceSheetSums(f, Frequency.Monthly));
       ReportedNetProfit(f);
+
     }
   
     [Fact]
