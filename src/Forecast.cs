@@ -1140,34 +1140,38 @@ namespace Dalrilia.Model
         List<Action> _backgroundTaskQueue = new List<Action>();
         public void RunBackgroundTask(Action action)
         {
-            if (_isBackgroundTasking)
+            lock (_backgroundTaskQueue)
             {
-                lock (_backgroundTaskQueue)
+                if (_isBackgroundTasking)
                 {
                     if (!_backgroundTaskQueue.Contains(action))
                         _backgroundTaskQueue.Add(action);
                 }
-            }
-            else
-            {
-                new System.Threading.Thread(() =>
+                else
                 {
+                    // Set before the thread starts, under the lock, so a second request is queued.
                     _isBackgroundTasking = true;
-                    action();
-                    _isBackgroundTasking = false;
-                    if (!_killBackground)
+                    new System.Threading.Thread(() =>
                     {
-                        lock (_backgroundTaskQueue)
+                        try
                         {
-                            if (_backgroundTaskQueue.Count > 0)
+                            action();
+                        }
+                        finally
+                        {
+                            lock (_backgroundTaskQueue)
                             {
-                                var a = _backgroundTaskQueue[0];
-                                _backgroundTaskQueue.RemoveAt(0);
-                                RunBackgroundTask(a);
+                                _isBackgroundTasking = false;
+                                if (!_killBackground && _backgroundTaskQueue.Count > 0)
+                                {
+                                    var a = _backgroundTaskQueue[0];
+                                    _backgroundTaskQueue.RemoveAt(0);
+                                    RunBackgroundTask(a);
+                                }
                             }
                         }
-                    }
-                }).Start();
+                    }).Start();
+                }
             }
         }
 
