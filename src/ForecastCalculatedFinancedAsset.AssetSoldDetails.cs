@@ -68,7 +68,7 @@ namespace Dalrilia.Model
             {
                 // An unset or drawdown-period sale index is moved to the loan term on read, which
                 // also changes the stored field without saving it.
-                if (_assetSoldPeriodIndex == FinancedAsset.LoanDetails.LoanDrawdownPeriodIndex)
+                if (_assetSoldPeriodIndex == -2 || _assetSoldPeriodIndex == FinancedAsset.LoanDetails.LoanDrawdownPeriodIndex)
                     _assetSoldPeriodIndex = FinancedAsset.LoanDetails.Term;
                 return _assetSoldPeriodIndex;
             }
