@@ -34,6 +34,10 @@ namespace Dalrilia.Model
         /// </summary>
         private IIntegrationDatabase _integrationDB ;
 
+        private SoftwareIntegrationType _integrationDBType;
+
+        private string _integrationDBCredentials;
+
         private bool _includeTrackingCodes = false;
 
         private bool _includeTrackingCategories2 = false;
@@ -167,10 +171,21 @@ namespace Dalrilia.Model
             get
             {
 
-                if (_integrationDB != null)
+                string credentials = this.DbConnectionString + "\n" + this.Username + "\n" + this.Password + "\n" + this.DataFileLocation;
+
+                // A connector built for another integration type, or other than Xero built with
+                // other credentials, is dropped and rebuilt below.
+                if (this._integrationDB != null && (this._integrationDBType != this.Forecast.SoftwareIntegrationType
+                    || this._integrationDBType != SoftwareIntegrationType.Xero && this._integrationDBCredentials != credentials))
+                {
+                    this._integrationDB = null;
+                }
+
+                if (_integrationDB != null && (this.Forecast.SoftwareIntegrationType != SoftwareIntegrationType.Xero || this._integrationDBCredentials == credentials))
                 {
                     // Only MYOB Advanced and Sage 200 take a refresh here; every other cached
-                    // connector is returned as built, even if the settings have changed since.
+                    // connector is returned as built, even if settings other than its type and
+                    // credentials have changed since.
                     switch (this.Forecast.SoftwareIntegrationType)
                     {
                         case SoftwareIntegrationType.MyObAdvanced:
@@ -193,8 +208,9 @@ namespace Dalrilia.Model
                     return this._integrationDB;
                 }
 
-                // Nothing is cached yet, so a connector is built for the current type. It is
-                // stored before it is returned, so later reads take the branch above.
+                // Nothing is cached yet (or a cached Xero connector takes changed credentials
+                // below), so a connector is built for the current type. It is stored before it is
+                // returned.
                 switch (this.Forecast.SoftwareIntegrationType)
                 {
                     // Demo            
@@ -256,10 +272,11 @@ namespace Dalrilia.Model
                         break;
 
                     case SoftwareIntegrationType.Xero:
-                        // This branch only runs when _integrationDB is null, because a non-null
-                        // connector is returned earlier, so the block inside it is never reached.
+                        // A cached Xero connector reaches here only when a credential has changed,
+                        // and takes the current ones before it is returned.
                         if (this._integrationDB != null)
                         {
+                            this._integrationDBCredentials = credentials;
                             ((XeroDatabase)this._integrationDB).SigningCertificatePath = this.DbConnectionString;
                             ((XeroDatabase)this._integrationDB).SigningCertificatePass = this.Password;
                             ((XeroDatabase)this._integrationDB).ConsumerKey = this.DataFileLocation;
@@ -297,6 +314,9 @@ namespace Dalrilia.Model
                     default:
                         break;
                 }
+
+                this._integrationDBType = this.Forecast.SoftwareIntegrationType;
+                this._integrationDBCredentials = credentials;
 
                 // Null only for types that have no case here; the unsupported ones have already
                 // thrown.
