@@ -73,8 +73,8 @@ namespace Dalrilia.Model
             foreach (Referenceable reference in this.Selection.References)
             {
                 Node node = reference.TargetNode;
-                // The target node is not checked for null here before Entity is read.
-                if (reference.IsSelected && (node.Entity is StockOnHandRecord))
+                // The target node is checked for null here before Entity is read.
+                if (reference.IsSelected && node != null && (node.Entity is StockOnHandRecord))
                 {
                     StockOnHandRecord soh = node.Entity as StockOnHandRecord;
 
