@@ -114,9 +114,9 @@ public class GoodwillParameter : ForecastEntity, IDbTable_GoodwillParameter
         }
         else
         {
-            // EndIndex is excluded from the search; if no value is positive the result is 0 and
+            // EndIndex is included in the search; if no value is positive the result is 0 and
             // GoodwillMonth keeps its previous value.
-            for (int i = valuelist.StartIndex; i < valuelist.EndIndex; i++)
+            for (int i = valuelist.StartIndex; i <= valuelist.EndIndex; i++)
             {
                 if (valuelist[i] > 0)
                 {
