@@ -103,24 +103,24 @@ namespace Dalrilia.Model
             switch (DimentionIndex)
             {
                 case 0:
-                    // A plain substring test, so code "1" also matches a stored "10".
-                    retVal = Settings.Dimension1SelectedSegments.Contains(this.SegmentCode.Trim());
+                    // Matches whole comma-separated entries, so code "1" does not match a stored "10".
+                    retVal = HasSegment(Settings.Dimension1SelectedSegments, this.SegmentCode.Trim());
                     break;
 
                 case 1:
-                    retVal = Settings.Dimension2SelectedSegments.Contains(this.SegmentCode.Trim());
+                    retVal = HasSegment(Settings.Dimension2SelectedSegments, this.SegmentCode.Trim());
                     break;
 
                 case 2:
-                    retVal = Settings.Dimension3SelectedSegments.Contains(this.SegmentCode.Trim());
+                    retVal = HasSegment(Settings.Dimension3SelectedSegments, this.SegmentCode.Trim());
                     break;
 
                 case 3:
-                    retVal = Settings.Dimension4SelectedSegments.Contains(this.SegmentCode.Trim());
+                    retVal = HasSegment(Settings.Dimension4SelectedSegments, this.SegmentCode.Trim());
                     break;
 
                 case 4:
-                    retVal = Settings.Dimension5SelectedSegments.Contains(this.SegmentCode.Trim());
+                    retVal = HasSegment(Settings.Dimension5SelectedSegments, this.SegmentCode.Trim());
                     break;
 
             }
@@ -132,17 +132,17 @@ namespace Dalrilia.Model
         {  
 			if (value == false)
             {
-                Settings.SelectedDimensions = Settings.SelectedDimensions.Replace("," + this.DimentionCode.Trim(), "");
+                Settings.SelectedDimensions = RemoveSegment(Settings.SelectedDimensions, this.DimentionCode.Trim());
             }
             CheckSiblingSelection(value);
  
             switch (DimentionIndex)
             {
                 case 0:
-					// Checks for ",code", the form in which entries are stored, so selecting a
-					// code that is already present adds no duplicate. Removal is still a substring
-					// Replace, so removing "1" from ",10" leaves "0".
-					if (value == Settings.Dimension1SelectedSegments.Contains("," + this.SegmentCode.Trim()))
+					// Checks for the code as a whole comma-separated entry, so selecting a
+					// code that is already present adds no duplicate. Removal also drops only
+					// whole entries, so removing "1" from ",10" leaves ",10".
+					if (value == HasSegment(Settings.Dimension1SelectedSegments, this.SegmentCode.Trim()))
 					{
 						break;
 					}
@@ -153,13 +153,13 @@ namespace Dalrilia.Model
 					}
 					else
 					{
-						Settings.Dimension1SelectedSegments = Settings.Dimension1SelectedSegments.Replace("," + this.SegmentCode.Trim(), "");
+						Settings.Dimension1SelectedSegments = RemoveSegment(Settings.Dimension1SelectedSegments, this.SegmentCode.Trim());
 					}
 					
 					break;
 
                 case 1:
-                    if (value == Settings.Dimension2SelectedSegments.Contains("," + this.SegmentCode.Trim()))
+                    if (value == HasSegment(Settings.Dimension2SelectedSegments, this.SegmentCode.Trim()))
                     {
                         break;
                     }
@@ -170,13 +170,13 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        Settings.Dimension2SelectedSegments = Settings.Dimension2SelectedSegments.Replace("," + this.SegmentCode.Trim(), "");
+                        Settings.Dimension2SelectedSegments = RemoveSegment(Settings.Dimension2SelectedSegments, this.SegmentCode.Trim());
                     }
 
                     break;
 
                 case 2:
-                    if (value == Settings.Dimension3SelectedSegments.Contains("," + this.SegmentCode.Trim()))
+                    if (value == HasSegment(Settings.Dimension3SelectedSegments, this.SegmentCode.Trim()))
                     {
                         break;
                     }
@@ -187,13 +187,13 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        Settings.Dimension3SelectedSegments = Settings.Dimension3SelectedSegments.Replace("," + this.SegmentCode.Trim(), "");
+                        Settings.Dimension3SelectedSegments = RemoveSegment(Settings.Dimension3SelectedSegments, this.SegmentCode.Trim());
                     }
 
                     break;
 
                 case 3:
-                    if (value == Settings.Dimension4SelectedSegments.Contains("," + this.SegmentCode.Trim()))
+                    if (value == HasSegment(Settings.Dimension4SelectedSegments, this.SegmentCode.Trim()))
                     {
                         break;
                     }
@@ -204,14 +204,14 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        Settings.Dimension4SelectedSegments = Settings.Dimension4SelectedSegments.Replace("," + this.SegmentCode.Trim(), "");
+                        Settings.Dimension4SelectedSegments = RemoveSegment(Settings.Dimension4SelectedSegments, this.SegmentCode.Trim());
                     }
 
                     break;
 
                 case 4:
 
-                    if (value == Settings.Dimension5SelectedSegments.Contains("," + this.SegmentCode.Trim()))
+                    if (value == HasSegment(Settings.Dimension5SelectedSegments, this.SegmentCode.Trim()))
                     {
                         break;
                     }
@@ -222,7 +222,7 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        Settings.Dimension5SelectedSegments = Settings.Dimension5SelectedSegments.Replace("," + this.SegmentCode.Trim(), "");
+                        Settings.Dimension5SelectedSegments = RemoveSegment(Settings.Dimension5SelectedSegments, this.SegmentCode.Trim());
                     }
 
                     break;
@@ -232,6 +232,16 @@ namespace Dalrilia.Model
         private void CheckSiblingSelection(bool value)
         {
 
+        }
+
+        private static bool HasSegment(string list, string code)
+        {
+            return list.Split(',').Contains(code);
+        }
+
+        private static string RemoveSegment(string list, string code)
+        {
+            return string.Join(",", list.Split(',').Where(s => s != code).ToArray());
         }
     }
 }

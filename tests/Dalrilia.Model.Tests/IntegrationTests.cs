@@ -124,6 +124,10 @@ namespace Dalrilia.Model.Tests
         settings.SelectedDimensions = ",Region";
         north.IsSelected = true;
         Assert.Equal(",North", settings.Dimension1SelectedSegments);
+        var nort = new IntegrationSegment { Settings = settings, DimentionCode = north.DimentionCode, SegmentCode = "Nort" };
+        Assert.False(nort.IsSelected);
+        nort.IsSelected = false;
+        Assert.Equal(",North", settings.Dimension1SelectedSegments);
         north.IsSelected = false;
         Assert.Equal("", settings.SelectedDimensions + settings.Dimension1SelectedSegments);
       }
