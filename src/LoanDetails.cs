@@ -608,15 +608,14 @@ namespace Dalrilia.Model
                 else if (PaymentTiming == PaymentTiming.EndOfPeriod)
                 {
                     // A new monthly loan paid in arrears first pays one month after drawdown.
-                    // Longer intervals pay at the end of the first interval, which is drawdown + n
-                    // − 1.
+                    // Longer intervals pay one full interval after drawdown, at drawdown + n.
                     if (PaymentFrequency == Frequency.Monthly)
                     {
                         index = LoanDrawdownPeriodIndex + NumberOfMonthsPerPayment;
                     }
                     else
                     {
-                        index = LoanDrawdownPeriodIndex + NumberOfMonthsPerPayment - 1;
+                        index = LoanDrawdownPeriodIndex + NumberOfMonthsPerPayment;
                     }
                 }
                 else
@@ -885,7 +884,7 @@ namespace Dalrilia.Model
                         if (HasBulletPayment && loanBulletPayment != 0)
                         {
                             if (interestRate != 0) /* Interest-based compound-in repayment for first payments (when a Bullet Payment is used) */
-                                payment = Convert.ToDecimal(Calculator.CalculatePayment(loanBalance - loanBulletPayment, interestRate, nbOfPayments));
+                                payment -= Convert.ToDecimal(Calculator.CalculatePayment(loanBulletPayment, interestRate, nbOfPayments)) / (isNewPaymentTimingBeginingOfPeriod ? 1 + interestRate : 1);
 
                             else /* Fixed-based compound-in repayment when interestRate = 0 for first payments (when a Bullet Payment is used) */
                                 payment = (payment * nbOfPayments - loanBulletPayment) / nbOfPayments;
@@ -967,7 +966,7 @@ namespace Dalrilia.Model
             var xCashOut = new TempValueList(Forecast);
             var xBulletPayment = new TempValueList(Forecast);
             var xLoanBalance = new TempValueList(Forecast);
-            int iBulletDelay = MonthsBulletDelay ?? 0, lastPayment;
+            int iBulletDelay = LoanDrawdownPeriodIndex + (MonthsBulletDelay ?? 0), lastPayment;
             decimal capitalRemaining, principal, periodInterest;
             int period;
             decimal accruedInterest;
@@ -1022,7 +1021,7 @@ namespace Dalrilia.Model
             xCashOut.RoundValues();
             capitalRemaining = -xLoanBalance[LoanDrawdownPeriodIndex];
 
-            decimal loanBalance = LoanBalanceLessDeposit;
+            decimal loanBalance = financedAsset != null && financedAsset.IsSalesTaxInLoan ? capitalRemaining : LoanBalanceLessDeposit;
             // A bullet with zero delay is paid at drawdown, so it is removed from the principal
             // that accrues interest.
             decimal bulletLoanBalance = HasBulletPayment && MonthsBulletDelay == 0 ? BulletPayment : 0;
@@ -1037,11 +1036,11 @@ namespace Dalrilia.Model
 
             if (MonthsHoliday > 0)
             {
-                // Holiday interest is simple interest on principal for each skipped payment and is
-                // capitalised once. Interest is then a flat charge on the enlarged principal for
+                // Holiday interest is simple monthly interest on principal for every month of the
+                // skipped payments and is capitalised once. Interest is then a flat charge on the enlarged principal for
                 // every period before the first payment.
                 decimal holidayInterest = principal * (InterestRatePerPeriod / 100);
-                principal += holidayInterest * PaymentsHoliday;
+                principal += holidayInterest * PaymentsHoliday * NumberOfMonthsPerPayment;
                 periodInterest = principal * InterestRatePerPeriod / 100;
                 for (period = LoanDrawdownPeriodIndex + 1; period < FirstPaymentPeriodIndex; period++)
                 {
@@ -1082,9 +1081,9 @@ namespace Dalrilia.Model
                 if (InterestType == InterestType.CompoundAndCapitalOut)
                     for (period = LoanDrawdownPeriodIndex + 1; period <= lastPeriod; period++)
                     {
-                        // This test uses only FirstPaymentPeriodIndex, not the loop's period, so
-                        // it is either true for every period or false for every period.
-                        if (FirstPaymentPeriodIndex % NumberOfMonthsPerPayment == 0)
+                        // Only periods on the payment interval counted from
+                        // FirstPaymentPeriodIndex are set.
+                        if ((period - FirstPaymentPeriodIndex) % NumberOfMonthsPerPayment == 0)
                         {
                             xInterestDue[period] = xInterest[period];
                             if (!HasHolidayPeriod) xCashOut[period] = Payment;

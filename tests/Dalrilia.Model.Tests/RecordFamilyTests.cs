@@ -122,6 +122,16 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       var rows = ReportedNetProfit(f);
       Assert.Equal(new[] { "Depreciation", "Loans" }, rows.Where(r => (string)r["Name"] == "Truck").Select(r => (string)rows.Single(p => p["RowNum"].Equals(r["ParentRowNum"]))["Name"]));
+      // A capital-out loan repaid quarterly in arrears pays 3,000 and 360 of interest at the end of each quarter only.
+      var quarterly = (CalculatedLoanTakenRecord)Section<LoansSection>(f).AddRecord("Quarterly loan", NodeType.CalculatedLoanTakenRecord);
+      var q = quarterly.LoanDetails;
+      q.InterestRate = 12m; q.InterestType = InterestType.CompoundAndCapitalOut; q.PaymentFrequency = Frequency.Quarterly; q.LoanBalance = 12000m; q.Term = 12;
+      Assert.Equal(new[] { 0m, 0m, -3360m, 0m, -9000m }, new[] { quarterly.LoanCashOut[1], quarterly.LoanCashOut[2], quarterly.LoanCashOut[3], quarterly.LoanCashOut[4], quarterly.LoanBalance.GetBalance(3) });
+      // Sales tax financed in the loan: 10,000 and 20% draws 12,000, charged 1% (120) in its first month.
+      var van = (FinancedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Van", NodeType.FinancedAssetRecord);
+      van.GetChild<SalesTaxInLoanOption>().IsSelected = true;
+      van.LoanDetails.InterestRate = 12m; van.LoanDetails.LoanBalance = 10000m; van.LoanDetails.Term = 12;
+      Assert.Equal(new[] { 12000m, -120m }, new[] { van.LoanCapitalIn[0], van.Interest[1] });
 
       int id = loan.LoanDetails.NodeId.Value;
       Database.DropCaches();
