@@ -40,9 +40,8 @@ namespace Dalrilia.Model
             // The cumulative total starts at zero, ignoring any opening. For example, periods 10,
             // 20 and 30 give 10, 30 and 60.
             sumtotal = 0;
-            // The loop stops before EndIndex, so the last period keeps the value copied from Sum
-            // when avg was created.
-            for (int index = Sum.StartIndex; index < Sum.EndIndex; index++)
+            // The loop runs through EndIndex, so the last period also gets the cumulative total.
+            for (int index = Sum.StartIndex; index <= Sum.EndIndex; index++)
             {
                 sumtotal += sum[index];
                 avg[index] = sumtotal;
