@@ -56,7 +56,7 @@ namespace Dalrilia.Model
                 if (_shortLabel == null)
                 {
                     if (Index == -1) _shortLabel = Localization.GetLocalizedLabel(Forecast.DefaultOpeningName);
-                    else _shortLabel = Date.ToString("ddd d").Trim();
+                    else _shortLabel = Date.ToString("MMM").Trim();
                 }
                 return _shortLabel;
             }
