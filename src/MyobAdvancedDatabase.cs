@@ -63,6 +63,13 @@ namespace Dalrilia.Model
         }
         public void updateSelection(bool useSubAccounts, bool useSegmentSubAccounts, bool IsTrialBalanceReversed, string FinancialYear, string branch)
         {
+                // This runs on every read of IntegrationDB, so the cached rows are dropped only
+                // when a setting they were read with has changed.
+                if (UseSubAccounts != useSubAccounts || UseSegmentSubAccounts != useSegmentSubAccounts
+                    || this.FinancialYear != FinancialYear || Branch != branch)
+                {
+                    _gls.Rows.Clear();
+                }
                 UseSubAccounts = useSubAccounts;
                 UseSegmentSubAccounts = useSegmentSubAccounts;
                 this.IsTrialBalanceReversed = IsTrialBalanceReversed;
@@ -144,7 +151,7 @@ namespace Dalrilia.Model
             TraceSwitchFactory.TraceWriteLineWithTime(TraceSwitchFactory.TraceSwitch.TraceInfo, "MYOB ADVANCED DATABASE CLASS - GetGLAccounts : [" + filter + "," + filter2 + "]");
             
             // Accounts are fetched only while the table is empty; later calls return the cached
-            // rows even if the selection settings changed.
+            // rows until a selection setting changes.
             if (_gls.Rows.Count == 0)
             {
                 TraceSwitchFactory.TraceWriteLineWithTime(TraceSwitchFactory.TraceSwitch.TraceWarning, "MYOB ADVANCED DATABASE CLASS - GetGLAccounts : [GL Row count is 0. Getting Data.]");
@@ -804,13 +811,13 @@ namespace Dalrilia.Model
                             {
                                 if (isOpening)
                                 {
-                                    // Opening and closing balances are read without a null check,
-                                    // unlike the movement branch.
-                                    value1 += (decimal)result.Result[periodIndex].BegBalance.Value;
+                                    // Opening and closing balances count a missing side as zero,
+                                    // like the movement branch.
+                                    value1 += (decimal)(result.Result[periodIndex].BegBalance?.Value ?? 0);
                                 }
                                 else
                                 {
-                                    value1 += (decimal)result.Result[periodIndex].EndingBalance.Value;
+                                    value1 += (decimal)(result.Result[periodIndex].EndingBalance?.Value ?? 0);
                                 }
                             }
                             else

@@ -46,7 +46,9 @@ namespace Dalrilia.Model.Tests
         Assert.Equal(1000m, db.GetGLPeriodValue("12", "3000", "2023", true, true, null, NodeType.Capital_Accounts));
 
         settings.SelectedChartOfAccounts = "EAST";
+        DataRow eastSales = settings.IntegrationDB.GetGLAccounts("", forecast.NodeId, "").Table.Select("Code = '4000'").Single();
         Assert.Equal(300m, settings.IntegrationDB.GetGLPeriodValue("1", "4000", "2024", false, false, null, NodeType.Sales));
+        Assert.Equal(new[] { 0m, 300m, 0m }, Periods(eastSales));
       }
     }
 
