@@ -301,7 +301,7 @@ END[Order], * FROM GL_ACCGROUPS ORDER BY[Order], ACCGROUP";
 
         /// <summary>
         /// Returns true only when the codes match exactly one distinct row for the branch and that
-        /// row's report code is in the balance-sheet list. Zero rows or several rows give false.
+        /// row's report code is not in the balance-sheet list. Zero rows or several rows give false.
         /// The GL codes must already be quoted and comma-joined.
         /// </summary>
         bool IsPNLAccount(string GLCodes, string filter)
@@ -354,7 +354,7 @@ WHERE BCODE = @branch AND " + " GLCODE IN (" + GLCodes + ")", connection);
             // The DISTINCT row can still repeat for each branch view row, so more than one match
             // is treated as false.
             if (dbAccounts.Rows.Count == 1)
-                return !(cashFlowCodes.IndexOf(dbAccounts.Rows[0].Field<int>("REPCODE")) == -1);
+                return cashFlowCodes.IndexOf(dbAccounts.Rows[0].Field<int>("REPCODE")) == -1;
             else
                 return false;
         }
@@ -457,7 +457,7 @@ FROM GL_BRANCH_VW glvw
                 }
             }
 
-            // In this code, codes whose group is in the balance-sheet list are the ones that get
+            // In this code, codes whose group is not in the balance-sheet list are the ones that get
             // zero when a running balance is asked for.
             if (IsPNLAccount(glCodesInString, filter) && bal)
                 returnResult = 0;
