@@ -17,6 +17,7 @@ namespace Dalrilia.Model
     {
         private readonly HttpClient _httpClient;
         private readonly string _acumaticaBaseUrl;
+        private bool _loggedOut;
 
         public MyobRestService(string acumaticaBaseUrl, string userName, string password, string company, string branch,
       string locale)
@@ -183,11 +184,14 @@ namespace Dalrilia.Model
         }
 
         /// <summary>
-        /// Also disposes the HttpClient, so the service cannot be used after logout, and a second
-        /// call would reuse a disposed client.
+        /// Also disposes the HttpClient, so the service cannot be used after logout; a second
+        /// call does nothing.
         /// </summary>
         public void logout()
         {
+            if (_loggedOut)
+                return;
+            _loggedOut = true;
             _httpClient.PostAsync(_acumaticaBaseUrl + "/entity/auth/logout", new ByteArrayContent(new byte[0])).Wait();
             _httpClient.Dispose();
         }
