@@ -3,8 +3,8 @@ using Dalrilia.Common;
 namespace Dalrilia.Model
 {
     /// <summary>
-    /// Receipts counterpart of OpeningPayments; it also casts the record to Payable and uses the
-    /// creditor allocation setting.
+    /// Receipts counterpart of OpeningPayments; like it, it reads the record's Payable pair (for
+    /// the debtors record, the zeroed opening balance), but uses the debtor allocation setting.
     /// </summary>
     public class OpeningReceipts : ReceivableBudgetData, Dueable
     {
@@ -23,7 +23,7 @@ namespace Dalrilia.Model
 
         public override NodeType SettingsDefaultDerivationType => NodeType.FormulaData;
 
-        public override InvoicesAllocationMethod InvoicesAllocationMethod => Forecast.Settings.CreditorInvoicesAllocationMethod;
+        public override InvoicesAllocationMethod InvoicesAllocationMethod => Forecast.Settings.DebtorInvoicesAllocationMethod;
 
         public OpeningReceipts(ForecastEntity parent) : base(parent)
         {
