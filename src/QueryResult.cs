@@ -225,17 +225,26 @@ namespace Dalrilia.Model
 
             var key = new System.Tuple<Int32?, NodeType, Int32?, Int32?>(RecordNodeId, BudgetDataType, BudgetNodeId, CurrencyNodeId);
 
-            // Reading a value fills the cache for this key; if the key is still missing
-            // afterwards, the balance is reported as 0.
+            // Reading a value fills the cache for this key; the main bank account balance is read
+            // directly, otherwise if the key is still missing afterwards, the balance is reported as 0.
             if (!Forecast.CalculatedResultValueListCache.ContainsKey(key))
             {
                 var tvalue = this[1];
             }
             
             decimal sum = 0;
-            if (!Forecast.CalculatedResultValueListCache.ContainsKey(key))
+            decimal[] values;
+            if (this.Record is MainBankAccountRecord && BudgetDataType == Common.NodeType.MainBankAccountBalanceb)
+            {
+                values = ValueFactory(key);
+            }
+            else if (!Forecast.CalculatedResultValueListCache.ContainsKey(key))
             {
                 return 0;
+            }
+            else
+            {
+                values = Forecast.CalculatedResultValueListCache[key];
             }
 
             // Starts at StartIndex + 1 to skip the opening slot; for example, with StartIndex 0
@@ -245,13 +254,13 @@ namespace Dalrilia.Model
                 decimal monthlyvalue = 0.0M;
                 try
                 {
-                    monthlyvalue = Forecast.CalculatedResultValueListCache[key][i];
+                    monthlyvalue = values[i];
                 }
                 catch (Exception ex)
                 {
                 }
                 
-                sum += monthlyvalue;
+                sum += this.QueryBudgetData.Multiplier * monthlyvalue;
             }
 
             // When the opening is summed in the query it is already inside the sum, so Opening is

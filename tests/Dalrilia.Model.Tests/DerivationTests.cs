@@ -97,6 +97,8 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       var vat = f.SalesTaxRecord.NetReceiptsPayments;
       Assert.Equal(new[] { -20m, -20m, 0m, -60m }, new[] { f.SalesTaxRecord.TotalSalesTaxOnSales.Result[0], vat.Result[1], vat.Result[2], vat.Result[4] });
+      // A query result's total takes its sign, as its period values do.
+      Assert.Equal(-60m, f.SalesTaxRecord.TotalSalesTaxOnSales.Result.GetTotal(0, 2));
     }
 
     [Fact]
