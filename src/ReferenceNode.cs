@@ -37,12 +37,13 @@ namespace Dalrilia.Model
                 _isSelected = value;
                 if (IsLoading)
                     return;
-                // Selecting a parent that contains data nodes postpones calculation, and only a
-                // plain selection is saved straight away.
+                // Selecting a parent that contains data nodes postpones calculation, and the
+                // selection is saved straight away in both cases.
                 if ((int)TargetNode.NodeType < (int)Selection.SelectableNodeType && TargetNode.OffspringsContainType(Selection.DataNodeType, Selection.MaxSearchDepth))
                 {
                     _selectedParentNode = TargetNode;
                     PendingForCalculation = true;
+                    DalriliaDb.Save(() => IsSelected);
                 }
                 else
                     DalriliaDb.Save(() => IsSelected);
