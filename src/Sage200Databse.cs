@@ -282,7 +282,7 @@ namespace Dalrilia.Model
                 string CostCenter = "";
                 string departmentValue = "";
                 string costCenterValue = "";
-                string year = segs[0];
+                string year = int.Parse(segs[0]).ToString();
 
                 // For spans longer than a year, the query covers one financial year per whole 12
                 // months, starting from the given year. For example, 36 months from 2020 gives
@@ -587,8 +587,9 @@ namespace Dalrilia.Model
                 string TableName = "IntegrationSegments";
                 if (!DalriliaDb.SpecificExists(TableName, "ForecastNodeId", forecastNodeID, "SegmentId", DepartmentSegments))
                 {
-                    // Sage is queried only when the cached list is empty. A list left from another
-                    // node is returned unchanged, and nothing is saved for this node.
+                    // The list is rebuilt from Sage for this node and saved, so rows from another
+                    // node do not carry over.
+                    departments = new List<IntegrationSegment>();
                     if (departments.Count == 0)
                     {
                         using (SqlConnection sqlConn = new SqlConnection(ConnectionString))
@@ -713,8 +714,9 @@ namespace Dalrilia.Model
                 string TableName = "IntegrationSegments";
                 if (!DalriliaDb.SpecificExists(TableName, "ForecastNodeId", forecastNodeID, "SegmentId", CostCenterSegments))
                 {
-                    // Sage is queried only when the cached list is empty. Otherwise the existing
-                    // list is returned and nothing is saved for this node.
+                    // The list is rebuilt from Sage for this node and saved, so rows from another
+                    // node do not carry over.
+                    segments = new List<IntegrationSegment>();
                     if (segments.Count == 0)
                     {
                         using (SqlConnection sqlConn = new SqlConnection(ConnectionString))
