@@ -207,7 +207,7 @@ namespace Dalrilia.Model
                 using (SqlConnection myConnection = new SqlConnection(ConnectionString))
                 {
                     SqlDataAdapter da = new SqlDataAdapter("SELECT gl.ACCTID, ACCTDESC ,ACCTTYPE ,ACCTBAL ,gl.ACCTGRPCOD\r\n , ACCTFMTTD, ACSEGVAL01, ACSEGVAL02, ACSEGVAL03, ACSEGVAL04\r\n , ACSEGVAL05, ACSEGVAL06, ACSEGVAL07, ACSEGVAL08, ACSEGVAL09\r\n , ACSEGVAL10, ACCTSEGVAL, ACCTGRPSCD, ACCTGRPDES, SORTCODE\r\n , GRPCOD, glf.* \r\n FROM GLAMF gl \r\n   INNER JOIN GLACGRP glg ON gl.ACCTGRPCOD = glg.ACCTGRPCOD\r\n   INNER JOIN GLAFS glf ON gl.ACCTID = glf.ACCTID\r\n  WHERE glf.FSCSYR IN (SELECT DISTINCT FSCSYR FROM GLAFS WHERE FSCSDSG = 'A') AND glf.FSCSDSG = 'A'\r\n   AND glf.FSCSYR = @filter\r\n" +
-                                          " AND gl.ACCTID IN (" + sqlGL + ")", myConnection);
+                                          " AND gl.ACCTFMTTD IN (" + sqlGL + ")", myConnection);
                     da.SelectCommand.Parameters.AddWithValue("@filter", filter ?? "");
                     for (int i = 0; i < glCodes.Length; i++)
                     {
