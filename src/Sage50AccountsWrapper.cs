@@ -289,7 +289,7 @@ namespace Dalrilia.Model
 			}
 			catch (Exception)
 			{
-				return Decimal.Zero;
+				throw;
 			}
 		}
 
@@ -661,7 +661,7 @@ namespace Dalrilia.Model
 				_record.IntegrationNodeType = GetAccountTypeIdFromCOA(NOMINAL_LEDGER.Rows[i]["ACCOUNT_REF"].ToString()) * 80;
 				// An unmatched code has type id 0, which becomes "Please Manually Configure".
 				_record.SectionName = GetAccountTypeNameFromCOA(GetAccountTypeIdFromCOA(NOMINAL_LEDGER.Rows[i]["ACCOUNT_REF"].ToString()));
-				_record.Active = NOMINAL_LEDGER.Rows[i]["RECORD_DELETED"].ToString() == "0" ? "N" : "Y";
+				_record.Active = NOMINAL_LEDGER.Rows[i]["RECORD_DELETED"].ToString() == "0" ? "Y" : "N";
 				// Balance[k] is the column named by IntegrationPeriods[_periodsToImport[k]]. For
 				// example, {1,...,12} gives BALANCE_MTH1 to BALANCE_MTH12.
 				_record.Balance = new decimal[]{ Convert.ToDecimal(NOMINAL_LEDGER.Rows[i][IntegrationPeriods[_periodsToImport[0]]]), Convert.ToDecimal(NOMINAL_LEDGER.Rows[i][IntegrationPeriods[_periodsToImport[1]]]), Convert.ToDecimal(NOMINAL_LEDGER.Rows[i][IntegrationPeriods[_periodsToImport[2]]]),
