@@ -22,9 +22,9 @@ namespace Dalrilia.Model
         {
             get
             {
-                // A missing or out-of-range index is reset to DefaultIndex and saved. With an
-                // empty Items list and no stored value, the cast below throws.
-                if ((!StoredValue.HasValue && Items.Count() > 0)
+                // A missing or out-of-range index is reset to DefaultIndex and saved. This
+                // also applies when the Items list is empty.
+                if (!StoredValue.HasValue
                     || (StoredValue.HasValue && StoredValue.Value >= Items.Count()))
                     StoredValue = DefaultIndex;
                 return (int)StoredValue;
