@@ -179,6 +179,13 @@ namespace Dalrilia.Model
         }
         #endregion
         #region CHECK FOR UPDATE
+        private static int CompareVersionStrings(string a, string b)
+        {
+            System.Version va, vb;
+            if (System.Version.TryParse(a, out va) && System.Version.TryParse(b, out vb))
+                return va.CompareTo(vb);
+            return a.CompareTo(b);
+        }
 
         public static Int32 CheckForUpdate(Boolean showVersionUptoDate, Boolean doUpdate)
         {
@@ -251,7 +258,7 @@ namespace Dalrilia.Model
                 //Check latest version
                 if (lUpdateInfo != null && lUpdateInfo.Count() > (int)UpdateInfo.VERSION)
                 {
-                    if (lUpdateInfo[(int)UpdateInfo.VERSION].CompareTo(lAssemblyVersion) > 0)
+                    if (CompareVersionStrings(lUpdateInfo[(int)UpdateInfo.VERSION], lAssemblyVersion) > 0)
                     {
                         if (!doUpdate)
                             return (int)UpdateDalriliaStatus.NEW_VERSION; //new version is available notify to update
