@@ -356,6 +356,16 @@ namespace Dalrilia.Model
                     {
                         profitAfterTransferToStock[i] = Math.Round(dStockPeirodUsageRecords[i] * valueMultiplier * -1, 6);
 
+                        if (actualvalueLast == 0)
+                        {
+                            cost[i] = 0;
+                        }
+                        else
+                        {
+                            decimal BigNumber = Math.Round((addToStock[i] + (actualvalueLast - usage[i]) * valueMultiplier * -1), 6);
+                            cost[i] = Math.Abs(BigNumber / actualvalueLast);
+                        }
+
                         actualvalueLast -= dUsageRecords[i];
                         actualbalanceLast -= Math.Round(dUsageRecords[i] * valueMultiplier * -1, 6);
 
@@ -370,7 +380,7 @@ namespace Dalrilia.Model
                         StockBalance[currency, budget][i] = Math.Round((addToStock[i] + dUsageRecords[i] * cost[i - 1]) * -1, 6);
 
                         // A new average from additions plus the remaining units at the previous
-                        // cost, kept negative.
+                        // cost, kept positive as in the branch above.
                         if (actualvalueLast == 0)
                         {
                             cost[i] = 0;
@@ -380,7 +390,7 @@ namespace Dalrilia.Model
                             decimal BigNumber = Math.Round((addToStock[i] + (actualvalueLast - usage[i]) * cost[i - 1] * -1), 6);
                             decimal smallNumber = BigNumber / actualvalueLast; 
 
-                            cost[i] = Math.Abs(smallNumber) * -1;
+                            cost[i] = Math.Abs(smallNumber);
                         }
                             actualvalueLast -= dUsageRecords[i];
                     }

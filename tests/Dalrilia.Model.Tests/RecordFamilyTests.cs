@@ -250,6 +250,24 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new decimal[13], BalanceSheetSums(f, Frequency.Monthly));
       ReportedNetProfit(f);
 
+      // With the cost of a month taken at its start, units sold in the first two months cost
+      // the average of what was bought.
+      var g = NewForecast();
+      g.Settings.StockOnHandCostPerUnitMonthTiming = StockOnHandCostPerUnitMonthTiming.GBers4;
+      var gadgets = (StockOnHandRecord)Section<OtherAssetsLiabilitiesSection>(g).AddRecord("Gadgets", NodeType.StockOnHandRecord);
+      gadgets.StockUsage.SetValueFromDisplay(0, 10m);
+      gadgets.StockComponentCollection.AddItem().AddToStock.SetValueFromDisplay(0, 500m);
+      var gadgetSales = (PnLRecord)Section<SalesSection>(g).AddRecord("Gadget sales");
+      gadgetSales.NetProfit.DerivationType = NodeType.FromStockOnHand;
+      var fromGadgets = (FromStockOnHand)gadgetSales.NetProfit.Derivation;
+      fromGadgets.Selection.GetReferenceTo(gadgets.Node).IsSelected = true;
+      fromGadgets.StockUnits.SetValueFromDisplay(0, 2m);
+      fromGadgets.StockUnits.SetValueFromDisplay(1, 2m);
+      fromGadgets.Price.SetAllFromDisplay(80m, 0, 11);
+      g.CalculateAllBudgetRecords();
+      g.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 50m, 50m }, new[] { gadgets.PricePerUnit[0], gadgets.PricePerUnit[1] });
+      Assert.Equal(new[] { 400m, 300m }, new[] { gadgets.StockBalance.GetBalance(0), gadgets.StockBalance.GetBalance(1) });
     }
   
     [Fact]
