@@ -198,15 +198,15 @@ namespace Dalrilia.Model
             decimal newValue = default(decimal);
             Tuple<int?, int> k;
 
-            // write any changed values to the db
-            for (Int32 index = this.StartIndex; index <= this.EndIndex; index++)
+            // write any changed values to the db; the opening (-1) is not part of the pattern and
+            // keeps its value, as in ImportForecastBulkPattern
+            for (Int32 index = Math.Max(this.StartIndex, 0); index <= this.EndIndex; index++)
             {
                 // if the values to save have changed from cached ones update cache and update database
                 k = Tuple.Create(this.ValuesNodeId, index);
                 // The pattern repeats cyclically through index % list.Count. For example, with a
                 // 3-value list and indexes 0..11, index 4 takes list[1]. The list is non-empty
-                // because the setter returns on Count == 0. If StartIndex is negative, the modulo
-                // is negative, and list[] throws.
+                // because the setter returns on Count == 0.
                 newValue = this.ConvertFromDisplay(list[index % list.Count]);
                 if (DalriliaDb.ValueCache.ContainsKey(k))
                 {
@@ -323,8 +323,9 @@ namespace Dalrilia.Model
             this.IsSingleUpdate = false;
             decimal newValue = default(decimal);
             Tuple<int?, int> k;
-            // write any changed values to the db
-            for (Int32 index = this.StartIndex; index <= this.EndIndex; index++)
+            // write any changed values to the db; the opening (-1) is not part of the pattern and
+            // keeps its value, as in ImportForecastBulkPattern
+            for (Int32 index = Math.Max(this.StartIndex, 0); index <= this.EndIndex; index++)
             {
                 // if the values to save have changed from cached ones update cache and update database
                 k = Tuple.Create(this.ValuesNodeId, index);
@@ -732,7 +733,6 @@ namespace Dalrilia.Model
             for (Int32 index = fromIndex; index <= toIndex; index++)
             {
                 // if the values to save have changed from cached ones update cache and update database
-                Values[index] = other[index];
                 // other[index] is read again at each use. If the source's values can change
                 // between reads, the cache and the script could differ from what was assigned.
                 k = Tuple.Create(this.ValuesNodeId, index);
@@ -751,6 +751,7 @@ namespace Dalrilia.Model
                     pending.Append(
                         DalriliaDb.GetValueListUpdateScript(this.ValuesNodeId, index, other[index]));
                 }
+                Values[index] = other[index];
             }
 
             // If there are any db overwrites that are required, assign them to the list of changed values

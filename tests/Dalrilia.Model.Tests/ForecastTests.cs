@@ -223,6 +223,21 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { 0m, 40m }, new[] { costs.NetProfit.GetDisplayValue(0), costs.NetProfit.GetDisplayValue(1) });
       forecast.CalculateAllSystemRecords(true);
       Assert.Equal(new[] { 10m, -20m }, new[] { forecast.ProfitAndLossRecord.FormulaData.Result[0], forecast.ProfitAndLossRecord.FormulaData.Result[1] });
+
+      // A pattern on a list with an opening leaves the opening as it is.
+      var goodwill = forecast.GoodwillRecord.Goodwill;
+      goodwill.SetValueFromDisplay(-1, 50m);
+      decimal opening = goodwill[-1];
+      goodwill.Pattern = new[] { 1m, 2m };
+      Assert.Equal(new[] { opening, 1m, 2m }, new[] { goodwill[-1], goodwill[0], goodwill[1] });
+
+      // Values copied while system records recalculate reach the database.
+      Result result = sales.NetProfit[forecast.LocalCurrency, forecast.CurrentBudget];
+      forecast.IsSystemRecordRecalc = true;
+      result.Copy(new TempValueList(forecast, 70m));
+      forecast.IsSystemRecordRecalc = false;
+      DalriliaDb.ClearValueCache(result.ValuesNodeId);
+      Assert.Equal(70m, result[3]);
     }
 
     [Fact]
