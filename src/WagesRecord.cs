@@ -93,11 +93,13 @@ namespace Dalrilia.Model
                     {
                         Percentages percentage = null;
                         percentage = ((AsPercentageOfWages)node.Entity).Percentage;
-                        ((Derivable)new TempValueList(Forecast))
+                        Derivable percentageAmount = new TempValueList(Forecast);
+                        percentageAmount
                             .Copy(GrossWages)
                             .Multiply(Calculator.GetConverionRate(Currency, currency))
                             .Multiply(percentage)
                             .RoundValues();
+                        Transfer[currency, budget].Add(percentageAmount);
                     }
                 }
 
