@@ -81,6 +81,13 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(new[] { -4320m, 840m }, new[] { f.MainBankAccount.TotalPayments.Result[1], f.MainBankAccount.TotalReceipts.Result[4] });
       Assert.Equal(asset.Depreciation[3] + car.Depreciation[3] + 100m, f.ProfitAndLossRecord.FormulaData.Result[3]);
       ReportedNetProfit(f);
+      // Depreciation entered by hand writes the asset down by what is entered.
+      var manual = (FixedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Manual", NodeType.FixedAssetRecord);
+      manual.Depreciation.DerivationType = NodeType.ManuallyEntered;
+      manual.AssetsAdded.SetValueFromDisplay(0, -1200m);
+      manual.Depreciation.SetAllFromDisplay(-100m, 0, 11);
+      manual.Calculate();
+      Assert.Equal(new[] { 1100m, 0m }, new[] { manual.Asset.GetBalance(0), manual.Asset.GetBalance(11) });
     }
   
     [Fact]
@@ -115,6 +122,16 @@ namespace Dalrilia.Model.Tests
       f.CalculateAllSystemRecords(true);
       var rows = ReportedNetProfit(f);
       Assert.Equal(new[] { "Depreciation", "Loans" }, rows.Where(r => (string)r["Name"] == "Truck").Select(r => (string)rows.Single(p => p["RowNum"].Equals(r["ParentRowNum"]))["Name"]));
+      // A capital-out loan repaid quarterly in arrears pays 3,000 and 360 of interest at the end of each quarter only.
+      var quarterly = (CalculatedLoanTakenRecord)Section<LoansSection>(f).AddRecord("Quarterly loan", NodeType.CalculatedLoanTakenRecord);
+      var q = quarterly.LoanDetails;
+      q.InterestRate = 12m; q.InterestType = InterestType.CompoundAndCapitalOut; q.PaymentFrequency = Frequency.Quarterly; q.LoanBalance = 12000m; q.Term = 12;
+      Assert.Equal(new[] { 0m, 0m, -3360m, 0m, -9000m }, new[] { quarterly.LoanCashOut[1], quarterly.LoanCashOut[2], quarterly.LoanCashOut[3], quarterly.LoanCashOut[4], quarterly.LoanBalance.GetBalance(3) });
+      // Sales tax financed in the loan: 10,000 and 20% draws 12,000, charged 1% (120) in its first month.
+      var van = (FinancedAssetRecord)Section<FixedAssetsSection>(f).AddRecord("Van", NodeType.FinancedAssetRecord);
+      van.GetChild<SalesTaxInLoanOption>().IsSelected = true;
+      van.LoanDetails.InterestRate = 12m; van.LoanDetails.LoanBalance = 10000m; van.LoanDetails.Term = 12;
+      Assert.Equal(new[] { 12000m, -120m }, new[] { van.LoanCapitalIn[0], van.Interest[1] });
 
       int id = loan.LoanDetails.NodeId.Value;
       Database.DropCaches();
@@ -147,6 +164,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(4000m, wages.GrossWages.GetDisplayValue(0));
       Assert.Equal(wages.GrossWages[0], wages.NetWages[0] + wages.PAYE[0]);
       Assert.True(wages.PAYE[0] < 0);
+      // A 10% bonus in the last month reaches the group's bonuses for both employees.
+      employee.Bonuses.SetValueFromDisplay(11, 110m);
+      f.CalculateBonuses();
+      Assert.Equal(new[] { 0m, 400m }, new[] { employee.GroupBonuses[0], employee.GroupBonuses[11] });
       f.CalculateAllBudgetRecords();
       f.CalculateAllSystemRecords(true);
       Assert.Equal(-4000m, f.ProfitAndLossRecord.FormulaData.Result[0]);
@@ -228,6 +249,25 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(400m - 200 - 250, f.ProfitAndLossRecord.FormulaData.Result[0]);
       Assert.Equal(new decimal[13], BalanceSheetSums(f, Frequency.Monthly));
       ReportedNetProfit(f);
+
+      // With the cost of a month taken at its start, units sold in the first two months cost
+      // the average of what was bought.
+      var g = NewForecast();
+      g.Settings.StockOnHandCostPerUnitMonthTiming = StockOnHandCostPerUnitMonthTiming.GBers4;
+      var gadgets = (StockOnHandRecord)Section<OtherAssetsLiabilitiesSection>(g).AddRecord("Gadgets", NodeType.StockOnHandRecord);
+      gadgets.StockUsage.SetValueFromDisplay(0, 10m);
+      gadgets.StockComponentCollection.AddItem().AddToStock.SetValueFromDisplay(0, 500m);
+      var gadgetSales = (PnLRecord)Section<SalesSection>(g).AddRecord("Gadget sales");
+      gadgetSales.NetProfit.DerivationType = NodeType.FromStockOnHand;
+      var fromGadgets = (FromStockOnHand)gadgetSales.NetProfit.Derivation;
+      fromGadgets.Selection.GetReferenceTo(gadgets.Node).IsSelected = true;
+      fromGadgets.StockUnits.SetValueFromDisplay(0, 2m);
+      fromGadgets.StockUnits.SetValueFromDisplay(1, 2m);
+      fromGadgets.Price.SetAllFromDisplay(80m, 0, 11);
+      g.CalculateAllBudgetRecords();
+      g.CalculateAllSystemRecords(true);
+      Assert.Equal(new[] { 50m, 50m }, new[] { gadgets.PricePerUnit[0], gadgets.PricePerUnit[1] });
+      Assert.Equal(new[] { 400m, 300m }, new[] { gadgets.StockBalance.GetBalance(0), gadgets.StockBalance.GetBalance(1) });
     }
   
     [Fact]
