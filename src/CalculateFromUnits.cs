@@ -74,7 +74,7 @@ namespace Dalrilia.Model
             calcResult.Copy(priceResult).Multiply(unitResult).Multiply(ResultSign);
 
             Calculator.CalculateBudgetResult( base.BudgetData, currency, budget, calcResult );
-            CheckCopyValueToRolling(currency, budget);
+            CheckCopyRollingToBudget(currency, budget);
         }
         #endregion
 	}

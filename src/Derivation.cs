@@ -76,9 +76,9 @@ namespace Dalrilia.Model
         }
 
         /// <summary>
-        /// Copies the forecast values to the rolling forecast results.
+        /// Copies the rolling forecast results into the forecast budget.
         /// </summary>
-        protected void CheckCopyValueToRolling(Currency currency, Budget budget)
+        protected void CheckCopyRollingToBudget(Currency currency, Budget budget)
         {
             if (budget.NodeType == NodeType.RollingBudget)
             {
