@@ -12,7 +12,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        yield return (Option) this.GetChild<HotLinkOption>();
+        yield return this.GetChild<HotLinkOption>();
       }
     }
 
@@ -55,7 +55,7 @@ namespace Dalrilia.Model
         this.HotLinkSourceData.Copy(this.HotLinkDetails.GetHotLinkValues().Multiply(-1M));
       else
         this.HotLinkSourceData.Copy(this.HotLinkDetails.GetHotLinkValues());
-      Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, (Derivable) this.HotLinkSourceData);
+      Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, HotLinkSourceData);
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ namespace Dalrilia.Model
       }
       catch (HotLinkException ex)
       {
-        this.HotLinkDetails.Exception = (System.Exception) ex;
+        this.HotLinkDetails.Exception = ex;
       }
     }
 

@@ -23,7 +23,7 @@ namespace Dalrilia.Model
         #endregion
         public override Derivable GetHotLinkValues(HotLinkDetails hotLinkDetails)
         {
-            return (Derivable)GetHotLinkValuesFromSelectedMemoRecord(hotLinkDetails);
+            return GetHotLinkValuesFromSelectedMemoRecord(hotLinkDetails);
         }
 
 
@@ -66,7 +66,7 @@ namespace Dalrilia.Model
 
                             // The value is cast directly, so a non-decimal cell throws and stops
                             // the loop. The other branch parses instead and uses zero.
-                            decimal value = (decimal)budgetdata[m];
+                            decimal value = budgetdata[m];
 
                             decimal.TryParse(value.ToString(), out result);
 

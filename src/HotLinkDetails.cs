@@ -27,7 +27,7 @@ namespace Dalrilia.Model
       get
       {
         if (!this.HotLinkDataSourceNodeId.HasValue)
-          return (HotLinkDataSource) null;
+          return null;
         Node node = Node.GetNode(this.HotLinkDataSourceNodeId);
         return (HotLinkDataSource) node.Entity;
       }
@@ -68,7 +68,7 @@ namespace Dalrilia.Model
         if (hotLinkDataSourceNodeId.GetValueOrDefault() == nullable.GetValueOrDefault() && hotLinkDataSourceNodeId.HasValue == nullable.HasValue)
           return;
         this._hotLinkDataSourceNodeId = value;
-        DalriliaDb.Save<int?>((Expression<Func<int?>>) (() => this.HotLinkDataSourceNodeId), false);
+        DalriliaDb.Save<int?>(() => this.HotLinkDataSourceNodeId, false);
       }
     }
 
@@ -83,7 +83,7 @@ namespace Dalrilia.Model
         if (this._negateData == value)
           return;
         this._negateData = value;
-        DalriliaDb.Save<bool>((Expression<Func<bool>>) (() => this.NegateData), false);
+        DalriliaDb.Save<bool>(() => this.NegateData, false);
       }
     }
 
@@ -124,7 +124,7 @@ namespace Dalrilia.Model
         if (targetNodeId.GetValueOrDefault() == nullable.GetValueOrDefault() && targetNodeId.HasValue == nullable.HasValue)
           return;
         this._targetNodeId = value;
-        DalriliaDb.Save<int?>((Expression<Func<int?>>) (() => this.TargetNodeId), false);
+        DalriliaDb.Save<int?>(() => this.TargetNodeId, false);
       }
     }
 
@@ -139,7 +139,7 @@ namespace Dalrilia.Model
         if (this._tableName == value)
           return;
         this._tableName = value;
-        DalriliaDb.Save<string>((Expression<Func<string>>) (() => this.TableName), false);
+        DalriliaDb.Save<string>(() => this.TableName, false);
       }
     }
 
@@ -156,7 +156,7 @@ namespace Dalrilia.Model
         if (rowIndex.GetValueOrDefault() == nullable.GetValueOrDefault() && rowIndex.HasValue == nullable.HasValue)
           return;
         this._rowIndex = value;
-        DalriliaDb.Save<int?>((Expression<Func<int?>>) (() => this.RowIndex), false);
+        DalriliaDb.Save<int?>(() => this.RowIndex, false);
       }
     }
 
@@ -173,7 +173,7 @@ namespace Dalrilia.Model
         if (columnIndex.GetValueOrDefault() == nullable.GetValueOrDefault() && columnIndex.HasValue == nullable.HasValue)
           return;
         this._columnIndex = value;
-        DalriliaDb.Save<int?>((Expression<Func<int?>>) (() => this.ColumnIndex), false);
+        DalriliaDb.Save<int?>(() => this.ColumnIndex, false);
       }
     }
 
@@ -188,7 +188,7 @@ namespace Dalrilia.Model
         if (this._selectionDirection == value)
           return;
         this._selectionDirection = value;
-        DalriliaDb.Save<SelectionDirection>((Expression<Func<SelectionDirection>>) (() => this.SelectionDirection), false);
+        DalriliaDb.Save<SelectionDirection>(() => this.SelectionDirection, false);
       }
     }
 
@@ -205,7 +205,7 @@ namespace Dalrilia.Model
         if (customIndex1.GetValueOrDefault() == nullable.GetValueOrDefault() && customIndex1.HasValue == nullable.HasValue)
           return;
         this._customIndex1 = value;
-        DalriliaDb.Save<int?>((Expression<Func<int?>>) (() => this.CustomIndex1), false);
+        DalriliaDb.Save<int?>(() => this.CustomIndex1, false);
       }
     }
 
@@ -222,7 +222,7 @@ namespace Dalrilia.Model
         if (customIndex2.GetValueOrDefault() == nullable.GetValueOrDefault() && customIndex2.HasValue == nullable.HasValue)
           return;
         this._customIndex2 = value;
-        DalriliaDb.Save<int?>((Expression<Func<int?>>) (() => this.CustomIndex2), false);
+        DalriliaDb.Save<int?>(() => this.CustomIndex2, false);
       }
     }
 
@@ -243,16 +243,16 @@ namespace Dalrilia.Model
     public virtual Derivable GetHotLinkValues()
     {
       if (this.HotLinkDataSource == null)
-        return (Derivable) null;
+        return null;
       try
       {
         return this.HotLinkDataSource.GetHotLinkValues(this);
       }
       catch (Exception ex1)
       {
-        Exception ex2 = (Exception) new HotLinkException(this.HotLink, (string) null, ex1);
+        Exception ex2 = new HotLinkException(this.HotLink, null, ex1);
         if (this._exception != null && this._exception.Message == ex2.Message)
-          return (Derivable) null;
+          return null;
         Exception ex3;
         this._exception = ex3 = ex2;
         throw ex3;
@@ -261,7 +261,7 @@ namespace Dalrilia.Model
 
     public virtual Derivable GetHotLinkForecastValues()
     {
-      return (Derivable) null;
+      return null;
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        return (ForecastEntity) this.BudgetData.Derivation;
+        return BudgetData.Derivation;
       }
     }
 

@@ -882,7 +882,7 @@ namespace Dalrilia.Model
         }
         public override string ToString()
         {
-            return (string)Name ?? NodeType.ToString();
+            return Name ?? NodeType.ToString();
         }
         public string ToDebugString()
         {

@@ -222,7 +222,7 @@ namespace Dalrilia.Model
             }
             if (dtGL.Rows.Count == 1)
             {
-                if (grpCoads.IndexOf((short)dtGL.Rows[0].Field<short>("GRPCOD")) == -1)
+                if (grpCoads.IndexOf(dtGL.Rows[0].Field<short>("GRPCOD")) == -1)
                 {
                     return false;
                 }

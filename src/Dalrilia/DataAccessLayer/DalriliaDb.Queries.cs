@@ -209,7 +209,7 @@ namespace Dalrilia.DataAccessLayer
                 + " JOIN \"Node\" b ON b.\"Id\" = br.\"BudgetNodeId\" AND b.\"NodeType\" = @bt"
                 + " JOIN \"Node\" c ON c.\"Id\" = br.\"CurrencyNodeId\" AND c.\"Custom1\" = @tla ORDER BY br.\"NodeId\" LIMIT 1",
                 recordNodeId, (int)budgetDataType, (int)budgetType, currencyTla);
-            return id == null ? (int?)null : Convert.ToInt32(id, CultureInfo.InvariantCulture);
+            return id == null ? null : Convert.ToInt32(id, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Columns of a view's (or table's) row for a node, in order; DBNull as null; empty when there is no row.</summary>
@@ -502,7 +502,7 @@ namespace Dalrilia.DataAccessLayer
                     {
                         int rowNum = offset + Convert.ToInt32(cell["RowNum"]);
                         if (table.Rows.Count < rowNum)
-                            table.Rows.Add(rowNum, cell["ParentRowNum"] is DBNull ? (object)DBNull.Value : offset + Convert.ToInt32(cell["ParentRowNum"]),
+                            table.Rows.Add(rowNum, cell["ParentRowNum"] is DBNull ? DBNull.Value : offset + Convert.ToInt32(cell["ParentRowNum"]),
                                 cell["NodeType"], cell["Name"]);
                         DataRow target = table.Rows[rowNum - 1];
                         decimal value = (decimal)cell["Value"];
