@@ -57,7 +57,7 @@ namespace Dalrilia.Model
       {
         // Lists the node types a net sales line may be derived from; the units entry comes from
         // the virtual property, so it follows any subclass override.
-        return (System.Collections.Generic.IEnumerable<Dalrilia.Common.NodeType>) new Dalrilia.Common.NodeType[14]
+        return new Dalrilia.Common.NodeType[14]
         {
           Dalrilia.Common.NodeType.OtherTurnoverFormula,
           Dalrilia.Common.NodeType.ManuallyEntered,

@@ -35,7 +35,7 @@ namespace Dalrilia.Model
 						{
 							temp = new TempValueList(sales);
 						}
-						temp.Multiply(Percentage).Multiply((decimal)(ResultSign * InputSign));
+						temp.Multiply(Percentage).Multiply(ResultSign * InputSign);
 
 						if (budget.IsWhatIfable && Record.IsWhatIfable)
 						{
@@ -49,7 +49,7 @@ namespace Dalrilia.Model
 						// would throw InvalidCastException here.
 						NetSales sales = (NetSales)((PnLRecord)node.Entity).NetProfit;
 						select.Add(new TempValueList(sales).Multiply(Percentage)
-									.Multiply((decimal)(ResultSign * InputSign)));
+									.Multiply(ResultSign * InputSign));
 					}
 				}
 

@@ -36,8 +36,8 @@ namespace Dalrilia.Model
 				if (Forecast.Settings.IsFactoringDebtorsBalance)
                 {
 
-					Derivable tradeDebtorsBalance = new TempValueList((ValueList)Forecast.TradeDebtorsRecord.TradeBalance[currency, budget]);
-					Derivable salesInvoicesCum = new TempValueList((ValueList)Sum);
+					Derivable tradeDebtorsBalance = new TempValueList(Forecast.TradeDebtorsRecord.TradeBalance[currency, budget]);
+					Derivable salesInvoicesCum = new TempValueList(Sum);
 					decimal valueCum = tradeDebtorsBalance[-1];
 					for (int a =  Sum.StartIndex; a <= Sum.EndIndex; a++)
 					{
@@ -50,7 +50,7 @@ namespace Dalrilia.Model
 				// The loan line is cleared before the bank recalculation, so the bank balance it
 				// reads excludes any earlier draw.
 				BudgetData[currency, budget].Reset();
-				Derivable result = new TempValueList((ValueList)BudgetData[currency, budget]);
+				Derivable result = new TempValueList(BudgetData[currency, budget]);
 				BudgetData[currency, budget].Copy(result);
 
 				((FinancingRecord)BudgetData.ParentEntity).FinanceCharges.Derivation.Calculate(currency, budget);
@@ -128,21 +128,21 @@ namespace Dalrilia.Model
 
 					}
 				}
-				BudgetData[currency, budget].Copy(result.Multiply((decimal)ResultSign));
+				BudgetData[currency, budget].Copy(result.Multiply(ResultSign));
 			}
 			else if (BudgetData.DerivationSubType == NodeType.ReceivablesRepaymentFactoring)
 			{
 				// Repayment is the percentage of the cumulative debtors balance, signed for this
 				// line.
-				Derivable tradeDebtorsBalance = new TempValueList((ValueList)Forecast.TradeDebtorsRecord.TradeBalance[currency, budget]);
-				Derivable salesInvoicesCum = new TempValueList((ValueList)Sum);
+				Derivable tradeDebtorsBalance = new TempValueList(Forecast.TradeDebtorsRecord.TradeBalance[currency, budget]);
+				Derivable salesInvoicesCum = new TempValueList(Sum);
 				decimal valueCum = tradeDebtorsBalance[-1];
 				for (int a = Sum.StartIndex; a <= Sum.EndIndex; a++)
 				{
 					valueCum += tradeDebtorsBalance[a];
 					((IValueList)salesInvoicesCum)[a] = valueCum;
 				}
-				salesInvoicesCum.Multiply(Percentage).Multiply((decimal)ResultSign);
+				salesInvoicesCum.Multiply(Percentage).Multiply(ResultSign);
 
 				tradeDebtorsBalance.Copy(salesInvoicesCum);
 				Calculator.CalculateBudgetResult(BudgetData, currency, budget, tradeDebtorsBalance.RoundValues());
@@ -156,8 +156,8 @@ namespace Dalrilia.Model
 
 				if (Forecast.Settings.IsFactoringDebtorsBalance)
 				{
-					Derivable tradeDebtorsBalance = new TempValueList((ValueList)Forecast.TradeDebtorsRecord.TradeBalance[currency, budget]);
-					Derivable salesInvoicesCum = new TempValueList((ValueList)Sum);
+					Derivable tradeDebtorsBalance = new TempValueList(Forecast.TradeDebtorsRecord.TradeBalance[currency, budget]);
+					Derivable salesInvoicesCum = new TempValueList(Sum);
 					decimal valueCum = tradeDebtorsBalance[-1];
 					for (int a = Sum.StartIndex; a <= Sum.EndIndex; a++)
 					{
@@ -168,7 +168,7 @@ namespace Dalrilia.Model
 				}
 
 				BudgetData[currency, budget].Reset();
-				Derivable result = new TempValueList((ValueList)BudgetData[currency, budget]);
+				Derivable result = new TempValueList(BudgetData[currency, budget]);
 				BudgetData[currency, budget].Copy(result);
 
 				Forecast.MainBankAccount.NeedsToCalculate = true;
@@ -279,7 +279,7 @@ namespace Dalrilia.Model
 
 
 
-				BudgetData[currency, budget].Copy(result.Multiply((decimal)ResultSign));
+				BudgetData[currency, budget].Copy(result.Multiply(ResultSign));
 			}
 			else
 			{
@@ -299,7 +299,7 @@ namespace Dalrilia.Model
 					result = new TempValueList(Sum[currency, budget]);
 				}
 				// The bad debts are a cost, held negative as the provisions entered are.
-				result.Multiply(Percentage).Multiply((decimal)-ResultSign).RoundValues();
+				result.Multiply(Percentage).Multiply(-ResultSign).RoundValues();
 				BudgetData[currency, budget].Copy(result);
 			}
 		}

@@ -48,7 +48,7 @@ namespace Dalrilia.Model
             TaxWriteOff[currency, budget].Reset();
             foreach (Node originSalesTaxNode in Forecast.Node.GetNodesOfType(NodeType.TaxCodeonWriteOffs))
             {
-                ((BudgetDependedCalculatable)originSalesTaxNode.ForecastEntity.Record).Calculate(currency, budget);
+                originSalesTaxNode.ForecastEntity.Record.Calculate(currency, budget);
             }
             // Each flag is raised only for the duration of the forced recalculation of sales tax
             // and then trade debtors, and sales tax comes first.

@@ -129,7 +129,7 @@ namespace Dalrilia.Model
             if (this != Forecast.MainBankAccount && currency == Forecast.MainBankAccount.Currency)
             {
                 Forecast.MainBankAccount.ChilddAccount = this;
-                ((BudgetDependedCalculatable)Forecast.MainBankAccount).Calculate(currency, budget);
+                Forecast.MainBankAccount.Calculate(currency, budget);
             }
             // Exchange movements won't work if called before Main has calculated, meaning Actuals cells left as null/blank... These is no LTM option for exchange movements
             if (this != Forecast.MainBankAccount && currency == Forecast.MainBankAccount.Currency)

@@ -19,7 +19,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        yield return (ValueList) this.Percentages;
+        yield return Percentages;
       }
     }
 
@@ -40,9 +40,9 @@ namespace Dalrilia.Model
     public override void Calculate(Currency currency, Budget budget)
     {
       TempValueList tempValueList = new TempValueList(this.Forecast);
-      tempValueList.Copy((Derivable) ((CalculateFromPercentageable) this.BudgetData).PercentageOf[currency, budget]);
-      tempValueList.Multiply((Derivable) this.Percentages);
-      Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, (Derivable) tempValueList);
+      tempValueList.Copy(((CalculateFromPercentageable)this.BudgetData).PercentageOf[currency, budget]);
+      tempValueList.Multiply(Percentages);
+      Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, tempValueList);
     }
   }
 }

@@ -1517,17 +1517,17 @@ namespace Dalrilia.Model
                         endBalanceStep += balanceStep;
                         if (endBalanceStep < 0)
                         {
-                            interestCost -= endBalanceStep * overdraftInterestRate[i] / (decimal)periodsPerYear / (decimal)periodsPerCycle / (decimal)forecast.Periods[i].DaysPerPeriod;
+                            interestCost -= endBalanceStep * overdraftInterestRate[i] / periodsPerYear / periodsPerCycle / forecast.Periods[i].DaysPerPeriod;
                             // Penalty interest applies on top of the normal overdraft rate while
                             // the balance is below the negative facility amount.
                             if (endBalanceStep < -facilityAmount[i])
                             {
-                                interestCost -= (endBalanceStep - facilityAmount[i]) * penaltyInterestRate[i] / (decimal)periodsPerYear / (decimal)periodsPerCycle / (decimal)forecast.Periods[i].DaysPerPeriod;
+                                interestCost -= (endBalanceStep - facilityAmount[i]) * penaltyInterestRate[i] / periodsPerYear / periodsPerCycle / forecast.Periods[i].DaysPerPeriod;
                             }
                         }
                         else
                         {
-                            interestReceipt += endBalanceStep * creditInterestRate[i] / (decimal)periodsPerYear / (decimal)periodsPerCycle / (decimal)forecast.Periods[i].DaysPerPeriod;
+                            interestReceipt += endBalanceStep * creditInterestRate[i] / periodsPerYear / periodsPerCycle / forecast.Periods[i].DaysPerPeriod;
                         }
                     }
                 }
@@ -1537,15 +1537,15 @@ namespace Dalrilia.Model
                     decimal averageBalance = endBalance + (closingBalance - endBalance) / 2;
                     if (averageBalance < 0)
                     {
-                        interestCost -= averageBalance * overdraftInterestRate[i] / (decimal)periodsPerYear / (decimal)periodsPerCycle;
+                        interestCost -= averageBalance * overdraftInterestRate[i] / periodsPerYear / periodsPerCycle;
                         if (averageBalance < -facilityAmount[i])
                         {
-                            interestCost -= (averageBalance - facilityAmount[i]) * penaltyInterestRate[i] / (decimal)periodsPerYear / (decimal)periodsPerCycle;
+                            interestCost -= (averageBalance - facilityAmount[i]) * penaltyInterestRate[i] / periodsPerYear / periodsPerCycle;
                         }
                     }
                     else
                     {
-                        interestReceipt += averageBalance * creditInterestRate[i] / (decimal)periodsPerYear / (decimal)periodsPerCycle;
+                        interestReceipt += averageBalance * creditInterestRate[i] / periodsPerYear / periodsPerCycle;
                     }
                 }
 
@@ -1926,7 +1926,7 @@ namespace Dalrilia.Model
             {
                 List<Thread> deferred = new List<Thread>();
 
-                foreach (int nodeid in DalriliaDb.GetReferenceNodeIds((Dalrilia.DataAccessLayer.IDbNode)node))
+                foreach (int nodeid in DalriliaDb.GetReferenceNodeIds(node))
                 {
                     // Declared inside the loop, so each thread's closure captures its own
                     // reference.
@@ -1950,7 +1950,7 @@ namespace Dalrilia.Model
                             }
                             else if (reference.ForecastEntity is Dalrilia.Model.FormulaOperand)
                             {
-                                refCalculatable = ((Dalrilia.Model.FormulaOperand)reference.ForecastEntity).FormulaData as Calculatable;
+                                refCalculatable = ((FormulaOperand)reference.ForecastEntity).FormulaData;
                             }
 
                             if (refCalculatable != null)
@@ -2076,11 +2076,11 @@ namespace Dalrilia.Model
                 // Reducing balance depreciation method - (in this Asset these all end up being the same methods however i broke them up incase the rules change)
                 if (depreciationMethod == NodeType.DiminishingValue || depreciationMethod == NodeType.StraightLine)
                 {
-                    depreciation[i] = depreciationable * depreciationPercentage[i] / (decimal)depreciable.Forecast.PeriodsPerYear;
+                    depreciation[i] = depreciationable * depreciationPercentage[i] / depreciable.Forecast.PeriodsPerYear;
                 }
                 else
                 {
-                    depreciation[i] = depreciationable * depreciationPercentage[i] / (decimal)depreciable.Forecast.PeriodsPerYear;
+                    depreciation[i] = depreciationable * depreciationPercentage[i] / depreciable.Forecast.PeriodsPerYear;
                 }
 
                 // Retain the depreciation value for the next period
@@ -2297,7 +2297,7 @@ namespace Dalrilia.Model
                     }
                     else
                     {
-                        balances2[i] = -gainLossTotal * depreciationPercentage[i] / (decimal)depreciable.Forecast.PeriodsPerYear;
+                        balances2[i] = -gainLossTotal * depreciationPercentage[i] / depreciable.Forecast.PeriodsPerYear;
                     }
                 }
                 val2 += balances2[i];
@@ -2611,7 +2611,7 @@ namespace Dalrilia.Model
         {
             if (index > numberOfEarlyBuckets && index < numberOfPaymentBuckets)
             {
-                return (decimal) (index - numberOfEarlyBuckets);
+                return index - numberOfEarlyBuckets;
             }
 
             return 0;
@@ -2645,7 +2645,7 @@ namespace Dalrilia.Model
             // else 0
             // ------------------
 
-            int buckets = ((System.Collections.Generic.IEnumerable<Period>)result.Forecast.Periods).Count<Period>();
+            int buckets = result.Forecast.Periods.Count<Period>();
             int earlyBuckets = 0;
 
             Derivable paymentDue = new TempValueList(result.Forecast);

@@ -10,7 +10,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        yield return (Option) this.DepreciationPercentageEntry;
+        yield return DepreciationPercentageEntry;
       }
     }
 

@@ -44,7 +44,7 @@ namespace Dalrilia.Model
 
             // Set this flag as well. Otherwise, this calc loop will not keep calculating retained earnings iteratively.
             Forecast.RetainedEarningsRecord.NeedsToCalculate = true;
-            ((BudgetDependedCalculatable)Forecast.RetainedEarningsRecord).Calculate(currency, budget);
+            Forecast.RetainedEarningsRecord.Calculate(currency, budget);
             Forecast.RetainedEarningsRecord.NeedsToCalculate = false;
         }
 

@@ -33,7 +33,7 @@ namespace Dalrilia.Model
         {
             foreach (Node stockNode in Forecast.Node.GetNodesOfType(NodeType.Stock))
             {
-                ((BudgetDependedCalculatable)stockNode.ForecastEntity.Record).Calculate(currency, budget);
+                stockNode.ForecastEntity.Record.Calculate(currency, budget);
             }
 
             // This guard stops re-entry while the base calculation runs, in case it leads back

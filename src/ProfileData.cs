@@ -11,7 +11,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        yield return (Option) this.SelectProfileOption;
+        yield return SelectProfileOption;
       }
     }
 
@@ -48,8 +48,8 @@ namespace Dalrilia.Model
     {
       get
       {
-        yield return (ValueList) this.Profile;
-        yield return (ValueList) this.CycleTotals;
+        yield return Profile;
+        yield return CycleTotals;
       }
     }
 
@@ -69,17 +69,17 @@ namespace Dalrilia.Model
     /// </summary>
     public override void Calculate(Currency currency, Budget budget)
     {
-      TempValueList tempValueList1 = new TempValueList((ValueList) this.BudgetData[currency, budget]);
-      TempValueList tempValueList2 = new TempValueList((ValueList) this.CycleTotals);
+      TempValueList tempValueList1 = new TempValueList(this.BudgetData[currency, budget]);
+      TempValueList tempValueList2 = new TempValueList(CycleTotals);
       // The multiplier applies only when both budget and record are what-ifable.
       if (budget.IsWhatIfable && this.Record.IsWhatIfable)
         tempValueList2.Multiply(((WhatIfable) this.Record).TotalWhatIfMultiplier[budget]);
-      string suffix = (string) null;
+      string suffix = null;
       // P&L records pass a suffix to the profiling step; all others pass null.
       if (this.Record is PnLRecord)
         suffix = "PNLRecord";
-      Calculator.Profile((MutableValueList) tempValueList1, tempValueList2, this.Profile, suffix);
-      Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, (Derivable) tempValueList1);
+      Calculator.Profile(tempValueList1, tempValueList2, this.Profile, suffix);
+      Calculator.CalculateBudgetResult(this.BudgetData, currency, budget, tempValueList1);
     }
 
     /// <summary>

@@ -270,7 +270,7 @@ namespace Dalrilia.Model
             }
         }
 
-        public CapitalReceivedView(CapitalPaid parent) : base((BudgetData) parent) { }
+        public CapitalReceivedView(CapitalPaid parent) : base(parent) { }
         public CapitalReceivedView(Node node) : base(node) { }
     }
 
@@ -597,7 +597,7 @@ namespace Dalrilia.Model
             get { return Forecast.PeriodsPerYear; }
         }
 
-        public CapitalPaidNextYear(CapitalPaid parent) : base((BudgetData)parent) { }
+        public CapitalPaidNextYear(CapitalPaid parent) : base(parent) { }
         public CapitalPaidNextYear(Node node) : base(node) { }
     }
 

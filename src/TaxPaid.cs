@@ -19,7 +19,7 @@ namespace Dalrilia.Model
         public override IEnumerable<Common.NodeType> ValidDerivationTypes => 
             new Common.NodeType[] { Common.NodeType.NotDerived, Common.NodeType.ManuallyEntered };
         
-        public TaxPaid(BudgetData parent) : base((ForecastEntity)parent) { }
+        public TaxPaid(BudgetData parent) : base(parent) { }
         public TaxPaid(Node node) : base(node) { }
     }
 }

@@ -15,7 +15,7 @@ namespace Dalrilia.Model
 		public static Derivable Set(ValueList valueList)
 		{
 			return new TempValueList(valueList)
-					.Copy((Derivable)valueList);
+					.Copy(valueList);
 		}
 
 		#region Del
