@@ -15,7 +15,7 @@ namespace Dalrilia.Model
             get
             {
                 // A null stored value, or anything other than 1, reads as not selected.
-                return StoredValue == (Decimal)1;
+                return StoredValue == 1;
             }
             set
             {

@@ -22,10 +22,10 @@ namespace Dalrilia.Model
       base.Init();
       // Each new Language is given this collection as its parent; the construction order fixes the
       // index order, so en-GB ends up at index 0.
-      new Language((ForecastEntity) this).CultureInfo = new CultureInfo("en-GB");
-      new Language((ForecastEntity) this).CultureInfo = new CultureInfo("en-US");
-      new Language((ForecastEntity) this).CultureInfo = new CultureInfo("zh-Hant");
-      new Language((ForecastEntity) this).CultureInfo = new CultureInfo("zh-Hans");
+      new Language(this).CultureInfo = new CultureInfo("en-GB");
+      new Language(this).CultureInfo = new CultureInfo("en-US");
+      new Language(this).CultureInfo = new CultureInfo("zh-Hant");
+      new Language(this).CultureInfo = new CultureInfo("zh-Hans");
       // en-GB is the default selection.
       this.SelectedIndex = 0;
     }
@@ -54,9 +54,9 @@ namespace Dalrilia.Model
     /// </summary>
     public void Clone(ClonableCollection<T> other)
     {
-      base.Clone((EntityCollection<T>) other);
+      base.Clone(other);
       for (int index = 0; index < this.Count; ++index)
-        this[index].CopyProperties((ForecastEntity) other[index]);
+        this[index].CopyProperties(other[index]);
     }
   }
 
@@ -86,7 +86,7 @@ namespace Dalrilia.Model
 
     public void Clone(PensionSchemeCollection collection)
     {
-      base.Clone((ClonableCollection<PensionScheme>) collection);
+      base.Clone(collection);
       // The base clone's children are discarded and rebuilt through AddItemAt, so each copy gets
       // its two bandings before those bandings are cloned.
       this.Node.ClearChildren();

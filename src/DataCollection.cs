@@ -7,14 +7,14 @@ namespace Dalrilia.Model
   {
     public decimal this[int row, int col]
     {
-      get => (decimal) this[row][col];
+      get => this[row][col];
       set => ((ValueList) this[row])[col] = value;
     }
 
     /// <summary>
     /// A null default name leaves items without an automatic name.
     /// </summary>
-    public override string DefaultName => (string) null;
+    public override string DefaultName => null;
 
     public DataCollection(ForecastEntity parent)
       : base(parent)
@@ -28,9 +28,9 @@ namespace Dalrilia.Model
 
     public void Clone(DataCollection<T> other)
     {
-      base.Clone((EntityCollection<T>) other);
+      base.Clone(other);
       for (int index = 0; index < this.Count; ++index)
-        this[index].Copy((Derivable) other[index]);
+        this[index].Copy(other[index]);
     }
   }
 }

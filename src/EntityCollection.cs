@@ -95,7 +95,7 @@ namespace Dalrilia.Model
         public bool Contains(T item)
         {
             foreach (T child in this)
-                if ((object)child == (object)item)
+                if (child == item)
                     return true;
             return false;
         }

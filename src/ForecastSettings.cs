@@ -14,7 +14,7 @@ namespace Dalrilia.Model
         {
             // Reading this never triggers the lazy region lookup. It returns null until Region has
             // been read or set.
-            get { return (this._region == null) ? null : (Nullable <int>) this._region.NodeId; }
+            get { return (this._region == null) ? null : _region.NodeId; }
             private set { _region = value == null ? null : (Region)Node.GetNode(value.Value).Entity; }
         }
 
@@ -43,7 +43,7 @@ namespace Dalrilia.Model
         {
             // Like RegionNodeId, this returns null until Language has been read or set, rather
             // than falling back to the default language.
-            get { return (this._language == null) ? null : (Nullable<int>)this._language.NodeId; }
+            get { return (this._language == null) ? null : _language.NodeId; }
             private set { _language = value == null ? null : (Language)Node.GetNode(value.Value).Entity; }
         }
         public Language Language

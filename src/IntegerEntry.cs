@@ -9,7 +9,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        return new System.Nullable<decimal>((decimal) (this.StoredValue.HasValue ? (int) this.StoredValue.Value : 0));
+        return new System.Nullable<decimal>(this.StoredValue.HasValue ? (int)this.StoredValue.Value : 0);
       }
       set
       {

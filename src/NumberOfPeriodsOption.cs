@@ -9,7 +9,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        return new System.Nullable<decimal>((decimal) (this.StoredValue.HasValue ? (int) this.StoredValue.Value : 1));
+        return new System.Nullable<decimal>(this.StoredValue.HasValue ? (int)this.StoredValue.Value : 1);
       }
       // Zero becomes 1 and values above the forecast's period count are clamped to it; null is
       // stored as null. Example: 0 with 12 periods stores 1, and 20 stores 12.
@@ -17,9 +17,9 @@ namespace Dalrilia.Model
       {
         int num1 = 1;
         if (value.GetValueOrDefault() == 0M && value.HasValue)
-          value = new System.Nullable<decimal>((decimal) num1);
-        if (value.GetValueOrDefault() > (decimal) this.Forecast.NumberOfPeriods && value.HasValue)
-          value = new System.Nullable<decimal>((decimal) this.Forecast.NumberOfPeriods);
+          value = new System.Nullable<decimal>(num1);
+        if (value.GetValueOrDefault() > Forecast.NumberOfPeriods && value.HasValue)
+          value = new System.Nullable<decimal>(Forecast.NumberOfPeriods);
         this.StoredValue = value;
       }
     }

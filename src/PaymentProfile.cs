@@ -181,11 +181,11 @@ namespace Dalrilia.Model
     {
       if (this.BudgetData is GrossPayments || this.BudgetData is GrossPaymentsGrouped)
       {
-        this.Copy((Derivable) this.Forecast.Settings.ParameterDefaultsPaymentsProfile);
+        this.Copy(Forecast.Settings.ParameterDefaultsPaymentsProfile);
       }
       else if (this.BudgetData is GrossReceipts || this.BudgetData is GrossReceiptsGrouped)
       {
-        this.Copy((Derivable) this.Forecast.Settings.ParameterDefaultsReceiptsProfile);
+        this.Copy(Forecast.Settings.ParameterDefaultsReceiptsProfile);
       }
     }
   }

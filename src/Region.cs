@@ -18,11 +18,11 @@ namespace Dalrilia.Model
     /// <summary>
     /// decimal(5, 0, 0, false, 1) is 5 scaled by 10^-1, which is 0.5.
     /// </summary>
-    private decimal _defaultAllowanceDeminishingRate = new decimal(5, 0, 0, false, (byte) 1);
+    private decimal _defaultAllowanceDeminishingRate = new decimal(5, 0, 0, false, 1);
     /// <summary>
     /// decimal(25, 0, 0, false, 2) is 25 scaled by 10^-2, which is 0.25.
     /// </summary>
-    private decimal _defaultDepreciationPercent = new decimal(25, 0, 0, false, (byte) 2);
+    private decimal _defaultDepreciationPercent = new decimal(25, 0, 0, false, 2);
     private int _defaultReceiptsDaysCredit;
     private int _defaultPaymentsDaysCredit;
     private int _defaultStockOnHandDays;
@@ -53,7 +53,7 @@ namespace Dalrilia.Model
           return;
         this._shortName = value;
         // The lambda identifies which property the save persists.
-        DalriliaDb.Save<string>((System.Linq.Expressions.Expression<System.Func<string>>) (() => this.ShortName), false);
+        DalriliaDb.Save<string>(() => this.ShortName, false);
       }
     }
 
@@ -65,7 +65,7 @@ namespace Dalrilia.Model
         if (!(this._nativeName != value))
           return;
         this._nativeName = value;
-        DalriliaDb.Save<string>((System.Linq.Expressions.Expression<System.Func<string>>) (() => this.NativeName), false);
+        DalriliaDb.Save<string>(() => this.NativeName, false);
       }
     }
 
@@ -77,7 +77,7 @@ namespace Dalrilia.Model
         if (this._defaultSalesTaxScheme == value)
           return;
         this._defaultSalesTaxScheme = value;
-        DalriliaDb.Save<SalesTaxScheme>((System.Linq.Expressions.Expression<System.Func<SalesTaxScheme>>) (() => this.DefaultSalesTaxScheme), false);
+        DalriliaDb.Save<SalesTaxScheme>(() => this.DefaultSalesTaxScheme, false);
       }
     }
 
@@ -89,7 +89,7 @@ namespace Dalrilia.Model
         if (this._defaultSalesTaxPayment == value)
           return;
         this._defaultSalesTaxPayment = value;
-        DalriliaDb.Save<NodeType>((System.Linq.Expressions.Expression<System.Func<NodeType>>) (() => this.DefaultSalesTaxPayment), false);
+        DalriliaDb.Save<NodeType>(() => this.DefaultSalesTaxPayment, false);
       }
     }
 
@@ -101,7 +101,7 @@ namespace Dalrilia.Model
         if (this._defaultDepreciationMethod == value)
           return;
         this._defaultDepreciationMethod = value;
-        DalriliaDb.Save<NodeType>((System.Linq.Expressions.Expression<System.Func<NodeType>>) (() => this.DefaultDepreciationMethod), false);
+        DalriliaDb.Save<NodeType>(() => this.DefaultDepreciationMethod, false);
       }
     }
 
@@ -113,7 +113,7 @@ namespace Dalrilia.Model
         if (this._defaultPersonalAllowanceLimit == value)
           return;
         this._defaultPersonalAllowanceLimit = value;
-        DalriliaDb.Save<decimal>((System.Linq.Expressions.Expression<System.Func<decimal>>) (() => this.DefaultPersonalAllowanceLimit), false);
+        DalriliaDb.Save<decimal>(() => this.DefaultPersonalAllowanceLimit, false);
       }
     }
 
@@ -125,7 +125,7 @@ namespace Dalrilia.Model
         if (this._defaultAllowanceDeminishingRate == value)
           return;
         this._defaultAllowanceDeminishingRate = value;
-        DalriliaDb.Save<decimal>((System.Linq.Expressions.Expression<System.Func<decimal>>) (() => this.DefaultAllowanceDeminishingRate), false);
+        DalriliaDb.Save<decimal>(() => this.DefaultAllowanceDeminishingRate, false);
       }
     }
 
@@ -137,7 +137,7 @@ namespace Dalrilia.Model
         if (this._defaultDepreciationPercent == value)
           return;
         this._defaultDepreciationPercent = value;
-        DalriliaDb.Save<decimal>((System.Linq.Expressions.Expression<System.Func<decimal>>) (() => this.DefaultDepreciationPercent), false);
+        DalriliaDb.Save<decimal>(() => this.DefaultDepreciationPercent, false);
       }
     }
 
@@ -149,7 +149,7 @@ namespace Dalrilia.Model
         if (this._defaultReceiptsDaysCredit == value)
           return;
         this._defaultReceiptsDaysCredit = value;
-        DalriliaDb.Save<int>((System.Linq.Expressions.Expression<System.Func<int>>) (() => this.DefaultReceiptsDaysCredit), false);
+        DalriliaDb.Save<int>(() => this.DefaultReceiptsDaysCredit, false);
       }
     }
 
@@ -161,7 +161,7 @@ namespace Dalrilia.Model
         if (this._defaultPaymentsDaysCredit == value)
           return;
         this._defaultPaymentsDaysCredit = value;
-        DalriliaDb.Save<int>((System.Linq.Expressions.Expression<System.Func<int>>) (() => this.DefaultPaymentsDaysCredit), false);
+        DalriliaDb.Save<int>(() => this.DefaultPaymentsDaysCredit, false);
       }
     }
 
@@ -173,13 +173,13 @@ namespace Dalrilia.Model
         if (this._defaultStockOnHandDays == value)
           return;
         this._defaultStockOnHandDays = value;
-        DalriliaDb.Save<int>((System.Linq.Expressions.Expression<System.Func<int>>) (() => this.DefaultStockOnHandDays), false);
+        DalriliaDb.Save<int>(() => this.DefaultStockOnHandDays, false);
       }
     }
 
-    public override string LocalizedLabel => Localization.GetLocalizedLabel((object) this, (string) null);
+    public override string LocalizedLabel => Localization.GetLocalizedLabel(this, null);
 
-    public override string EnglishLabel => Localization.GetEnglishLabel((object) this);
+    public override string EnglishLabel => Localization.GetEnglishLabel(this);
 
     public SalesTaxRateCollection SalesTaxRateCollection => this.GetChild<SalesTaxRateCollection>();
 

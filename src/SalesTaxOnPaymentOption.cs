@@ -11,7 +11,7 @@ namespace Dalrilia.Model
       {
         int num = 1;
         System.Nullable<decimal> storedValue = this.StoredValue;
-        return storedValue.GetValueOrDefault() == (decimal) num && storedValue.HasValue;
+        return storedValue.GetValueOrDefault() == num && storedValue.HasValue;
       }
       // Selecting this clears any SalesTaxInLoanOption on the record, so the two are never both on
       // through this setter.
@@ -20,7 +20,7 @@ namespace Dalrilia.Model
         int num = 1;
         if (value)
         {
-          this.StoredValue = new System.Nullable<decimal>((decimal) num);
+          this.StoredValue = new System.Nullable<decimal>(num);
           foreach (Option option in this.Record.RecordOptions)
           {
             if (option is SalesTaxInLoanOption)

@@ -46,7 +46,7 @@ namespace Dalrilia.Model
         IDbEntity dbEntity = (IDbEntity) this.Items.ToArray<object>()[value];
         SingleReferenceNode child = this.GetChild<SingleReferenceNode>();
         System.Nullable<int> nullable = child.TargetNodeId = dbEntity.NodeId;
-        this.StoredValue = nullable.HasValue ? new System.Nullable<decimal>((decimal) nullable.GetValueOrDefault()) : new System.Nullable<decimal>();
+        this.StoredValue = nullable.HasValue ? new System.Nullable<decimal>(nullable.GetValueOrDefault()) : new System.Nullable<decimal>();
       }
     }
 

@@ -125,7 +125,7 @@ namespace Dalrilia.Model
     {
     }
 
-    public void Clone(IncomeTaxRateBanding other) => base.Clone((Banding) other);
+    public void Clone(IncomeTaxRateBanding other) => base.Clone(other);
   }
 
   public class PensionScheme : EntityCollection<Banding>, Cloneable<PensionScheme>
@@ -169,7 +169,7 @@ namespace Dalrilia.Model
     {
       // The record node ids come from the database query; each is resolved to its node lazily
       // during enumeration.
-      foreach (int nodeId in DalriliaDb.GetRecordNodeIdsByPensionScheme((IDbNode) this.Node))
+      foreach (int nodeId in DalriliaDb.GetRecordNodeIdsByPensionScheme(Node))
         yield return Node.GetNode(nodeId);
     }
   }

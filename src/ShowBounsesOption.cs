@@ -9,7 +9,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        return (ForecastEntity) this.ParentEntity.GetChild<Bonuses>();
+        return this.ParentEntity.GetChild<Bonuses>();
       }
     }
 

@@ -9,7 +9,7 @@ namespace Dalrilia.Model
     {
       get
       {
-        return (ForecastEntity) this.ParentEntity.GetChild<EmployeeCollection>();
+        return this.ParentEntity.GetChild<EmployeeCollection>();
       }
     }
 
