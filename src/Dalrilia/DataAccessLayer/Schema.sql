@@ -613,7 +613,12 @@ $$;
 
 -- Drops the first year of a forecast: each period cell moves back one year (the first year's
 -- are deleted), the start date moves on a year and the stored period indexes back a year.
--- Returns the forecast and the records and entities changed, to reload and recalculate.
+-- Returns the forecast and the records and entities changed, to reload and recalculate one by one,
+-- in the order a whole calculation takes: the forecast, its budgets and details (loans, assets
+-- sold, employees), the records, the system records, the provisions, the bank accounts and the
+-- main bank last. The numbers are NodeType values: records 5xxxx, system records from 51000,
+-- BankAccountRecord 50009, MainBankAccountRecord 50074; the provisions are listed in the order
+-- the forecast calculates them (general, obsolete stock, bad debts, income tax, dividend).
 CREATE FUNCTION "DeleteFirstYear"(p_forecast integer)
 RETURNS TABLE ("NodeId" integer) LANGUAGE plpgsql AS $$
 DECLARE
@@ -645,12 +650,18 @@ BEGIN
     UPDATE "Budget" b SET "StartIndex" = GREATEST(b."StartIndex" - ppy, 0), "EndIndex" = GREATEST(b."EndIndex" - ppy, 0)
     FROM "NodeSubtree"(p_forecast) s WHERE b."NodeId" = s."Id";
 
-    RETURN QUERY SELECT p_forecast
+    RETURN QUERY SELECT u."Id" FROM (SELECT p_forecast AS "Id"
         UNION SELECT unnest(changed)
         UNION SELECT x."NodeId" FROM "NodeSubtree"(p_forecast) s
               JOIN (SELECT e."NodeId" FROM "Employee" e UNION ALL SELECT d."NodeId" FROM "LoanDetails" d
                     UNION ALL SELECT a."NodeId" FROM "AssetSoldDetails" a UNION ALL SELECT b."NodeId" FROM "Budget" b) x
-              ON x."NodeId" = s."Id";
+              ON x."NodeId" = s."Id") u
+    JOIN "Node" n ON n."Id" = u."Id"
+    ORDER BY CASE WHEN u."Id" = p_forecast THEN 0 WHEN n."NodeType" / 10000 <> 5 THEN 1
+                  WHEN n."NodeType" = 50074 THEN 6 WHEN n."NodeType" = 50009 THEN 5
+                  WHEN n."NodeType" IN (51002, 51006, 51008, 51012, 51014) THEN 4
+                  WHEN n."NodeType" >= 51000 THEN 3 ELSE 2 END,
+             array_position(ARRAY[51008, 51014, 51002, 51012, 51006], n."NodeType"), u."Id";
 END
 $$;
 
