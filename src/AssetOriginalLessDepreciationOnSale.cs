@@ -42,11 +42,12 @@ namespace Dalrilia.Model
 
                 decimal newValue = value - bal;
 
-                // A rise is booked as an asset added (stored negative); otherwise added is cleared
-                // and the fall goes to assets sold.
+                // A rise is booked as an asset added (stored negative) and sold is cleared; otherwise
+                // added is cleared and the fall goes to assets sold.
                 if (newValue > 0)
                 {
                     depreciable.AssetsAdded[currency, Forecast.CurrentBudget][index] = newValue * -1;
+                    depreciable.AssetsSold[currency, Forecast.CurrentBudget][index] = 0;
                 }
                 else
                 {

@@ -593,7 +593,7 @@ namespace Dalrilia.Model
                 else
                 {
                     //Calculate Write Off % of opening
-                    writeoffPecentageOfOpening = CalculateProvisionPercent(currency, budget, f, r);
+                    writeoffPecentageOfOpening = CalculateWriteOffPercentOfOpening(currency, budget, f, r, writeOffTiming);
                 }
 
                 CalculateWriteOffPercentOfOpening(currency, budget, f, r, writeOffTiming);
@@ -775,10 +775,10 @@ namespace Dalrilia.Model
 
             Derivable invoices = receivable.ReceivableInvoices[currency, budget];
             Derivable receipts = receivable.Receipts[currency, budget];
-            // The balance is cleared first, so the loops below rebuild it from invoices, receipts
-            // and the bad debts written off (held negative).
+            // Actual periods keep their entered balance; the loops below rebuild the forecast
+            // periods from invoices, receipts and the bad debts written off (held negative).
             Derivable writeOff = r.WriteOff[currency, budget];
-            Derivable balance = receivable.ReceivableBalance[currency, budget].Multiply(0);
+            Derivable balance = receivable.ReceivableBalance[currency, budget];
 
             // Here actuals end at the forecast's current actuals index rather than at the
             // balance's own start.
@@ -2965,7 +2965,7 @@ namespace Dalrilia.Model
         {
             if (useageUnits != null)
             {
-                for (int i = _result.StartIndex; i < _result.EndIndex; i++)
+                for (int i = _result.StartIndex; i <= _result.EndIndex; i++)
                 {
                     _result[i] = balance[i] + useageUnits[i];
                 }
@@ -3502,7 +3502,7 @@ namespace Dalrilia.Model
                 if (d == bound)
                 {
                     cfMonthIndex++;
-                    cmDate = dailyCashFlow.Forecast.DailyCashFlowStartDate.AddMonths(cfMonthIndex);
+                    cmDate = cmDate.AddMonths(1);
                     bound += DateTime.DaysInMonth(cmDate.Year, cmDate.Month);
                     monthlyVal = getMonthValue(grossCashFlow, cfMonthIndex, display);
                     monthlyDivider = getDivider(frequencyDates, dailyCashFlow.Forecast.ForecastStartDate, cfMonthIndex);

@@ -314,15 +314,15 @@ namespace Dalrilia.Model
         {
             if (calculateParent)
             {
-                if (_budgetData is Depreciation && Record is FinancedAssetRecord assetRecord)
+                if (BudgetData is Depreciation && Record is FinancedAssetRecord assetRecord)
                 {
                     assetRecord.AssetSoldDetails.ForceRecalculationForDepreciation();
                 }
-                else if (_budgetData is OpeningBalances && Record is TradeCreditorsRecord)
+                else if (BudgetData is OpeningBalances && Record is TradeCreditorsRecord)
                 {
                     ((OpeningPayments)((TradeCreditorsRecord)Record).OpeningCashFlow).ForceRecalcOfOpeningPayments();
                 }
-                else if (_budgetData is OpeningBalances && Record is TradeDebtorsRecord)
+                else if (BudgetData is OpeningBalances && Record is TradeDebtorsRecord)
                 {
                     ((OpeningReceipts)((TradeDebtorsRecord)Record).OpeningCashFlow).ForceRecalcOfOpeningReceipts();
                 }

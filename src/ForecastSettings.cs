@@ -647,10 +647,9 @@ namespace Dalrilia.Model
         {
             get
             {
-                // This reads through DefaultDepreciationDestination, so it dereferences the result
-                // of that lookup. When no destination node exists, it throws instead of returning
-                // null.
-                return DefaultDepreciationDestination.NodeId;
+                // This reads through DefaultDepreciationDestination; when no destination node
+                // exists, it is null.
+                return DefaultDepreciationDestination?.NodeId;
             }
             set
             {
@@ -756,9 +755,8 @@ namespace Dalrilia.Model
         {
             get
             {
-                // This dereferences ProvisionsDestination, so it throws when the forecast has no
-                // BankStatement child and nothing was set.
-                return ProvisionsDestination.NodeId;
+                // Null when the forecast has no BankStatement child and nothing was set.
+                return ProvisionsDestination?.NodeId;
             }
             set
             {

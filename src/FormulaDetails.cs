@@ -305,14 +305,14 @@ namespace Dalrilia.Model
 						FormulaResult[i] *= -1;
 					switch (IncludeType)
 					{
-						// NegativeOnly zeroes positive values? No: it sets values below zero to 0,
-						// and PositiveOnly sets values above zero to 0, as the code stands.
+						// NegativeOnly sets values above zero to 0, and PositiveOnly sets values
+						// below zero to 0.
 						case IncludeType.NegativeOnly:
-							if (FormulaResult[i] < 0)
+							if (FormulaResult[i] > 0)
 								FormulaResult[i] = 0;
 							break;
 						case IncludeType.PositiveOnly:
-							if (FormulaResult[i] > 0)
+							if (FormulaResult[i] < 0)
 								FormulaResult[i] = 0;
 							break;
 					}

@@ -256,12 +256,10 @@ namespace Dalrilia.Model
                                     }
                                     else
                                     {
-                                        // This overwrites the last row of the table, not the row
-                                        // whose RecordNodeID matched, so it only hits the right
-                                        // row when the matching record was the most recently
-                                        // added.
-                                        olddt.Rows[olddt.Rows.Count - 1]["BStoImport"] = AccumDepnGLCodeResult;
-                                        olddt.Rows[olddt.Rows.Count - 1]["DepImport"] = PLDepnGLCodeResult;
+                                        // The amounts go onto the row whose RecordNodeID matched.
+                                        DataRow matched = olddt.Select().First(p => p.Field<int>("RecordNodeID") == RecordNodeId);
+                                        matched["BStoImport"] = AccumDepnGLCodeResult;
+                                        matched["DepImport"] = PLDepnGLCodeResult;
                                         RecordsToUpdate[ForecastNodeId] = olddt;
                                     }
                                 }
@@ -397,7 +395,8 @@ namespace Dalrilia.Model
                                                             }
                                                         }
                                                     }
-                                                    if (budgetType != NodeType.Unknown)
+                                                    // A record collected only for its depreciation codes has no value of its own.
+                                                    if (budgetType != NodeType.Unknown && records["valuestoImport"].ToString() != string.Empty)
                                                     {
                                                         Console.WriteLine("Forecast 5 Data Import to Record " + record.Name);
                                                         decimal value = decimal.Parse(records["valuestoImport"].ToString());
@@ -434,8 +433,8 @@ namespace Dalrilia.Model
                                                         }
 
                                                     }
+                                                    ((Record)record.ForecastEntity).Calculate(calculateParent: true);
                                                 }
-                                                ((Record)record.ForecastEntity).Calculate(calculateParent: true);
                                             }
                                         }
                                     }

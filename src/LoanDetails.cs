@@ -898,7 +898,7 @@ namespace Dalrilia.Model
 
         /// <summary>
         /// Derives the term in months from the balance and payment, rounded to whole months. It
-        /// returns 0 for zero-coupon or when no denominator applies.
+        /// returns 0 for zero-coupon or when the payment does not exceed the interest.
         /// </summary>
         private int CalculateTerm()
         {
@@ -909,7 +909,9 @@ namespace Dalrilia.Model
                 decimal temp = 0;
                 decimal temp2 = 0;
                 decimal interestRate = PeriodInterestRate;
-                decimal loanBalance = LoanBalanceLessDeposit;
+                // The term is still 0 here, where LoanBalanceLessDeposit gives 0, so the balance
+                // less the deposit is taken directly.
+                decimal loanBalance = LoanBalance - DepositPayment;
                 bool isNewPaymentTimingBeginingOfPeriod = PaymentTiming == PaymentTiming.BeginingOfPeriod && IsNewLoan;
 
                 switch (_interestType)
@@ -925,15 +927,16 @@ namespace Dalrilia.Model
                             if (temp2 != 0)
                                 term = (int)Math.Round(temp / temp2 * NumberOfMonthsPerPayment, 0, MidpointRounding.AwayFromZero);
                         }
-                        else
+                        else if (Payment > loanBalance * interestRate)
                             term = (int)Math.Round(loanBalance / (Payment - loanBalance * interestRate) * NumberOfMonthsPerPayment, 0, MidpointRounding.AwayFromZero);
                         break;
                     case InterestType.CompoundAndCapitalIn:
                         {
+                            // n = −log(1 − rB/P) / log(1 + r), converted to months. The log
+                            // argument must stay positive, so the payment has to exceed the
+                            // interest; otherwise the loan is never repaid and the term stays 0.
+                            if (interestRate * loanBalance < Payment * (isNewPaymentTimingBeginingOfPeriod ? 1 + interestRate : 1))
                             {
-                                // n = −log(1 − rB/P) / log(1 + r), converted to months. The log
-                                // argument must stay positive, so the payment has to exceed the
-                                // interest.
                                 temp = (decimal)-Math.Log10((double)(1 - interestRate * loanBalance / (Payment * (isNewPaymentTimingBeginingOfPeriod ? 1 + interestRate : 1))));
                                 temp2 = (decimal)Math.Log10((double)(1 + interestRate));
 

@@ -15,8 +15,8 @@ namespace Dalrilia.Model
             get
             {
                 yield return NodeType.InterestTaken;
-                yield return NodeType.ReceiptLoanCapitalIn;
-                yield return NodeType.Liability;
+                yield return NodeType.InterestCalculated;
+                yield return NodeType.InterestManual;
                 yield break;
             }
         }

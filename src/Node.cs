@@ -431,11 +431,12 @@ namespace Dalrilia.Model
             // children and not the whole subtree, as LoadTree shows.
             _root._childrenLoaded = false;
             // These setters write through DalriliaDb.Save, so the root row is updated with the
-            // current connection details each time the root is built.
+            // current connection details each time the root is built. The password is not kept
+            // there: it is cleared.
             _root.Name = DalriliaDb.DatabaseDetails.DatabaseName;
             _root.Custom1 = DalriliaDb.DatabaseDetails.ServerName;
             _root.Custom2 = DalriliaDb.DatabaseDetails.Login;
-            _root.Custom3 = DalriliaDb.DatabaseDetails.Password;
+            _root.Custom3 = null;
         }
 
         /// <summary>
@@ -933,8 +934,8 @@ namespace Dalrilia.Model
         public void DeleteTree()
         {
             // Deleting a Forecast skips the reference checks for the whole subtree. The flag is
-            // set on each node that starts the call.
-            if (this.Entity is Forecast) IsForecastDeleting = true;
+            // set on the forecast and handed down to each node deleted under it.
+            if (this.Entity is Forecast || ParentNode != null && ParentNode.IsForecastDeleting) IsForecastDeleting = true;
 
             while(IsBackgroundTasking)
                 Thread.Sleep(500);
@@ -1104,12 +1105,15 @@ namespace Dalrilia.Model
             {
                 lock (newParent.Children)
                 {
+                    // Order indexes change from the lower of the old and new positions.
+                    int firstChangedIndex = index;
                     if (newParent.Children.Contains(this)) //move in the same section
                     {
                         //special ways for special orders
                         if (index == this.OrderIndex || this.OrderIndex == (newParent.Children.Count - 1) && index >= this.OrderIndex)
                             return;
 
+                        firstChangedIndex = Math.Min(this.OrderIndex, index);
                         newParent.Children.Remove(this);
                     }
                     else
@@ -1130,7 +1134,7 @@ namespace Dalrilia.Model
                     if (index > newParent.Children.Count)
                         index = newParent.Children.Count; // just so that index doesn't end up too high
                     newParent.Children.Insert(index, this);
-                    for (int i = index; i < newParent.Children.Count; i++)
+                    for (int i = Math.Min(firstChangedIndex, index); i < newParent.Children.Count; i++)
                         newParent.Children[i].SaveOrderIndex();
                 }
             }

@@ -151,12 +151,14 @@ namespace Dalrilia.Model
         }
 
         /// <summary>
-        /// Sum is the one operation passed no range, so it is not confined to this window the way
-        /// the others are.
+        /// The master list has no ranged Sum, so each period of this window is set to the sum of
+        /// the others here, and periods outside it are left alone.
         /// </summary>
         public Derivable Sum(params Derivable[] others)
         {
-            return _valueList.Sum(others);
+            for (int i = StartIndex; i <= EndIndex; i++)
+                this[i] = others.Where(other => other != null).Sum(other => other[i]);
+            return _valueList;
         }
 
         /// <summary>

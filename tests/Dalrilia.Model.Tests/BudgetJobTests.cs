@@ -65,6 +65,10 @@ namespace Dalrilia.Model.Tests
       Assert.Equal(80m, sales[0]);
       Assert.Equal(100m, sales[record.Currency, f.Budget][0]);
       Assert.Equal(2, f.ActualPeriods.Count());
+      // An actual debtors balance entered on the system record is kept when it is recalculated.
+      f.TradeDebtorsRecord.TradeBalance.SetActualFromDialog(record.Currency, 0, 50m);
+      f.CalculateAllSystemRecords(true);
+      Assert.Equal(50m, f.TradeDebtorsRecord.TradeBalance[0]);
     }
 
     [Fact]

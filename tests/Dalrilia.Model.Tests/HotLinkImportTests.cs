@@ -162,6 +162,8 @@ namespace Dalrilia.Model.Tests
       sales.RecordCode02 = "0001";
       sales.RecordCode03 = "AB";
       sales.NetProfit.SetAllFromDisplay(100m, 0, 11);
+      // A record with only a depreciation code has no value of its own, and the import goes on past it.
+      ((Record)((CustomizableSection)forecast.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Depreciation")).PLDepnGLCode = "AB00017000";
       var rent = (PnLRecord)((CustomizableSection)forecast.Sections.First(s => s.Entity is OverheadsSection).Entity).AddRecord("Rent");
       rent.RecordCode01 = "6000";
       rent.RecordCode02 = "0001";
@@ -173,6 +175,7 @@ namespace Dalrilia.Model.Tests
       pronto.Rows.Add("AB00014000.02", "-50");
       pronto.Rows.Add("AB00024000.01", "-7");
       pronto.Rows.Add("AB00016000.01", "30");
+      pronto.Rows.Add("AB00017000.01", "40");
       Directory.CreateDirectory("C:\\Testing"); // LogText appends to C:\Testing\logfile.txt
 
       new ImportForecastDataExcel().ImportFromPronto(pronto, 2, new List<PLValues>(), "south;north");

@@ -88,6 +88,10 @@ namespace Dalrilia.Model.Tests
       manual.Depreciation.SetAllFromDisplay(-100m, 0, 11);
       manual.Calculate();
       Assert.Equal(new[] { 1100m, 0m }, new[] { manual.Asset.GetBalance(0), manual.Asset.GetBalance(11) });
+      // A cost balance entered lower (a sale) and then corrected higher for the same month is a purchase alone.
+      manual.AssetOriginalLessDepreciationOnSale.SetActualFromDialog(f.LocalCurrency, 5, 1000m);
+      manual.AssetOriginalLessDepreciationOnSale.SetActualFromDialog(f.LocalCurrency, 5, 1500m);
+      Assert.Equal(new[] { -300m, 0m }, new[] { manual.AssetsAdded[5], manual.AssetsSold[5] });
     }
   
     [Fact]
@@ -132,6 +136,16 @@ namespace Dalrilia.Model.Tests
       van.GetChild<SalesTaxInLoanOption>().IsSelected = true;
       van.LoanDetails.InterestRate = 12m; van.LoanDetails.LoanBalance = 10000m; van.LoanDetails.Term = 12;
       Assert.Equal(new[] { 12000m, -120m }, new[] { van.LoanCapitalIn[0], van.Interest[1] });
+      // With no term one is derived from the payment: a payment below a month's interest (100 of 120) never repays
+      // the loan, so none is; at 1,000 it takes 13 months.
+      var derived = ((CalculatedLoanTakenRecord)Section<LoansSection>(f).AddRecord("Derived term", NodeType.CalculatedLoanTakenRecord)).LoanDetails;
+      derived.InterestRate = 12m; derived.LoanBalance = 12000m; derived.Payment = 100m;
+      Assert.Equal(0, derived.Term);
+      derived.Payment = 1000m;
+      Assert.Equal(13, derived.Term);
+      // A loan entered by hand offers its interest taken, calculated or entered, as a loan made does.
+      var overdraft = (ManuallyEnteredLoanTakenRecord)Section<LoansSection>(f).AddRecord("Overdraft", NodeType.ManuallyEnteredLoanTakenRecord);
+      Assert.Equal(new[] { NodeType.InterestTaken, NodeType.InterestCalculated, NodeType.InterestManual }, overdraft.Interest.ValidDerivationTypes.ToArray());
 
       int id = loan.LoanDetails.NodeId.Value;
       Database.DropCaches();

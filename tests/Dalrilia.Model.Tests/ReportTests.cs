@@ -244,6 +244,12 @@ namespace Dalrilia.Model.Tests
       // The first quarter's debtors (Widgets' 120 of March, Contract's and Subscriptions') over its 2,400 of sales.
       Assert.Equal((120m + 2160 + 1440) / 2400 * 91.25m,
         Periods(f.DefaultReportCollection[NodeType.DebtorDaysChartReport, f.Budget][Frequency.Quarterly, null], "DEBTOR DAYS")[0]);
+      // A formula kept to its negative values drops the 1,200 invoiced; kept to its positive values it keeps it.
+      var formula = ((FormulaData)subscriptions.NetInvoices.Derivation).FormulaDetails;
+      formula.IncludeType = IncludeType.NegativeOnly;
+      Assert.Equal(0m, subscriptions.NetInvoices[0]);
+      formula.IncludeType = IncludeType.PositiveOnly;
+      Assert.Equal(1200m, subscriptions.NetInvoices[0]);
     }
 
     [Fact]

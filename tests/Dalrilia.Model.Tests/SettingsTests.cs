@@ -23,6 +23,10 @@ namespace Dalrilia.Model.Tests
       f.Settings.DefaultReceiptsMethod = NodeType.PaymentProfileData;
       f.Settings.Region = newZealand;
       f.Settings.CurrencyCollection.DefaultIndex = 1; // the local currency of the copied list
+      // With no bank statement or depreciation record, a destination cleared is saved as none.
+      f.Settings.ProvisionsDestination = null;
+      f.Settings.DefaultDepreciationDestination = null;
+      Assert.Null(f.Settings.DefaultDepreciationDestinationNodeId);
       int id = f.NodeId.Value;
 
       Database.DropCaches();
@@ -61,6 +65,13 @@ namespace Dalrilia.Model.Tests
       // Receipts fall on the 20th: Saturday 20 February and 20 March move back to the Friday.
       Assert.Equal(new[] { 18, 46, 78 }, Enumerable.Range(0, daily.EndIndex + 1).Where(i => daily[i] != 0));
       Assert.Equal(120m, daily[78]);
+      // Weekly from Wednesday 3 February: 31 March takes a fifth of March's receipts, as 17 March does, not a quarter of April's.
+      sales.DayIndex = 3;
+      sales.DCFrequencyId = (DCFrequency)1;
+      sales.NetProfit.SetValueFromDisplay(2, 300m);
+      sales.Calculate();
+      Assert.NotEqual(0m, daily[58]);
+      Assert.Equal(daily[44], daily[58]);
     }
 
     [Fact]

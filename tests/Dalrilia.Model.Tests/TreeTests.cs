@@ -23,7 +23,15 @@ namespace Dalrilia.Model.Tests
       Assert.IsType<Folder>(reread.Entity);
       Assert.Equal("Five year plan", Node.GetNode(forecastId).Description);
       Assert.Contains(Node.ROOT.Children, n => n.Id == forecastId);
+      // The root keeps the server and login but not the password.
+      Assert.Null(Node.ROOT.Custom3);
 
+      // A record that another's derivation selects goes with the forecast.
+      var sales = (SalesSection)forecast.Sections.First(s => s.Entity is SalesSection).Entity;
+      var spares = (PnLRecord)sales.AddRecord("Spares");
+      var widgets = (PnLRecord)sales.AddRecord("Widgets");
+      spares.NetProfit.DerivationType = NodeType.AsPercentageOfSales;
+      ((AsPercentageOfSales)spares.NetProfit.Derivation).Selection.GetReferenceTo(widgets.Node).IsSelected = true;
       Node.GetNode(forecastId).ForecastEntity.Delete();
       Assert.DoesNotContain(Node.ROOT.Children, n => n.Id == forecastId);
       Database.DropCaches();
