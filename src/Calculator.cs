@@ -3486,9 +3486,10 @@ namespace Dalrilia.Model
 
         public static void CalculateDailyCashFlow(ValueList dailyCashFlow, ValueList grossCashFlow, int dcFrequencyId, int? dayIndex, Dalrilia.Common.Display display = Dalrilia.Common.Display.None)
         {
-            // The difference in month numbers within a year. It selects which monthly gross figure
-            // feeds the first day.
-            int cfMonthIndex = dailyCashFlow.Forecast.DailyCashFlowStartDate.Month - dailyCashFlow.Forecast.ForecastStartDate.Month;
+            // The number of months from the forecast's start, across years. It selects which monthly
+            // gross figure feeds the first day.
+            int cfMonthIndex = (dailyCashFlow.Forecast.DailyCashFlowStartDate.Year - dailyCashFlow.Forecast.ForecastStartDate.Year) * 12
+                + dailyCashFlow.Forecast.DailyCashFlowStartDate.Month - dailyCashFlow.Forecast.ForecastStartDate.Month;
             decimal monthlyVal = getMonthValue(grossCashFlow, cfMonthIndex, display);
             List<DateTime> frequencyDates = getFrequencyDates(dailyCashFlow, grossCashFlow, dcFrequencyId, dayIndex);
             int monthlyDivider = getDivider(frequencyDates, dailyCashFlow.Forecast.ForecastStartDate, cfMonthIndex);

@@ -72,6 +72,10 @@ namespace Dalrilia.Model.Tests
       sales.Calculate();
       Assert.NotEqual(0m, daily[58]);
       Assert.Equal(daily[44], daily[58]);
+      // From a forecast starting in December 2026, the daily cash flow of February 2027 takes its third month's receipts.
+      f.ForecastStartDate = new DateTime(2026, 12, 1);
+      sales.Calculate();
+      Assert.Equal(sales.GrossCashFlow[2] / 4, daily[2]);
     }
 
     [Fact]
