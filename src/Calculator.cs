@@ -596,8 +596,6 @@ namespace Dalrilia.Model
                     writeoffPecentageOfOpening = CalculateWriteOffPercentOfOpening(currency, budget, f, r, writeOffTiming);
                 }
 
-                CalculateWriteOffPercentOfOpening(currency, budget, f, r, writeOffTiming);
-
                 // Actual periods: additions are worked back from usage less the entered balance.
                 for (int i = stockBalance.Forecast.FirstDataPeriodIndex; i < start; i++)
                 {
