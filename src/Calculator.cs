@@ -2910,6 +2910,16 @@ namespace Dalrilia.Model
           
             decimal stockOnHand = 0;
 
+            if (!tempResult.Forecast.ActualsStarted || tempResult.Forecast.CurrentActualsIndex < 0)
+            {
+                // The opening stock value is turned into units at the first period's price, as in
+                // StockUnitsData.
+                if (priceperunit[tempResult.Forecast.FirstDataPeriodIndex] > 0)
+                {
+                    stockOnHand = Math.Round(openingBalance / priceperunit[tempResult.Forecast.FirstDataPeriodIndex], tempResult.DecimalPlaces, MidpointRounding.AwayFromZero);
+                }
+            }
+
             for (int i = result.StartIndex; i <= result.EndIndex; i++)
             {
                 // Check batch size is valid and has been set to add new batches
@@ -3108,7 +3118,7 @@ namespace Dalrilia.Model
 
             // Turns cumulative results into period amounts. Periods with a result of zero are
             // skipped, and the previous total is kept for the next nonzero period.
-            for (int i = 0; i < result.EndIndex; i++)
+            for (int i = 0; i <= result.EndIndex; i++)
             {
                 if (result[i] != 0)
                 {
@@ -3681,7 +3691,7 @@ namespace Dalrilia.Model
         {
             if (date.DayOfWeek == DayOfWeek.Saturday)
             {
-                if (paymentDay == WeekendPaymentDay.Nextbusinessday)
+                if (paymentDay != WeekendPaymentDay.Nextbusinessday)
                 {
                     if ((date.Day > 1) | (date.Day > 2))
                     {
@@ -3692,7 +3702,7 @@ namespace Dalrilia.Model
             }
             else if (date.DayOfWeek == DayOfWeek.Sunday)
             {
-                if (paymentDay == WeekendPaymentDay.Nextbusinessday)
+                if (paymentDay != WeekendPaymentDay.Nextbusinessday)
                 {
                     if ((date.Day > 1) | (date.Day > 2))
                     {

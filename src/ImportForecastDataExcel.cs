@@ -345,6 +345,7 @@ namespace Dalrilia.Model
                                                                 value = GetIntegrationResultValue(displayBSBudgetDatas.NodeId, value);
 
                                                                 SetActualFromDialog(displayBSBudgetDatas.NodeId, true, value, periodIndex);
+                                                                valid = true;
                                                             }
                                                             else
                                                             {
@@ -356,10 +357,6 @@ namespace Dalrilia.Model
                                                                     value = GetIntegrationResultValue(moreBSBudgetDatas.NodeId, value);
 
                                                                     SetActualFromDialog(moreBSBudgetDatas.NodeId, true, value, periodIndex);
-                                                                    // valid is set only when a value lands on a More-tab
-                                                                    // budget data; writes to Displayed budget data leave
-                                                                    // it unchanged, so the return value does not report
-                                                                    // every successful write.
                                                                     valid = true;
                                                                 }
                                                             }
@@ -381,6 +378,7 @@ namespace Dalrilia.Model
                                                                 value2 = GetIntegrationResultValue(displayBSBudgetDatas.NodeId, value2);
 
                                                                 SetActualFromDialog(displayBSBudgetDatas.NodeId, true, value2, periodIndex);
+                                                                valid = true;
                                                             }
                                                             else
                                                             {
@@ -420,6 +418,7 @@ namespace Dalrilia.Model
                                                         {
                                                             value = GetIntegrationResultValue(displayBudgetDatas.NodeId, value);
                                                             SetActualFromDialog(displayBudgetDatas.NodeId, true, value, periodIndex);
+                                                            valid = true;
                                                         }
                                                         else
                                                         {
@@ -466,6 +465,7 @@ namespace Dalrilia.Model
         {
             StreamWriter log;
 
+            Directory.CreateDirectory("C:\\Testing");
             log = File.AppendText(Path.Combine("C:\\Testing", "logfile.txt"));
             log.WriteLine("Yada yada :" + s);
             log.Close();
@@ -576,8 +576,7 @@ namespace Dalrilia.Model
                         else
                         {
                             // Unmatched rows are returned so the caller can show them; any
-                            // exception ends the loop silently and returns only the rows gathered
-                            // so far.
+                            // exception ends the import and reaches the caller.
                             errorData.Rows.Add(row.ItemArray);
                         }
 
@@ -585,6 +584,7 @@ namespace Dalrilia.Model
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
             return errorData;

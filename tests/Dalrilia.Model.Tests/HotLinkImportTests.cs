@@ -176,9 +176,8 @@ namespace Dalrilia.Model.Tests
       pronto.Rows.Add("AB00024000.01", "-7");
       pronto.Rows.Add("AB00016000.01", "30");
       pronto.Rows.Add("AB00017000.01", "40");
-      Directory.CreateDirectory("C:\\Testing"); // LogText appends to C:\Testing\logfile.txt
-
-      new ImportForecastDataExcel().ImportFromPronto(pronto, 2, new List<PLValues>(), "south;north");
+      // The import reports its success, and makes the folder of its log (C:\Testing\logfile.txt).
+      Assert.True(new ImportForecastDataExcel().ImportFromPronto(pronto, 2, new List<PLValues>(), "south;north"));
       Assert.Equal(2, forecast.CurrentActualsIndex);
       // The ledger's debit of rent is a cost, held negative; the plan goes on after the actuals.
       Assert.Equal(new[] { 200m, -30m, 100m }, new[] { sales.NetProfit[2], rent.NetProfit[2], sales.NetProfit[3] });
@@ -203,6 +202,9 @@ namespace Dalrilia.Model.Tests
       Assert.Equal("4999", unmatched.Rows.Cast<DataRow>().Single()[0]);
       Assert.Equal(new[] { 10m, 5m, 12m, 10m }, new[] { units.Price[3], units.Unit[3], units.Price[4], units.Unit[4] });
       Assert.Equal(new[] { 0m, 50m, 120m }, new[] { sales.NetProfit[2], sales.NetProfit[3], sales.NetProfit[4] });
+      // A price that is not a number stops the import, and the caller is told.
+      sheet.Rows[0][2] = "ten";
+      Assert.Throws<FormatException>(() => new ImportForecastDataExcel().ImportSalesDataFromExcel(set, 3, NodeType.ForecastBudget));
     }
 
     [Fact]

@@ -62,8 +62,8 @@ namespace Dalrilia.Model.Tests
       sales.NetProfit.SetAllFromDisplay(100m, 0, 11);
       f.DailyCashFlowStartDate = new DateTime(2027, 2, 1);
       var daily = sales.DailyCashFlowReceipt;
-      // Receipts fall on the 20th: Saturday 20 February and 20 March move back to the Friday.
-      Assert.Equal(new[] { 18, 46, 78 }, Enumerable.Range(0, daily.EndIndex + 1).Where(i => daily[i] != 0));
+      // Receipts fall on the 20th: Saturday 20 February and 20 March move on to the next business day, Monday.
+      Assert.Equal(new[] { 21, 49, 78 }, Enumerable.Range(0, daily.EndIndex + 1).Where(i => daily[i] != 0));
       Assert.Equal(120m, daily[78]);
       // Weekly from Wednesday 3 February: 31 March takes a fifth of March's receipts, as 17 March does, not a quarter of April's.
       sales.DayIndex = 3;
